@@ -1,0 +1,83 @@
+using System;
+using System.Data;
+using System.Text.RegularExpressions;
+using Npgsql;
+using TTTurnier.Properties;
+
+namespace TTTurnier.Global.Data
+{
+    /// <summary>
+    /// Access to the tournament database. Every call opens its own pooled connection, so an
+    /// instance may be created wherever it is needed. The server is PostgreSQL, which stands in
+    /// for SQL Server here: a [bracketed] name is sent as a "quoted" one.
+    /// </summary>
+    public class Database
+    {
+        private static readonly Regex BracketName = new Regex(@"\[(\w+)\]");
+
+        public bool DB_UseServer => Settings.Default.DB_UseServer;
+
+        private static NpgsqlConnection Open()
+        {
+            NpgsqlConnection con = new NpgsqlConnection(Environment.GetEnvironmentVariable("TTTURNIER_DB") ?? Settings.Default.DB_Server);
+            con.Open();
+            return con;
+        }
+
+        private static NpgsqlCommand Command(NpgsqlConnection con, string sql, NpgsqlParameter[] parameters)
+        {
+            NpgsqlCommand cmd = new NpgsqlCommand(BracketName.Replace(sql, "\"$1\""), con);
+            if (parameters != null) cmd.Parameters.AddRange(parameters);
+            return cmd;
+        }
+
+        /// <summary>All rows of the query, unchanged and editable; an empty table when none.</summary>
+        public DataTable getDataTable(string sql)
+        {
+            DataTable dt = new DataTable();
+            using (NpgsqlConnection con = Open())
+            using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(Command(con, sql, null)))
+                da.Fill(dt);
+            return dt;
+        }
+
+        /// <summary>The first row, or null when the query finds none.</summary>
+        public DataRow getDataRow(string sql)
+        {
+            DataTable dt = getDataTable(sql);
+            return dt.Rows.Count == 0 ? null : dt.Rows[0];
+        }
+
+        /// <summary>First column of the first row as text; "" when there is no row or no value.</summary>
+        public string getDataScalar(string sql)
+        {
+            using (NpgsqlConnection con = Open())
+                return Convert.ToString(Command(con, sql, null).ExecuteScalar());
+        }
+
+        public void setSQLData(string sql)
+        {
+            setSQLData(sql, null, 30);
+        }
+
+        public void setSQLData(string sql, int timeoutSeconds)
+        {
+            setSQLData(sql, null, timeoutSeconds);
+        }
+
+        public void setSQLData(string sql, NpgsqlParameter[] parameters)
+        {
+            setSQLData(sql, parameters, 30);
+        }
+
+        private static void setSQLData(string sql, NpgsqlParameter[] parameters, int timeoutSeconds)
+        {
+            using (NpgsqlConnection con = Open())
+            {
+                NpgsqlCommand cmd = Command(con, sql, parameters);
+                cmd.CommandTimeout = timeoutSeconds;
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Configuration;
+
+namespace TTTurnier.Properties
+{
+    /// <summary>
+    /// User settings of the program, kept between runs in the user's configuration file.
+    /// </summary>
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        public static Settings Default { get; } = (Settings)Synchronized(new Settings());
+
+        /// <summary>Backup folder; "" or a missing folder means the Documents fallback.</summary>
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string BackupPfad { get { return (string)this["BackupPfad"]; } set { this["BackupPfad"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool DB_UseLocal { get { return (bool)this["DB_UseLocal"]; } set { this["DB_UseLocal"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("True")]
+        public bool DB_UseServer { get { return (bool)this["DB_UseServer"]; } set { this["DB_UseServer"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("TurnierDB")]
+        public string DB_LocalPath { get { return (string)this["DB_LocalPath"]; } set { this["DB_LocalPath"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string DB_AccessPath { get { return (string)this["DB_AccessPath"]; } set { this["DB_AccessPath"] = value; } }
+
+        /// <summary>The database server; the TTTURNIER_DB environment variable overrides it.</summary>
+        [UserScopedSetting, DefaultSettingValue("Host=localhost;Username=tturnier;Password=tturnier;Database=turnierdb")]
+        public string DB_Server { get { return (string)this["DB_Server"]; } set { this["DB_Server"] = value; } }
+
+        /// <summary>ID of the tournament loaded last, opened again at the start; 0 = none.</summary>
+        [UserScopedSetting, DefaultSettingValue("0")]
+        public int LastTurnierID { get { return (int)this["LastTurnierID"]; } set { this["LastTurnierID"] = value; } }
+    }
+}

@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Installs and starts what the program and its tests need on a Debian machine: mono with
 # Windows Forms, Xvfb, PostgreSQL with the databases made from db/, CUPS with a PDF printer.
-# Database "turnierdb" is made once with the example; "turnierdb_test" is made new each time.
+# Database "turnierdb" is made once with the example; the test database ("turnierdb_test", or
+# $TTTURNIER_TEST_DB) is made new each time.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 pkgs="mono-devel libmono-system-windows-forms4.0-cil libgdiplus xvfb xauth postgresql cups printer-driver-cups-pdf"
@@ -21,8 +22,9 @@ make_db() {
     PGPASSWORD=tturnier psql -h localhost -U tturnier -d "$1" -v ON_ERROR_STOP=1 -q -f db/schema.sql -f db/example.sql >/dev/null
 }
 psql_pg "-tc \"SELECT 1 FROM pg_database WHERE datname='turnierdb'\"" | grep -q 1 || make_db turnierdb
-psql_pg "-c \"DROP DATABASE IF EXISTS turnierdb_test\""
-make_db turnierdb_test
+test_db=${TTTURNIER_TEST_DB:-turnierdb_test}
+psql_pg "-c \"DROP DATABASE IF EXISTS $test_db\""
+make_db "$test_db"
 
 pgrep -x cupsd >/dev/null || cupsd
 for i in $(seq 20); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.5; done

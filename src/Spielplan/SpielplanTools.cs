@@ -1,4 +1,3 @@
-using MigraDoc.DocumentObjectModel.Tables;
 using System;
 using System.Data;
 using System.Linq;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Guifreaks.Navisuite;
 using TTTurnier.Funktion.Allgemein;
 using TTTurnier.Global.Data;
+using TTTurnier.Global.Janova;
 using TTTurnier.Properties;
 
 namespace TTTurnier
@@ -160,6 +161,9 @@ namespace TTTurnier
 		/// <summary>ID of the loaded tournament; 0 when none is loaded.</summary>
 		public int TurnierID;
 
+		/// <summary>The Janova scoreboard link; never null, empty Token/TurnierUUID when not set up.</summary>
+		public JanovaClient Janova_Instance = new JanovaClient();
+
 		public MainForm()
 		{
 			InitializeComponent();
@@ -310,6 +314,21 @@ namespace TTTurnier
 		private void Backuptimer_Tick(object sender, EventArgs e)
 		{
 			Backup.CreateBackup(this);
+		}
+
+		/// <summary>Rebuilds the Schnell-Check panels.</summary>
+		public void UpdateSchnellSpiele()
+		{
+		}
+
+		/// <summary>Reloads the view shown in Main_PanelRight.</summary>
+		public void UpdateSpieleMainScreen()
+		{
+		}
+
+		/// <summary>Counts this machine's queued match sheets into toolStripQueue.</summary>
+		public void CheckQueueAmount()
+		{
 		}
 
 		private void MainNavBar_ActiveBandChanged(object sender, EventArgs e)

@@ -22,7 +22,8 @@ namespace TTTurnier.Tests
 
         public static Database Reset()
         {
-            Environment.SetEnvironmentVariable("TTTURNIER_DB", "Host=localhost;Username=tturnier;Password=tturnier;Database=turnierdb_test");
+            Environment.SetEnvironmentVariable("TTTURNIER_DB", "Host=localhost;Username=tturnier;Password=tturnier;Database=" +
+                (Environment.GetEnvironmentVariable("TTTURNIER_TEST_DB") ?? "turnierdb_test"));
             Database db = new Database();
             db.setSQLData("TRUNCATE " + string.Join(", ", Tables) + " RESTART IDENTITY");
             db.setSQLData(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "example.sql")));

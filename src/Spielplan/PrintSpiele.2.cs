@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Web;
 using TTTurnier.Global.Data;
 
 namespace TTTurnier.Funktion.Spielplan

@@ -43,8 +43,8 @@ namespace TTTurnier.Funktion.Spielplan
             if (Phase != "0" && KlassenDR["tkl_iSaetze_P" + Phase].ToString() != "")
             {
                 PSaetze = Math.Abs(int.Parse(KlassenDR["tkl_iSaetze_P" + Phase].ToString()));
-                if (KlassenDR["tkl_iSaetze_P" + Phase + "_AbSaetze"].ToString() != "" && Math.Abs(int.Parse(KlassenDR["tkl_iSaetze_P" + Phase].ToString())) > PSaetze)
-                    PSaetze = Math.Abs(int.Parse(KlassenDR["tkl_iSaetze_P" + Phase].ToString()));
+                if (KlassenDR["tkl_iSaetze_P" + Phase + "_AbSaetze"].ToString() != "" && Math.Abs(int.Parse(KlassenDR["tkl_iSaetze_P" + Phase + "_AbSaetze"].ToString())) > PSaetze)
+                    PSaetze = Math.Abs(int.Parse(KlassenDR["tkl_iSaetze_P" + Phase + "_AbSaetze"].ToString()));
             }
             else
                 PSaetze = Math.Abs(int.Parse(KlassenDR["tkl_iSaetze"].ToString()));
@@ -291,7 +291,7 @@ namespace TTTurnier.Funktion.Spielplan
                             g.DrawString(zeile, FontText, Brushes.Black, r2, sf);
                         }
                     }
-                    Width += (int)(PSaetze * SatzW * SizeFactor);
+                    Width += PSaetze * SatzW;
                 }
 
                 // Ergebniss

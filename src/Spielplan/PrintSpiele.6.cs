@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
 using TTTurnier.Global;
-using TTTurnier.Global.Functions;
-using TTTurnier.Global.Gui;
 using TTTurnier.Global.Data;
 
 namespace TTTurnier.Funktion.Spielplan

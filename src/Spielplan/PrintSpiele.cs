@@ -6,10 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Data;
 using BarcodeLib;
 using TTTurnier.Global.Data;
-using TTTurnier.Parameter;
-using TTTurnier.Parameter.Einstellung;
 using TTTurnier.Global;
-using TTTurnier.Global.Meldungen;
 
 namespace TTTurnier.Funktion.Spielplan
 {
@@ -50,13 +47,11 @@ namespace TTTurnier.Funktion.Spielplan
                 this.PrintHeadline(ref g, ref Pos);                
             }
 
-            int PrintDurchgang;
-
             if (DT == DruckTypen.KO)
             {
-                PrintDurchgang = 0;
-                int i = 0;
-                this.PrintKO(ref g, ref Pos, ref PrintDurchgang, ref i, false);
+                // The extents drawn are kept across the pages of a run; the page handler steps
+                // KO_ActivePageX/Y over them.
+                this.PrintKO(ref g, ref Pos, ref KO_Wid, ref KO_Hei, false);
                 ExecOneDone = true;
                 return;
             }
@@ -159,9 +154,7 @@ namespace TTTurnier.Funktion.Spielplan
                     if (Matrix == "") Matrix = "1";
 
                     string SpAnzahl = db.getDataScalar("SELECT tge_iAnzahlSpieler FROM tbl_GruppenEinstellung WHERE (tge_refKlassenID = " + KlassenID.ToString() + ") AND (tge_iPhase = " + ID.ToString() + ")");
-                    // An empty player count resets Matrix rather than SpAnzahl, so the int.Parse
-                    // that follows still gets an empty string.
-                    if (SpAnzahl == "") Matrix = "1";
+                    if (SpAnzahl == "") SpAnzahl = "1";
 
                     // Odd player counts are rounded up to the next even number to match the
                     // template rows, for example 5 players become 6, presumably with a bye.

@@ -227,6 +227,7 @@ namespace TTTurnier
 				group.Expanded = true;
 			}
 			SetTurnierItems(true);
+			CheckQueueAmount();
 		}
 
 		/// <summary>Clears the loaded tournament from the window.</summary>
@@ -252,8 +253,11 @@ namespace TTTurnier
 			automatischeBackupsToolStripMenuItem.Enabled = loaded;
 		}
 
+		/// <summary>Shows the class screen of the clicked class; the link's Tag is its tbl_Klassen row.</summary>
 		private void Klasse_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			Main_PanelRight.Controls.Clear();
+			Main_PanelRight.Controls.Add(new Funktion.Frame(this, (DataRow)((LinkLabel)sender).Tag));
 		}
 
 		private void turnierLadenToolStripMenuItem_Click(object sender, EventArgs e)
@@ -329,6 +333,9 @@ namespace TTTurnier
 		/// <summary>Counts this machine's queued match sheets into toolStripQueue.</summary>
 		public void CheckQueueAmount()
 		{
+			int anzahl = int.Parse(new Database().getDataScalar("SELECT COUNT(*) FROM conf_Settings WHERE Parameter LIKE 'Queue " + SystemInformation.ComputerName + " " + TurnierID + "\\_%' ESCAPE '\\'"));
+			toolStripQueue.Text = "Drucker-Queue (" + anzahl + ")";
+			toolStripQueue.Enabled = anzahl > 0;
 		}
 
 		private void MainNavBar_ActiveBandChanged(object sender, EventArgs e)
@@ -579,8 +586,11 @@ namespace TTTurnier
 		{
 		}
 
+		/// <summary>Prints the match sheets queued on this computer.</summary>
 		private void toolStripQueue_Click(object sender, EventArgs e)
 		{
+			new Funktion.Spielplan.PrintSpiele(this, TurnierID, 0, Funktion.Spielplan.DruckTypen.Queue, Funktion.Spielplan.BereichTypen.Spiel, 0).CreateNow(false);
+			CheckQueueAmount();
 		}
 
 		private void pictureBox_ReLoadSchnell_Click(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Reflection;
 using System.Windows.Forms;
 using BarcodeLib;
 using TTTurnier.Global.Data;
@@ -47,10 +48,16 @@ namespace TTTurnier.Funktion.Spielplan
             LoadKlasse();
 
             LoadSettings(DT, ref pd);
-            // Page metrics in points: the page settings are in 1/100 inch.
-            Rectangle Seite = pd.DefaultPageSettings.Bounds;
-            SizeFactor = (Seite.Width * 0.72f - 2 * LeftBorder) / MaxW;
-            MaxH = (int)(Seite.Height * 0.72f) - TopBorder;
+            // Page metrics in points from the sheet (1/100 inch).
+            PageSettings Seite = pd.DefaultPageSettings;
+            float Breite = (Seite.Landscape ? Seite.PaperSize.Height : Seite.PaperSize.Width) * 0.72f;
+            float Hoehe = (Seite.Landscape ? Seite.PaperSize.Width : Seite.PaperSize.Height) * 0.72f;
+            SizeFactor = (Breite - 2 * LeftBorder) / MaxW;
+            MaxH = (int)Hoehe - TopBorder;
+            // Mono reports no printable area (its hard margins are 0): the whole sheet then, as
+            // PrintKO pages by it.
+            if (Seite.PrintableArea.IsEmpty)
+                typeof(PageSettings).GetField("printableArea", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(Seite, new RectangleF(0, 0, Seite.PaperSize.Width, Seite.PaperSize.Height));
 
             // Every print run starts from the beginning: the preview prints the document again.
             pd.BeginPrint += (s, e) => { PageNo = 0; AnzahlGruppen = 0; KO_ActivePageX = KO_ActivePageY = KO_Wid = KO_Hei = 0; NeedNewPage = false; };
@@ -75,7 +82,12 @@ namespace TTTurnier.Funktion.Spielplan
             if (slideshow)
             {
                 using (PrintPreviewDialog Vorschau = new PrintPreviewDialog { Document = pd })
+                {
+                    // Mono leaves the preview's controller on the document, so the print button
+                    // would print into the preview again: the document gets its own back.
+                    pd.EndPrint += (s, e) => { if (pd.PrintController.IsPreview) Vorschau.BeginInvoke(new MethodInvoker(() => pd.PrintController = new StandardPrintController())); };
                     Vorschau.ShowDialog();
+                }
             }
             else
             {

@@ -31,7 +31,7 @@ namespace TTTurnier.Funktion
             Prefix = KlassenDR["tkl_refKlassentyp"].ToString() == "3" ? "tst" : "tsp";
             Dock = DockStyle.Fill;
             Baum.ContextMenuStrip = Menue;
-            Baum.NodeMouseClick += (s, e) => Baum.SelectedNode = e.Node;
+            Baum.MouseDown += (s, e) => Baum.SelectedNode = Baum.GetNodeAt(e.Location) ?? Baum.SelectedNode;
             Menue.Opening += Menue_Opening;
             Controls.Add(Baum);
             Controls.Add(new Label { Text = KlassenDR["tkl_sKlassenname"] + "   (rechte Maustaste: Drucken, Zurücksetzen)", Dock = DockStyle.Top, Height = 30, Font = new Font(Font, FontStyle.Bold) });

@@ -81,7 +81,7 @@ namespace TTTurnier.Funktion.Spielplan
         {
             if (slideshow)
             {
-                using (PrintPreviewDialog Vorschau = new PrintPreviewDialog { Document = pd })
+                using (PrintPreviewDialog Vorschau = new PrintPreviewDialog { Document = pd, WindowState = FormWindowState.Maximized })
                 {
                     // Mono leaves the preview's controller on the document, so the print button
                     // would print into the preview again: the document gets its own back.

@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using TTTurnier.Global.Auss;
 using TTTurnier.Global.Combo;
-using TTTurnier.Global.Win;
-using TTTurnier.Janova;
 
 namespace TTTurnier.Funktion.Spielplan
 {
@@ -203,7 +200,7 @@ namespace TTTurnier.Funktion.Spielplan
                     strSql += Akt1 + "=@tsp_refSpielerA_1, ";
                     // The local row is updated along with the SQL so that the label and busy
                     // checks below read the new players without a reload.
-                    SpielDT.Rows[0]["tsp_refSpielerA_1"] = ((ComboboxItem)comboBox_Spl1.SelectedItem).Value;
+                    SpielDT.Rows[0][Akt1] = ((ComboboxItem)comboBox_Spl1.SelectedItem).Value;
                     if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Jeder_gegen_Jeden).ToString() || KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.KO_System).ToString())
                     {
                         // In these class types the second slot of a side holds the doubles partner
@@ -219,7 +216,7 @@ namespace TTTurnier.Funktion.Spielplan
                 {
                     para.setParameter("tsp_refSpielerB_1", ((ComboboxItem)comboBox_Spl2.SelectedItem).Value);
                     strSql += aKt2 + "=@tsp_refSpielerB_1, ";
-                    SpielDT.Rows[0]["tsp_refSpielerB_1"] = ((ComboboxItem)comboBox_Spl2.SelectedItem).Value;
+                    SpielDT.Rows[0][aKt2] = ((ComboboxItem)comboBox_Spl2.SelectedItem).Value;
                     if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Jeder_gegen_Jeden).ToString() || KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.KO_System).ToString())
                     {
                         para.setParameter("tsp_refSpielerB_2", SpielerDT.Select("ts_ID=" + ((ComboboxItem)comboBox_Spl2.SelectedItem).Value.ToString())[0]["csa_refDoppelpartner"].ToString());
@@ -397,9 +394,9 @@ namespace TTTurnier.Funktion.Spielplan
                     ((Frame)CalledFromObject).SpielEnded(SpielID.Split());
                 }
 
-                if (CalledFromObject?.GetType() == typeof(Laufende))
+                if (CalledFromObject?.GetType() == typeof(Turnierdaten.Laufende))
                 {
-                    ((Laufende)CalledFromObject).ReloadGrids();
+                    ((Turnierdaten.Laufende)CalledFromObject).ReloadGrids();
                 }
                 if (CalledFromObject?.GetType() == typeof(Turnierdaten.Tischanordnung_Frame))
                 {
@@ -472,7 +469,7 @@ namespace TTTurnier.Funktion.Spielplan
                 {
                     // The match is removed at Janova while label_Spiel still describes it, before
                     // the local reload.
-                    Janova_FinishMatch(DontAsk: true, Checklist: label_Spiel.Text, FullDelete: true);
+                    Janova_FinishMatch(ShowMessageBox: false, AddMessage: label_Spiel.Text, Cancel: true);
                 }
 
                 if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Gruppensystem).ToString())
@@ -562,7 +559,7 @@ namespace TTTurnier.Funktion.Spielplan
                     if (KlassenDR["tkl_refKlassentyp"].ToString() != ((int)Global.Klassentyp.Gruppensystem).ToString() && Combo_Tisch.SelectedIndex != 0)
                     {
                         // Team matches and matches without a table are never sent to Janova.
-                        SendToJanova(DontAsk: false, Check: "");
+                        SendToJanova(ShowMessageBox: true, AddMessage: "");
                     }
                 }
             }
@@ -640,7 +637,7 @@ namespace TTTurnier.Funktion.Spielplan
                 {
                     if (KlassenDR["tkl_refKlassentyp"].ToString() != ((int)Global.Klassentyp.Gruppensystem).ToString() && Combo_Tisch.SelectedIndex != 0)
                     {
-                        SendToJanova(DontAsk: false, Check: "");
+                        SendToJanova(ShowMessageBox: true, AddMessage: "");
                     }
                 }
             }

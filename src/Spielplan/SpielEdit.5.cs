@@ -444,28 +444,28 @@ namespace TTTurnier.Funktion.Spielplan
                 if (this.SpielDT.Rows[0][this.PreFix + "_refGruppe"].ToString() != "" && this.SpielDT.Rows[0][this.PreFix + "_refGruppe"].ToString() != "0")
                 {
                     // The group table is recalculated without the deleted match.
-                    TTTurnier.Funktion.Gruppenphase.Tabelle.NeuBerechnen(this.SpielDT.Rows[0][this.PreFix + "_refGruppe"].ToString(), this.TurnierID);
+                    Tabelle.NeuBerechnen(this.SpielDT.Rows[0][this.PreFix + "_refGruppe"].ToString(), this.TurnierID);
                 }
                 // Byes of the phase are evaluated again after the match has gone.
                 TTTurnier.Funktion.Spielplan.SpielplanTools.EvalFreilose(int.Parse(this.SpielDT.Rows[0][this.PreFix + "_iPhase"].ToString()), this.KlassenID);
 
                 // The caller is refreshed according to its exact runtime type. A subclass of one
                 // of these types matches none of the checks.
-                if (this.CalledFromObject.GetType() == typeof(TTTurnier.Funktion.Frame))
+                if (this.CalledFromObject?.GetType() == typeof(TTTurnier.Funktion.Frame))
                 {
                     ((TTTurnier.Funktion.Frame)this.CalledFromObject).returnFromAuslosung();
                 }
-                if (this.CalledFromObject.GetType() == typeof(TTTurnier.Funktion.Turnierdaten.Laufende))
+                if (this.CalledFromObject?.GetType() == typeof(TTTurnier.Funktion.Turnierdaten.Laufende))
                 {
                     ((TTTurnier.Funktion.Turnierdaten.Laufende)this.CalledFromObject).ReloadGrids();
                 }
-                if (this.CalledFromObject.GetType() == typeof(TTTurnier.Funktion.Turnierdaten.Tischanordnung_Frame))
+                if (this.CalledFromObject?.GetType() == typeof(TTTurnier.Funktion.Turnierdaten.Tischanordnung_Frame))
                 {
                     ((TTTurnier.Funktion.Turnierdaten.Tischanordnung_Frame)this.CalledFromObject).ReloadTischAnordnung();
                 }
-                if (this.CalledFromObject.GetType() == typeof(Externe_Ergebnisse.Janova_Ergebnisse))
+                if (this.CalledFromObject?.GetType() == typeof(Janova_Ergebnisse))
                 {
-                    ((Externe_Ergebnisse.Janova_Ergebnisse)this.CalledFromObject).button_Get_Click(sender, e);
+                    ((Janova_Ergebnisse)this.CalledFromObject).button_Get_Click(sender, e);
                 }
 
                 this.CopyMainForm.UpdateSchnellSpiele();
@@ -912,7 +912,7 @@ namespace TTTurnier.Funktion.Spielplan
         /// </summary>
         private void button_TeamBerichtResult_Click(object sender, EventArgs e)
         {
-            Print.PrintSpiele print = new Print.PrintSpiele(this.CopyMainForm, int.Parse(this.TurnierID), int.Parse(this.KlassenID), Print.DruckTypen.Zettel, TTTurnier.Print.BereichTypen.Spiel, int.Parse(this.SpielID));
+            PrintSpiele print = new PrintSpiele(this.CopyMainForm, int.Parse(this.TurnierID), int.Parse(this.KlassenID), DruckTypen.Zettel, BereichTypen.Spiel, int.Parse(this.SpielID));
             print.set_OnlyPlayedSpiele();
             print.CreateNow(slideshow: true);
         }

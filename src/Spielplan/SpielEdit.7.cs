@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using TTTurnier;
-using TTTurnier.ProjektDataSetTableAdapters;
 using System.Windows.Forms;
 using Guifreaks.Navisuite;
 using System.Collections.Generic;

@@ -4,11 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel.Fields;
 using TTTurnier.Global;
 using TTTurnier.Global.Combo;
 
@@ -17,8 +12,237 @@ namespace TTTurnier.Funktion.Spielplan
 {
     public partial class SpielEdit : Form
     {
+        internal Panel Panel_KlasseCode;
+        internal Label label_Spiel;
+        internal Label label_Klasse;
+        internal Label label2;
+        internal Label label1;
+        internal Label label_Spl2;
+        internal Label label_Spl1;
+        internal TabControl tabControl1;
+        internal TabPage Tab_Plan;
+        internal Panel panel4;
+        internal Button button_Loeschen;
+        internal GroupBox groupBox4;
+        internal ComboBox comboBox_Spl2;
+        internal ComboBox comboBox_Spl1;
+        internal Label label_Planung_Hinweis;
+        internal Label label6;
+        internal Label label3;
+        internal Button button15;
+        internal GroupBox groupBox3;
+        internal Label label8;
+        internal CheckBox checkBox_Plan;
+        internal DateTimePicker dateTim_DatumPlan;
+        internal Label label7;
+        internal Button button_Queue;
+        internal Button button12;
+        internal Button button2;
+        internal TabPage Tab_Auf;
+        internal Panel panel3;
+        internal Button button_Janova;
+        internal PictureBox pictureBox_PlanNehmen;
+        internal Label label_NoChange2;
+        internal GroupBox groupBox7;
+        internal PictureBox TischVorschlag;
+        internal Label label20;
+        internal Label label_Tisch2;
+        internal Label label14;
+        internal DateTimePicker dateTime_Start;
+        internal Label label15;
+        internal Button button14;
+        internal GroupBox groupBox5;
+        internal Label label_AufrufSR;
+        internal Label label_AufrufSpl2;
+        internal Label label_AufrufSpl1;
+        internal Label label19;
+        internal Label label18;
+        internal Label label17;
+        internal Button button_AufrufSpl1;
+        internal Label label_Verwarntext;
+        internal Button button_AufrufSR;
+        internal Button button_AufrufSpl2;
+        internal Button button_Queue2;
+        internal Button button13;
+        internal Button button3;
+        internal Button button_Reset;
+        internal Button button7;
+        internal Button button6;
+        internal Label label10;
+        internal TabPage Tab_Aufst;
+        internal Panel panel6;
+        internal Button button_TeamAufDelete;
+        internal Button button_TeamAuf;
+        internal Button button_TeamAufVorschlag;
+        internal Label label13;
+        internal Label label9;
+        internal Label label5;
+        internal Panel panel_TeamAuf;
+        internal Label label_TeamError;
+        internal Label label21;
+        internal TabPage Tab_Spiele;
+        internal Panel panel_TeamSpieleBack;
+        internal Button button_JanovaTeam;
+        internal Button button_TeamBerichtResult;
+        internal Panel panel_SatzCheck;
+        internal RadioButton radioButton_SatzOn;
+        internal RadioButton radioButton_SatzOff;
+        internal Label label25;
+        internal Label label_TeamSumSatz;
+        internal Panel panel_TeamSpiele;
+        internal Label label_NoTeamSpiel;
+        internal Label label_TeamSatz;
+        internal Label label_TeamSum;
+        internal Label label23;
+        internal Button button_TeamSpiel;
+        internal Label label22;
+        internal Label label24;
+        internal TabPage Tab_Run;
+        internal Panel panel5;
+        internal Label label_NoChange3;
+        internal GroupBox groupBox6;
+        internal CheckBox checkBox_Ubernommen;
+        internal PictureBox SatzIcon;
+        internal Panel Satzpanel;
+        internal PictureBox pictureBoxSatzError;
+        internal CheckBox checkBox_ManuTeamErgeb;
+        internal DateTimePicker dateTime_Ende;
+        internal Label label4;
+        internal CheckBox checkBox_SRPool;
+        internal Label label16;
+        internal ComboBox comboBox_Ergebnis;
+        internal CheckBox checkBox_KL;
+        internal Label label12;
+        internal Label label11;
+        internal Button button9;
+        internal Button button10;
+        internal Button buttonSpielBeenden;
+        internal Button button_Queue3;
+        internal Button button18;
+        internal ImageList imageList1;
+        internal Panel panel_FarbCode;
+        internal Label label_Status;
+        internal Panel panel1;
+        internal Panel panel2;
+        internal PictureBox Spieler2_HasRun;
+        internal PictureBox Spieler1_HasRun;
+        internal LinkLabel label_SplB;
+        internal LinkLabel label_SplA;
+        internal ContextMenuStrip SpielerStrip;
+        internal ToolStripMenuItem StripMenuItem1;
+        internal ToolStripMenuItem StripMenuItem2;
+        internal ToolTip toolTip1;
+        internal PictureBox pictureBox1;
+        internal PictureBox pictureBox2;
+        internal RadioButton Radio_TeamInput_Maus;
+        internal RadioButton Radio_TeamInput_Hand;
+        internal Panel panel_TeamModus;
+        internal GroupedComboBox comboBox_TischPlan;
+        internal GroupedComboBox Combo_SR;
+        internal GroupedComboBox Combo_Tisch2;
+        internal GroupedComboBox Combo_Tisch;
+
+        private System.ComponentModel.IContainer components = null;
+        private MainForm CopyMainForm;
+        private object CalledFromObject;
+        private string KlassenID;
+        private string TurnierID;
+        private string SpielID;
+        private Global.Data.Database db = new Global.Data.Database();
+        private DataRow KlassenDR;
+        private DataRow TeamMatrixDR;
+        private DataTable SpielDT;
+        private DataTable SpielerDT;
+        // "tsp" (tbl_Spiele) or "tst" (tbl_Spiele_Team of a team class).
+        private string PreFix;
+        // Sets of the match: N = best of N, -N = N sets always played.
+        private string Saetze;
+        // Table setting: "0" a table is required, "2" no table suggestion.
+        private string UseTische;
+        private bool TischSortNum;
+        internal bool HasChanges;
+        private bool initdone;
+        private int TischVorschlagVal;
+        private int TeamSatzPerKey;
+        // The set score boxes of a single or doubles match; index 0 is unused.
+        internal ComboBox[] SatzBox;
+        private ComboBox[] Team_AufA, Team_AufB, Team_DopA, Team_DopB, Team_SplA, Team_SplB, Team_SatzGes;
+        private ComboBox[,] Team_Satz;
+        private PictureBox[] Team_SatzPic;
+        private Panel TeamSatzPan;
+
+        /// <summary>
+        /// Opens one match: SpielID is the tsp_ID, or the tst_ID in a team class. The caller (a Frame,
+        /// Laufende, Tischanordnung_Frame or Janova_Ergebnisse; null for the main screen) is refreshed
+        /// when the dialog closes after a change.
+        /// </summary>
+        public SpielEdit(MainForm CopyMainForm, object CalledFromObject, string KlassenID, string TurnierID, string SpielID)
+        {
+            InitializeComponent();
+            this.CopyMainForm = CopyMainForm;
+            this.CalledFromObject = CalledFromObject;
+            this.KlassenID = KlassenID;
+            this.TurnierID = TurnierID;
+            this.SpielID = SpielID;
+
+            KlassenDR = db.getDataRow("SELECT * FROM tbl_Klassen WHERE tkl_ID = " + SqlId(KlassenID));
+            PreFix = KlassenDR["tkl_refKlassentyp"].ToString() == "3" ? "tst" : "tsp";
+            LoadSpielDT();
+
+            // The class's set count; a phase's own count replaces it, and from round _AbRunde on
+            // the phase's _AbSaetze.
+            string Phase = SpielDT.Rows[0][PreFix + "_iPhase"].ToString();
+            Saetze = KlassenDR["tkl_iSaetze"].ToString();
+            if (Phase != "0" && KlassenDR["tkl_iSaetze_P" + Phase].ToString() != "")
+            {
+                Saetze = KlassenDR["tkl_iSaetze_P" + Phase].ToString();
+                try
+                {
+                    if (KlassenDR["tkl_iSaetze_P" + Phase + "_AbSaetze"].ToString() != "" && int.Parse(SpielDT.Rows[0][PreFix + "_iRunde"].ToString()) >= int.Parse(KlassenDR["tkl_iSaetze_P" + Phase + "_AbRunde"].ToString()))
+                        Saetze = KlassenDR["tkl_iSaetze_P" + Phase + "_AbSaetze"].ToString();
+                }
+                catch { }
+            }
+            if (Saetze == "") Saetze = "5";
+            UseTische = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_sParameter='Setting_Tische' and ttd_refTurnierID=" + SqlId(TurnierID));
+            TischSortNum = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_sParameter='Setting_TischSortNum' and ttd_refTurnierID=" + SqlId(TurnierID)) == "1";
+
+            if (PreFix == "tst")
+            {
+                checkBox_ManuTeamErgeb.Visible = true;
+            }
+            else
+            {
+                // Line-up and team games belong to team matches only.
+                tabControl1.TabPages.Remove(Tab_Aufst);
+                tabControl1.TabPages.Remove(Tab_Spiele);
+                // One box per set that can be played, for 5 sets boxes 1 to 5.
+                SatzBox = new ComboBox[(System.Math.Abs(int.Parse(Saetze) / 2) + 1) * 2];
+                int Breite = pictureBoxSatzError.Left / 7;
+                for (int i = 1; i < SatzBox.Length; i++)
+                {
+                    SatzBox[i] = new ComboBox { Parent = Satzpanel, Left = (i - 1) * Breite, Top = pictureBoxSatzError.Top, Width = Breite - 6 };
+                    SatzBox[i].TextChanged += SatzValChanged;
+                    SatzBox[i].Leave += comboBox_Ergebnis_Leave;
+                }
+            }
+            LoadSpielDaten();
+            if (PreFix == "tst") TeamSetup();
+            initdone = true;
+        }
+
+        /// <summary>Reads the match row with its group name (and team names) from the database.</summary>
+        private void LoadSpielDT()
+        {
+            if (PreFix == "tst")
+                SpielDT = db.getDataTable("SELECT tbl_Gruppen.tgr_sGruppenName, tbl_Spiele_Team.*, tbl_Teams.tte_sTeamname AS TeamA, tbl_Teams_1.tte_sTeamname AS TeamB FROM tbl_Teams RIGHT JOIN(tbl_Teams AS tbl_Teams_1 RIGHT JOIN(tbl_Gruppen RIGHT JOIN tbl_Spiele_Team ON tbl_Gruppen.tgr_ID = tbl_Spiele_Team.tst_refGruppe) ON tbl_Teams_1.tte_ID = tbl_Spiele_Team.tst_refTeamB) ON tbl_Teams.tte_ID = tbl_Spiele_Team.tst_refTeamA WHERE(tbl_Spiele_Team.tst_ID = " + SqlId(SpielID) + ")");
+            else
+                SpielDT = db.getDataTable("SELECT tbl_Spiele.*, tbl_Gruppen.tgr_sGruppenName FROM tbl_Spiele LEFT OUTER JOIN tbl_Gruppen ON tbl_Spiele.tsp_refGruppe = tbl_Gruppen.tgr_ID WHERE (tsp_ID = " + SqlId(SpielID) + ")");
+        }
+
         public void LoadSpielDaten()
         {
+            LoadSpielDT();
             // Class type "3" loads teams with columns aliased to ts_ID and Display, so the lookup,
             // combo and placeholder code below can treat teams like players.
             if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")

@@ -164,6 +164,9 @@ namespace TTTurnier
 		/// <summary>The Janova scoreboard link; never null, empty Token/TurnierUUID when not set up.</summary>
 		public JanovaClient Janova_Instance = new JanovaClient();
 
+		/// <summary>The user's choices kept between runs.</summary>
+		public Global.ConfigFiles.SaveSettings SaveSettings = Global.ConfigFiles.SaveSettings.Load();
+
 		public MainForm()
 		{
 			InitializeComponent();

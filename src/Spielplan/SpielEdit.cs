@@ -166,7 +166,8 @@ namespace TTTurnier.Funktion.Spielplan
         private int TeamSatzPerKey;
         // The set score boxes of a single or doubles match; index 0 is unused.
         internal ComboBox[] SatzBox;
-        private ComboBox[] Team_AufA, Team_AufB, Team_DopA, Team_DopB, Team_SplA, Team_SplB, Team_SatzGes;
+        private ComboBox[] Team_AufA, Team_AufB, Team_DopA, Team_DopB, Team_SplA, Team_SplB;
+        internal ComboBox[] Team_SatzGes;
         private ComboBox[,] Team_Satz;
         private PictureBox[] Team_SatzPic;
         private Panel TeamSatzPan;
@@ -221,7 +222,7 @@ namespace TTTurnier.Funktion.Spielplan
                 int Breite = pictureBoxSatzError.Left / 7;
                 for (int i = 1; i < SatzBox.Length; i++)
                 {
-                    SatzBox[i] = new ComboBox { Parent = Satzpanel, Left = (i - 1) * Breite, Top = pictureBoxSatzError.Top, Width = Breite - 6 };
+                    SatzBox[i] = new ComboBox { Parent = Satzpanel, Left = (i - 1) * Breite, Top = pictureBoxSatzError.Top, Width = Breite - 6, BackColor = System.Drawing.Color.White };
                     SatzBox[i].TextChanged += SatzValChanged;
                     SatzBox[i].Leave += comboBox_Ergebnis_Leave;
                 }

@@ -8,7 +8,8 @@ namespace TTTurnier.Global.Data
     /// <summary>
     /// Named values for one or more statements. Names may be given with or without '@';
     /// each getParameters call yields fresh parameter objects, so one list can serve many
-    /// statements. Text goes to the server untyped, so it also fills number columns.
+    /// statements. Text and integers go to the server untyped, so text also fills number columns
+    /// and 0/1 fill boolean ones.
     /// </summary>
     public class SQLParameters
     {
@@ -21,8 +22,8 @@ namespace TTTurnier.Global.Data
 
         public NpgsqlParameter[] getParameters()
         {
-            return values.Select(v => v.Value is string
-                ? new NpgsqlParameter(v.Key, NpgsqlDbType.Unknown) { Value = v.Value }
+            return values.Select(v => v.Value is string || v.Value is int
+                ? new NpgsqlParameter(v.Key, NpgsqlDbType.Unknown) { Value = v.Value.ToString() }
                 : new NpgsqlParameter(v.Key, v.Value)).ToArray();
         }
     }

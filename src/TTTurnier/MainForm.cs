@@ -167,6 +167,20 @@ namespace TTTurnier
 		public MainForm()
 		{
 			InitializeComponent();
+			JanovaEinstellungen();
+		}
+
+		/// <summary>Gives the Janova client the saved settings; the timer polls while FromJanova is not 0.</summary>
+		private void JanovaEinstellungen()
+		{
+			Janova_Instance.BaseAddress = Settings.Default.Janova_Adresse;
+			Janova_Instance.Token = Settings.Default.Janova_Token;
+			Janova_Instance.TurnierUUID = Settings.Default.Janova_TurnierUUID;
+			Janova_Instance.ToJanova = Settings.Default.Janova_ToJanova;
+			Janova_Instance.FromJanova = Settings.Default.Janova_FromJanova;
+			toolStripStatusLabel_Janova.Enabled = Janova_Instance.Token != "" && Janova_Instance.TurnierUUID != "";
+			JanovaTimer.Interval = 30000;
+			JanovaTimer.Enabled = toolStripStatusLabel_Janova.Enabled && Janova_Instance.FromJanova != 0;
 		}
 
 		/// <summary>F3 and F4 open the barcode scan and the live score entry, as the menu texts say.</summary>
@@ -385,6 +399,36 @@ namespace TTTurnier
 
 		private void janovaScorboardsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			using (Form dialog = new Form { Text = "Janova Scoreboards Konfiguration", Size = new Size(520, 260), StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false })
+			{
+				TextBox adresse = new TextBox { Name = "Adresse", Text = Settings.Default.Janova_Adresse, Width = 340 };
+				TextBox token = new TextBox { Name = "Token", Text = Settings.Default.Janova_Token, Width = 340 };
+				TextBox uuid = new TextBox { Name = "TurnierUUID", Text = Settings.Default.Janova_TurnierUUID, Width = 340 };
+				ComboBox toJanova = new ComboBox { Name = "ToJanova", DropDownStyle = ComboBoxStyle.DropDownList, Width = 340 };
+				toJanova.Items.AddRange(new object[] { "Nur von Hand", "Automatisch beim Aufrufen", "Automatisch beim Starten" });
+				toJanova.SelectedIndex = Settings.Default.Janova_ToJanova;
+				CheckBox fromJanova = new CheckBox { Name = "FromJanova", Text = "Spielstände automatisch abrufen", Checked = Settings.Default.Janova_FromJanova != 0, AutoSize = true };
+				TableLayoutPanel panel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(8) };
+				string[] texte = { "Adresse", "Token", "Turnier-UUID", "Spiele senden", "" };
+				Control[] felder = { adresse, token, uuid, toJanova, fromJanova };
+				for (int i = 0; i < felder.Length; i++)
+				{
+					panel.Controls.Add(new Label { Text = texte[i], AutoSize = true, Anchor = AnchorStyles.Left });
+					panel.Controls.Add(felder[i]);
+				}
+				Button ok = new Button { Text = "Speichern", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+				dialog.Controls.Add(panel);
+				dialog.Controls.Add(ok);
+				dialog.AcceptButton = ok;
+				if (dialog.ShowDialog(this) != DialogResult.OK) return;
+				Settings.Default.Janova_Adresse = adresse.Text.Trim();
+				Settings.Default.Janova_Token = token.Text.Trim();
+				Settings.Default.Janova_TurnierUUID = uuid.Text.Trim();
+				Settings.Default.Janova_ToJanova = toJanova.SelectedIndex;
+				Settings.Default.Janova_FromJanova = fromJanova.Checked ? 1 : 0;
+				Settings.Default.Save();
+			}
+			JanovaEinstellungen();
 		}
 
 		private void backupWiederHerstellenToolStripMenuItem_Click(object sender, EventArgs e)
@@ -601,6 +645,10 @@ namespace TTTurnier
 
 		private void JanovaTimer_Tick(object sender, EventArgs e)
 		{
+			toolStripStatusLabel_Janova.Image = Resources.Janova_Work;
+			statusStrip1.Refresh();
+			toolStripStatusLabel_Janova.Image = Janova_Instance.AutoGetResult(true) ? Resources.Janova_Klein : Resources.Janova_Klein_Error;
+			Janova_Instance.LastTick = DateTime.Now;
 		}
 	}
 }

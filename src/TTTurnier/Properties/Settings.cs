@@ -32,5 +32,21 @@ namespace TTTurnier.Properties
         /// <summary>ID of the tournament loaded last, opened again at the start; 0 = none.</summary>
         [UserScopedSetting, DefaultSettingValue("0")]
         public int LastTurnierID { get { return (int)this["LastTurnierID"]; } set { this["LastTurnierID"] = value; } }
+
+        /// <summary>Janova scoreboards: the service's address, token and tournament; ToJanova 0/1/2, FromJanova 0/1.</summary>
+        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8790/")]
+        public string Janova_Adresse { get { return (string)this["Janova_Adresse"]; } set { this["Janova_Adresse"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string Janova_Token { get { return (string)this["Janova_Token"]; } set { this["Janova_Token"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("")]
+        public string Janova_TurnierUUID { get { return (string)this["Janova_TurnierUUID"]; } set { this["Janova_TurnierUUID"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("0")]
+        public int Janova_ToJanova { get { return (int)this["Janova_ToJanova"]; } set { this["Janova_ToJanova"] = value; } }
+
+        [UserScopedSetting, DefaultSettingValue("0")]
+        public int Janova_FromJanova { get { return (int)this["Janova_FromJanova"]; } set { this["Janova_FromJanova"] = value; } }
     }
 }

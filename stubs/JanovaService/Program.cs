@@ -13,7 +13,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using Newtonsoft.Json.Linq;
 
 namespace JanovaService
@@ -24,25 +23,16 @@ namespace JanovaService
 
         public static void Main(string[] args)
         {
-            HttpListener listener = Start(args.Length > 0 ? int.Parse(args[0]) : 8790, args.Length > 1 ? args[1] : "janova-test");
-            Console.WriteLine("Janova-Stand-in auf " + listener.Prefixes.First());
-            Thread.Sleep(Timeout.Infinite);
-        }
-
-        public static HttpListener Start(int port, string token)
-        {
+            string token = args.Length > 1 ? args[1] : "janova-test";
             HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Prefixes.Add("http://127.0.0.1:" + (args.Length > 0 ? args[0] : "8790") + "/");
             listener.Start();
-            new Thread(() =>
+            Console.WriteLine("Janova-Stand-in auf " + listener.Prefixes.First());
+            while (true)
             {
-                while (listener.IsListening)
-                {
-                    try { Handle(listener.GetContext(), token); }
-                    catch (Exception) { }
-                }
-            }) { IsBackground = true }.Start();
-            return listener;
+                try { Handle(listener.GetContext(), token); }
+                catch (Exception ex) { Console.WriteLine(ex.Message); }
+            }
         }
 
         private static void Handle(HttpListenerContext ctx, string token)
@@ -73,34 +63,31 @@ namespace JanovaService
             if (teile.Length < 3 || teile[0] != "turniere" || teile[2] != "spiele")
                 throw new KeyNotFoundException("Unbekannte Adresse " + req.Url.AbsolutePath);
             string body = new StreamReader(req.InputStream, Encoding.UTF8).ReadToEnd();
-            lock (Spiele)
+            if (teile.Length == 3 && req.HttpMethod == "GET")
+                return new JArray(Spiele.Where(s => s.Key.StartsWith(teile[1] + "/")).Select(s => s.Value));
+            string key = teile[1] + "/" + teile[3];
+            if (teile.Length == 4 && req.HttpMethod == "PUT")
             {
-                if (teile.Length == 3 && req.HttpMethod == "GET")
-                    return new JArray(Spiele.Where(s => s.Key.StartsWith(teile[1] + "/")).Select(s => s.Value));
-                string key = teile[1] + "/" + teile[3];
-                if (teile.Length == 4 && req.HttpMethod == "PUT")
+                Spiele[key] = new JObject
                 {
-                    Spiele[key] = new JObject
-                    {
-                        ["ID"] = teile[3], ["state"] = "ready",
-                        ["CreateSecond"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), ["Daten"] = JObject.Parse(body),
-                    };
-                    return Spiele[key];
-                }
-                if (!Spiele.ContainsKey(key))
-                    throw new KeyNotFoundException("Unbekanntes Spiel " + teile[3]);
-                JObject spiel = Spiele[key];
-                string aktion = teile.Length == 5 && req.HttpMethod == "POST" ? teile[4] : "";
-                if (aktion == "beenden") spiel["state"] = "finished";
-                else if (aktion == "abbrechen") spiel["state"] = "canceled";
-                else if (aktion == "spielstand")
-                {
-                    JObject stand = JObject.Parse(body);
-                    foreach (string name in new[] { "SatzA", "SatzB", "Saetze" }) spiel[name] = stand[name];
-                }
-                else throw new KeyNotFoundException("Unbekannte Adresse " + req.Url.AbsolutePath);
-                return spiel;
+                    ["ID"] = teile[3], ["state"] = "ready",
+                    ["CreateSecond"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), ["Daten"] = JObject.Parse(body),
+                };
+                return Spiele[key];
             }
+            if (!Spiele.ContainsKey(key))
+                throw new KeyNotFoundException("Unbekanntes Spiel " + teile[3]);
+            JObject spiel = Spiele[key];
+            string aktion = teile.Length == 5 && req.HttpMethod == "POST" ? teile[4] : "";
+            if (aktion == "beenden") spiel["state"] = "finished";
+            else if (aktion == "abbrechen") spiel["state"] = "canceled";
+            else if (aktion == "spielstand")
+            {
+                JObject stand = JObject.Parse(body);
+                foreach (string name in new[] { "SatzA", "SatzB", "Saetze" }) spiel[name] = stand[name];
+            }
+            else throw new KeyNotFoundException("Unbekannte Adresse " + req.Url.AbsolutePath);
+            return spiel;
         }
     }
 }

@@ -199,7 +199,7 @@ namespace TTTurnier
 			if (Settings.Default.LastTurnierID > 0 && new Database().getDataRow("SELECT tt_ID FROM tbl_Turniere WHERE tt_ID = " + Settings.Default.LastTurnierID) != null)
 				LoadTurnier(Settings.Default.LastTurnierID);
 			else
-				turnierLadenToolStripMenuItem_Click(sender, e);
+				BeginInvoke((Action)(() => turnierLadenToolStripMenuItem_Click(sender, e)));
 		}
 
 		private void MainForm_Resize(object sender, EventArgs e)
@@ -220,10 +220,11 @@ namespace TTTurnier
 			foreach (DataRow klasse in new Database().getDataTable("SELECT * FROM tbl_Klassen WHERE tkl_refTurnierID = " + id + " ORDER BY tkl_sKlassenname").Rows)
 			{
 				NaviGroup group = groups[(int)klasse["tkl_refKlassentyp"]];
-				LinkLabel link = new LinkLabel { Text = klasse["tkl_sKlassenname"].ToString(), Tag = klasse, AutoSize = true, Location = new Point(10, 28 + 24 * (group.Controls.Count - 1)) };
+				LinkLabel link = new LinkLabel { Text = klasse["tkl_sKlassenname"].ToString(), Tag = klasse, Dock = DockStyle.Top, AutoSize = true };
 				link.LinkClicked += Klasse_LinkClicked;
 				group.Controls.Add(link);
-				group.ExpandedHeight = link.Bottom + 8;
+				link.BringToFront();
+				group.ExpandedHeight = link.Bottom + 4;
 				group.Expanded = true;
 			}
 			SetTurnierItems(true);

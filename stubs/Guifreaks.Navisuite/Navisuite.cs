@@ -13,9 +13,8 @@ namespace Guifreaks.Navisuite
     public class NaviBar : Control
     {
         private NaviBand activeBand;
-        private readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 30, BackColor = SystemColors.ControlDark };
 
-        public NaviBar(IContainer container) { container.Add(this); Controls.Add(buttons); }
+        public NaviBar(IContainer container) { container.Add(this); }
 
         public event EventHandler ActiveBandChanged;
         public NaviLayoutStyle LayoutStyle { get; set; }
@@ -44,11 +43,18 @@ namespace Guifreaks.Navisuite
             if (band == null) return;
             band.Dock = DockStyle.Fill;
             band.Visible = band == activeBand;
-            band.BringToFront();
-            Button b = new Button { Text = band.Text, AutoSize = true, Tag = band };
+            Button b = new Button { Text = band.Text, Dock = DockStyle.Bottom };
             b.Click += (s, a) => { ActiveBand = band; band.PerformClick(); };
             band.TextChanged += (s, a) => b.Text = band.Text;
-            buttons.Controls.Add(b);
+            Controls.Add(b);
+            band.BringToFront();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            foreach (Control c in Controls)
+                if (c is Button) c.Height = Font.Height + 10;
+            base.OnLayout(e);
         }
     }
 
@@ -78,7 +84,7 @@ namespace Guifreaks.Navisuite
 
     public class NaviGroup : Panel, ISupportInitialize
     {
-        private readonly Label header = new Label { Dock = DockStyle.Top, Height = 22, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText, TextAlign = ContentAlignment.MiddleLeft };
+        private readonly Label header = new Label { Dock = DockStyle.Top, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText, TextAlign = ContentAlignment.MiddleLeft };
         private bool expanded = true;
         private int expandedHeight;
 
@@ -105,7 +111,19 @@ namespace Guifreaks.Navisuite
             set { expanded = value; Height = value ? Math.Max(expandedHeight, header.Height) : header.Height; }
         }
 
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            header.SendToBack();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            header.Height = header.Font.Height + 8;
+            base.OnLayout(e);
+        }
+
         public void BeginInit() { }
-        public void EndInit() { header.SendToBack(); }
+        public void EndInit() { }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using TTTurnier.Funktion.Allgemein;
 using TTTurnier.Funktion.Tools;
@@ -20,10 +21,18 @@ namespace TTTurnier.Tests
             db.setSQLData("INSERT INTO cor_Tisch_Klasse (ctk_refTisch, ctk_refKlasse) VALUES (1, 9)");
             db.setSQLData("INSERT INTO tbl_Spiele (tsp_refTurnier, tsp_refKlasse) VALUES (2, 9)");
 
-            using (MessageBoxes boxes = new MessageBoxes())
+            using (MainForm mf = new MainForm())
+            using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes, DialogResult.OK))
             {
-                Delete.DeleteTurnier(1);
-                Assert.Contains("Das Turnier wurde jetzt gelöscht", boxes.Texts[0]);
+                mf.LoadTurnier(1);
+                Assert.Equal("Vereinsmeisterschaft 2026", mf.TurnierName_label.Text);
+                Assert.Contains(mf.naviGroup_PlanDoppel.Controls.OfType<LinkLabel>(), l => l.Text == "Doppel");
+                Assert.Contains(mf.naviGroup_PlanTeam.Controls.OfType<LinkLabel>(), l => l.Text == "Mannschaft");
+                mf.turnierLöschenToolStripMenuItem.PerformClick();
+                Assert.Contains("Das Turnier wurde jetzt gelöscht", boxes.Texts[1]);
+                Assert.Equal(0, mf.TurnierID);
+                Assert.Empty(mf.naviGroup_PlanEinzel.Controls.OfType<LinkLabel>());
+                Assert.False(mf.backupErstellenToolStripMenuItem.Enabled);
             }
 
             foreach (string sql in new[] { "tbl_Turniere WHERE tt_ID = 1", "tbl_Klassen WHERE tkl_refTurnierID = 1", "tbl_Spiele WHERE tsp_refTurnier = 1",
@@ -33,6 +42,24 @@ namespace TTTurnier.Tests
             Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM tbl_Klassen WHERE tkl_refTurnierID = 2"));
             Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM cor_Tisch_Klasse WHERE ctk_refKlasse = 9"));
             Assert.Equal(1, TestDb.Count("SELECT COUNT(*) FROM tbl_Spiele WHERE tsp_refTurnier = 2"));
+        }
+
+        [Fact]
+        public void Backup_RefusedByTheServer_EndsInItsOwnMessages()
+        {
+            TestDb.Reset();
+            using (MainForm mf = new MainForm())
+            using (MessageBoxes boxes = new MessageBoxes(DialogResult.No))
+            {
+                mf.LoadTurnier(1);
+                mf.backupErstellenToolStripMenuItem.PerformClick();
+                Assert.Contains("Das Backup konnte nicht erstellt werden", boxes.Texts[0]);
+                Assert.StartsWith("Backup erstellen ... fehlerhaft beendet", mf.toolStripStatus_Label.Text);
+
+                mf.automatischeBackupsToolStripMenuItem.PerformClick();
+                Assert.True(mf.Backuptimer.Enabled);
+                Assert.Equal("Automatische Backups (an)", mf.automatischeBackupsToolStripMenuItem.Text);
+            }
         }
 
         [Fact]

@@ -9,6 +9,13 @@ namespace TTTurnier.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        /// <summary>Sets every value before saving: mono writes values never set as empty.</summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties) this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         /// <summary>Backup folder; "" or a missing folder means the Documents fallback.</summary>
         [UserScopedSetting, DefaultSettingValue("")]
         public string BackupPfad { get { return (string)this["BackupPfad"]; } set { this["BackupPfad"] = value; } }

@@ -56,7 +56,8 @@ INSERT INTO tbl_Tabelle (tta_refTurnierID, tta_refKlassenID, tta_refGruppenID, t
     (1, 3, 3, 1, 0, 1, 0, 0, 0, 0, 0, 0),
     (1, 3, 3, 2, 0, 2, 0, 0, 0, 0, 0, 0),
     (1, 3, 3, 3, 0, 3, 0, 0, 0, 0, 0, 0);
--- Matches. Empty slot 0, bye -1; iPosAPlan/iPosBPlan +N = winner of match N, -N = loser of match N.
+-- Matches. Empty slot 0, bye -1; iPosAPlan/iPosBPlan +N = winner of match N, -N = loser of match N;
+-- in the first round after a group phase +N = the N-th of its places (1st places by group, then 2nd places).
 INSERT INTO tbl_Spiele (tsp_ID, tsp_refTurnier, tsp_refKlasse, tsp_refGruppe, tsp_iPhase, tsp_iRunde, tsp_iSpielnummer, tsp_sSpielbezeichnung, tsp_iStatus, tsp_iSatzA, tsp_iSatzB, tsp_refSpielerA_1, tsp_refSpielerA_2, tsp_refSpielerB_1, tsp_refSpielerB_2, tsp_iPosAPlan, tsp_iPosBPlan, tsp_refGeplanterTisch, tsp_bKampflos, tsp_bUbernommen) VALUES
     (1, 1, 1, 1, 1, 1, 1, '', 0, 0, 0, 1, 0, 4, 0, 0, 0, 1, false, false),
     (2, 1, 1, 1, 1, 1, 2, '', 0, 0, 0, 2, 0, 3, 0, 0, 0, 1, false, false),
@@ -70,8 +71,8 @@ INSERT INTO tbl_Spiele (tsp_ID, tsp_refTurnier, tsp_refKlasse, tsp_refGruppe, ts
     (10, 1, 1, 2, 1, 2, 10, '', 0, 0, 0, 6, 0, 8, 0, 0, 0, 2, false, false),
     (11, 1, 1, 2, 1, 3, 11, '', 0, 0, 0, 5, 0, 6, 0, 0, 0, 2, false, false),
     (12, 1, 1, 2, 1, 3, 12, '', 0, 0, 0, 7, 0, 8, 0, 0, 0, 2, false, false),
-    (13, 1, 1, 0, 2, 1, 13, 'Halbfinale', 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, false, false),
-    (14, 1, 1, 0, 2, 1, 14, 'Halbfinale', 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, false, false),
+    (13, 1, 1, 0, 2, 1, 13, 'Halbfinale', 0, 0, 0, 0, 0, 0, 0, 1, 4, 1, false, false),
+    (14, 1, 1, 0, 2, 1, 14, 'Halbfinale', 0, 0, 0, 0, 0, 0, 0, 2, 3, 2, false, false),
     (15, 1, 1, 0, 2, 2, 15, 'Finale', 0, 0, 0, 0, 0, 0, 0, 13, 14, 1, false, false),
     (16, 1, 1, 0, 2, -2, 16, 'Spiel um Platz 3', 0, 0, 0, 0, 0, 0, 0, -13, -14, 2, false, false),
     (17, 1, 2, 0, 1, 1, 17, 'Halbfinale', 0, 0, 0, 1, 2, 3, 4, 0, 0, 3, false, false),

@@ -14,7 +14,7 @@ namespace TTTurnier.Funktion.Spielplan
     {
         /// <summary>
         /// Asks for confirmation, then resets results for the whole class or, for
-        /// BereichTypen.Phase, from phase ID onward. Byes are re-applied afterwards.
+        /// BereichTypen.Phase, from phase ID onward, or for BereichTypen.Gruppe group ID. Byes are re-applied afterwards.
         /// </summary>
         public static void SpieleReset(BereichTypen BT, DataRow KlassenDR,int ID, Frame FrameCopy)
         {
@@ -56,7 +56,7 @@ namespace TTTurnier.Funktion.Spielplan
                     // Matches already reported are withdrawn first. The selection depends on
                     // tsp_dSendtoJanova, which the non-team reset below sets to null, so this must
                     // run before it. It is skipped when there is no token or tournament UUID.
-                    if (FrameCopy.CopyMainForm.Janova_Instance.Token != "" && FrameCopy.CopyMainForm.Janova_Instance.TurnierUUID != "")
+                    if (FrameCopy != null && FrameCopy.CopyMainForm.Janova_Instance.Token != "" && FrameCopy.CopyMainForm.Janova_Instance.TurnierUUID != "")
                     {
                         foreach (DataRow SDR in DB.getDataTable("SELECT tsp_ID FROM tbl_Spiele WHERE " +
                         "tsp_dSendtoJanova IS NOT NULL and tsp_refKlasse=" + KlassenID).Rows)
@@ -112,7 +112,7 @@ namespace TTTurnier.Funktion.Spielplan
                 { // Phase
                     // ID is the phase number here. Only matches in phases after ID are withdrawn
                     // from the results service.
-                    if (FrameCopy.CopyMainForm.Janova_Instance.Token != "" && FrameCopy.CopyMainForm.Janova_Instance.TurnierUUID != "")
+                    if (FrameCopy != null && FrameCopy.CopyMainForm.Janova_Instance.Token != "" && FrameCopy.CopyMainForm.Janova_Instance.TurnierUUID != "")
                     {
                         foreach (DataRow SDR in DB.getDataTable("SELECT tsp_ID FROM tbl_Spiele WHERE " +
                        "tsp_dSendtoJanova IS NOT NULL and tsp_iPhase>" + ID.ToString() + " and tsp_refKlasse=" + KlassenID).Rows)
@@ -135,7 +135,7 @@ namespace TTTurnier.Funktion.Spielplan
                         DB.setSQLData("Update tbl_Spiele_Team set tst_refTeamA=0, tst_refTeamB=0 where " +
                         "(tst_refGruppe=0 and (tst_iRunde>1 or tst_iRunde<0) or tst_iPhase>" + ID.ToString() + ") " +
                         "and tst_refKlasse=" + KlassenID);
-                        DB.setSQLData("Delete from tbl_Spiele where tsp_iPhase>=1 and tsp_refKlasse=" + KlassenID);
+                        DB.setSQLData("Delete from tbl_Spiele where tsp_iPhase>=" + ID.ToString() + " and tsp_refKlasse=" + KlassenID);
                     }
                     else
                     {
@@ -160,6 +160,33 @@ namespace TTTurnier.Funktion.Spielplan
                     DB.setSQLData("Update tbl_Tabelle set tta_refSpieler=0, tta_refSpieler2=0 where " +
                     "tta_refGruppenID IN (SELECT tgr_ID FROM tbl_Gruppen WHERE tgr_iPhase > " + ID.ToString() + ") and " +
                     "tta_refKlassenID=" + KlassenID);
+                }
+                if (BT == BereichTypen.Gruppe)
+                {
+                    // ID is the group here: its results and standings are reset, its players stay.
+                    SQLParameters SQLP = new SQLParameters();
+                    SQLP.setParameter("@Gruppe", ID);
+                    if (DPtyp)
+                    {
+                        DB.setSQLData("Update tbl_Spiele_Team set " +
+                        "tst_iStatus=0, tst_iSpieleA=0, tst_iSpieleB=0, tst_iSaetzeA=0, tst_iSaetzeB=0, " +
+                        "tst_iBallDif=0, tst_refTisch=null, tst_dSpielStart=null, tst_dSpielende=null, tst_refTischZusatz=null, " +
+                        "tst_sSchiedsrichter=null, tst_iAufrufe_Spieler1=null, tst_iAufrufe_Spieler2=null, " +
+                        "tst_iAufrufe_Schiri=null, tst_bKampflos=null, tst_bUbernommen=null where tst_refGruppe=@Gruppe", SQLP.getParameters());
+                        DB.setSQLData("Delete from tbl_Spiele where tsp_refTeamSpiel IN (SELECT tst_ID FROM tbl_Spiele_Team WHERE tst_refGruppe=@Gruppe)", SQLP.getParameters());
+                    }
+                    else
+                    {
+                        DB.setSQLData("Update tbl_Spiele set " +
+                        "tsp_iStatus=0, tsp_iSatzA=0, tsp_iSatzB=0, tsp_iSatz1=0, tsp_iSatz2=0, tsp_iSatz3=0, " +
+                        "tsp_iSatz4=0, tsp_iSatz5=0, tsp_iSatz6=0, tsp_iSatz7=0, " +
+                        "tsp_refTisch=null, tsp_dSpielStart=null, tsp_dSpielende=null, tsp_sSchiedsrichter=null, " +
+                        "tsp_iAufrufe_Spieler1=null, tsp_iAufrufe_Spieler2=null, tsp_iAufrufe_Schiri=null, " +
+                        "tsp_bKampflos=null, tsp_bUbernommen=null, tsp_dSendtoJanova=null, tsp_dLastJanovaResults=null " +
+                        "where tsp_refGruppe=@Gruppe", SQLP.getParameters());
+                    }
+                    DB.setSQLData("Update tbl_Tabelle set tta_iPlatz=NULL, tta_iST=0, tta_iSpielePlus=0, " +
+                    "tta_iSpieleMinus=0, tta_iSaetzePlus=0, tta_iSaetzeMinus=0, tta_iBalleDif=0 where tta_refGruppenID=@Gruppe", SQLP.getParameters());
                 }
                 // Phase 0 re-applies byes in every phase, so matches against a bye are decided and
                 // advanced again after the reset.

@@ -236,7 +236,7 @@ namespace TTTurnier.Funktion.Spielplan
                                             int iAE = int.Parse(dr["tsp_iSatz" + i.ToString()].ToString());
                                             // A set value is read as the margin seen from A: a
                                             // positive entry adds the loser's shortfall to 12, so
-                                            // 11 gives 1, 5 gives 7 and anything above 9 gives 2;
+                                            // 5 gives 7 and anything above 9 gives 2;
                                             // negative entries mirror this. Example: sets 5, -9, 3
                                             // give 7 - 3 + 9 = 13 for A.
                                             if (iAE > 9) iBAVal += 2;

@@ -27,22 +27,26 @@ namespace TTTurnier.Funktion.Spielplan
             this.Phase = Phase;
             this.KlassenID = KlassenID;
             Database DB = new Database();
-            Team = DB.getDataScalar("Select tkl_refKlassentyp from tbl_Klassen where tkl_ID=" + KlassenID) == "3";
+            SQLParameters SQLP = new SQLParameters();
+            SQLP.setParameter("@Klasse", KlassenID);
+            SQLP.setParameter("@Phase", Phase);
+            SQLP.setParameter("@Naechste", Phase + 1);
+            Team = DB.getDataScalar("Select tkl_refKlassentyp from tbl_Klassen where tkl_ID=@Klasse", SQLP.getParameters()) == "3";
             string prefix = Team ? "tst_" : "tsp_";
             string refSpieler = Team ? "tst_refTeam" : "tsp_refSpieler";
-            string Naechste = " and " + prefix + "refKlasse=" + KlassenID + " and " + prefix + "iPhase=" + (Phase + 1) +
+            string Naechste = " and " + prefix + "refKlasse=@Klasse and " + prefix + "iPhase=@Naechste" +
                 " and (" + prefix + "refGruppe<>0 or " + prefix + "iRunde=1)";
             PlatzDT = DB.getDataTable("SELECT tgr_sGruppenName, tta_iPlatz, tta_refSpieler, tta_refSpieler2, tte_sTeamname, " +
                 "S1.ts_sVorname + ' ' + S1.ts_sNachname AS Name1, S2.ts_sVorname + ' ' + S2.ts_sNachname AS Name2 " +
                 "FROM tbl_Tabelle INNER JOIN tbl_Gruppen ON tta_refGruppenID = tgr_ID LEFT JOIN tbl_Teams ON tte_ID = tta_refSpieler " +
                 "LEFT JOIN tbl_Spieler AS S1 ON S1.ts_ID = tta_refSpieler LEFT JOIN tbl_Spieler AS S2 ON S2.ts_ID = tta_refSpieler2 " +
-                "WHERE tgr_refKlassenID=" + KlassenID + " and tgr_iPhase=" + Phase + " and tta_refSpieler>0 ORDER BY tta_iPlatz, tgr_iPos, tgr_ID");
+                "WHERE tgr_refKlassenID=@Klasse and tgr_iPhase=@Phase and tta_refSpieler>0 ORDER BY tta_iPlatz, tgr_iPos, tgr_ID", SQLP.getParameters());
             LeerDT = DB.getDataTable("SELECT tta_refGruppenID AS ID, tta_iLosPos AS Pos, 'T' AS Seite FROM tbl_Tabelle INNER JOIN tbl_Gruppen ON tta_refGruppenID = tgr_ID " +
-                "WHERE tta_refSpieler=0 and tgr_refKlassenID=" + KlassenID + " and tgr_iPhase=" + (Phase + 1) +
+                "WHERE tta_refSpieler=0 and tgr_refKlassenID=@Klasse and tgr_iPhase=@Naechste" +
                 " UNION ALL SELECT " + prefix + "ID, " + prefix + "iPosAPlan, 'A' FROM tbl_Spiele" + (Team ? "_Team" : "") + " WHERE " +
                 refSpieler + (Team ? "A" : "A_1") + "=0 and " + prefix + "iPosAPlan>0" + Naechste +
                 " UNION ALL SELECT " + prefix + "ID, " + prefix + "iPosBPlan, 'B' FROM tbl_Spiele" + (Team ? "_Team" : "") + " WHERE " +
-                refSpieler + (Team ? "B" : "B_1") + "=0 and " + prefix + "iPosBPlan>0" + Naechste);
+                refSpieler + (Team ? "B" : "B_1") + "=0 and " + prefix + "iPosBPlan>0" + Naechste, SQLP.getParameters());
             OkayToLoad = LeerDT.Rows.Count > 0;
 
             Text = "Platzierungen der Phase " + Phase + " in Phase " + (Phase + 1) + " übernehmen";

@@ -32,27 +32,27 @@ namespace TTTurnier.Global.Data
         }
 
         /// <summary>All rows of the query, unchanged and editable; an empty table when none.</summary>
-        public DataTable getDataTable(string sql)
+        public DataTable getDataTable(string sql, NpgsqlParameter[] parameters = null)
         {
             DataTable dt = new DataTable();
             using (NpgsqlConnection con = Open())
-            using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(Command(con, sql, null)))
+            using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(Command(con, sql, parameters)))
                 da.Fill(dt);
             return dt;
         }
 
         /// <summary>The first row, or null when the query finds none.</summary>
-        public DataRow getDataRow(string sql)
+        public DataRow getDataRow(string sql, NpgsqlParameter[] parameters = null)
         {
-            DataTable dt = getDataTable(sql);
+            DataTable dt = getDataTable(sql, parameters);
             return dt.Rows.Count == 0 ? null : dt.Rows[0];
         }
 
         /// <summary>First column of the first row as text; "" when there is no row or no value.</summary>
-        public string getDataScalar(string sql)
+        public string getDataScalar(string sql, NpgsqlParameter[] parameters = null)
         {
             using (NpgsqlConnection con = Open())
-                return Convert.ToString(Command(con, sql, null).ExecuteScalar());
+                return Convert.ToString(Command(con, sql, parameters).ExecuteScalar());
         }
 
         public void setSQLData(string sql)

@@ -67,18 +67,14 @@ namespace TTTurnier.Funktion.Spielplan
             
         }
         
-        ~Janova_Ergebnisse()
-        {
-            Dispose();
-        }
-        
         /// <summary>
-        /// This hides UserControl.Dispose, so it runs only when called through this type or from
-        /// the finalizer. It drops the MainForm reference and disposes child controls, ignoring any
-        /// exception.
+        /// This hides UserControl.Dispose, so it runs only when called through this type. It
+        /// disposes the control with its timers, drops the MainForm reference and disposes child
+        /// controls, ignoring any exception.
         /// </summary>
         public new void Dispose()
         {
+            base.Dispose();
             CopyMainForm = null;
             foreach (Control C in Controls)
             {
@@ -107,6 +103,12 @@ namespace TTTurnier.Funktion.Spielplan
                 CopyMainForm.Janova_Instance.LastErrorMessage = "";
                 button_Get.Enabled = true;
                 CopyMainForm.toolStripStatusLabel_Janova.Image = Properties.Resources.Janova_Klein_Error;
+                // Automatic fetching goes on after a failed one.
+                if (CopyMainForm.Janova_Instance.FromJanova != 0)
+                {
+                    CopyMainForm.JanovaTimer.Enabled = true;
+                    CopyMainForm.Janova_Instance.LastTick = DateTime.Now;
+                }
                 return;
             }
             CopyMainForm.toolStripStatusLabel_Janova.Image = Properties.Resources.Janova_Klein;
@@ -200,7 +202,8 @@ namespace TTTurnier.Funktion.Spielplan
             }
             
             // The row Tag holds the team match ID when the match belongs to one, otherwise the
-            // match's own ID. CellClick passes this Tag to SpielEdit and FinishMatch.
+            // match's own ID. CellClick passes this Tag to SpielEdit; FinishMatch gets the match's
+            // own ID from the Tag of the Janova state cell.
             if (dr["tsp_refTeamSpiel"].ToString() != "") 
             {
                 dgvr.Tag = dr["tsp_refTeamSpiel"].ToString();
@@ -306,6 +309,7 @@ namespace TTTurnier.Funktion.Spielplan
             cell1 = new DataGridViewTextBoxCell();
             dgvr.Cells.Add(cell1);
             cell1.Value = dr["JanovaStatus"].ToString();
+            cell1.Tag = dr["tsp_ID"].ToString();
             
             cell1 = new DataGridViewTextBoxCell();
             dgvr.Cells.Add(cell1);
@@ -480,9 +484,10 @@ namespace TTTurnier.Funktion.Spielplan
                 if (MessageBox.Show("Soll das Spiel bei Janova beendet/zurückgesetzt werden?", "Janova Spiel", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) 
                 {
                     CopyMainForm.SetMenuBar(0, "Janova Spiel beenden ...");
-                    string ID = SpieleGrid.Rows[e.RowIndex].Tag.ToString();
+                    string ID = SpieleGrid.Rows[e.RowIndex].Cells[5].Tag.ToString();
 
-                    if (CopyMainForm.Janova_Instance.FinishMatch(ID, false) == false)
+                    // "Janova abbrechen" (a match not begun) cancels it at Janova.
+                    if (CopyMainForm.Janova_Instance.FinishMatch(ID, SpieleGrid.Rows[e.RowIndex].Cells[8].Value.ToString() == "Janova abbrechen") == false)
                     {
                         CopyMainForm.Janova_Instance.AddMessage(CopyMainForm.Janova_Instance.LastErrorMessage, true, false);
                         MessageBox.Show("Es trat ein Fehler auf:\r\n" + CopyMainForm.Janova_Instance.LastErrorMessage, "Janova Spiel beenden", MessageBoxButtons.OK, MessageBoxIcon.Error);

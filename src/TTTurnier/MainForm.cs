@@ -316,14 +316,54 @@ namespace TTTurnier
 			Backup.CreateBackup(this);
 		}
 
-		/// <summary>Rebuilds the Schnell-Check panels.</summary>
+		/// <summary>Rebuilds the Schnell-Check panels: running matches, next possible matches, free tables.</summary>
 		public void UpdateSchnellSpiele()
 		{
+			foreach (Panel panel in new[] { panel_SchnellRun, panel_SchnellNext, panel_SchnellFreieTische })
+				while (panel.Controls.Count > 0) panel.Controls[0].Dispose();
+			if (TurnierID == 0) return;
+			DataTable TischDT = Funktion.Turnierdaten.Laufende.LadeTische(TurnierID);
+			DataTable SpieleDT = Funktion.Turnierdaten.Laufende.LadeSpiele(TurnierID, TischDT);
+			foreach (DataRow spiel in SpieleDT.Select("Art = 1"))
+				SchnellZeile(panel_SchnellRun, spiel["Tischname"] + ": " + spiel["SpielerA"] + " - " + spiel["SpielerB"], spiel);
+			foreach (DataRow spiel in SpieleDT.Select("Art = 2"))
+				SchnellZeile(panel_SchnellNext, spiel["Nr"].ToString().PadLeft(3, '0') + ": " + spiel["SpielerA"] + " - " + spiel["SpielerB"], spiel);
+			foreach (DataRow tisch in TischDT.Rows)
+				if (SpieleDT.Select("Art = 1 AND Tisch = " + tisch["tti_ID"]).Length == 0) SchnellZeile(panel_SchnellFreieTische, tisch["Tischname"].ToString(), null);
+			foreach (Panel panel in new[] { panel_SchnellRun, panel_SchnellNext, panel_SchnellFreieTische })
+				((NaviGroup)panel.Parent).ExpandedHeight = panel.Parent.Padding.Vertical + 20 * Math.Max(1, panel.Controls.Count) + 4;
+		}
+
+		/// <summary>One line of a Schnell-Check panel; a match opens SpielEdit with no caller.</summary>
+		private void SchnellZeile(Panel panel, string text, DataRow spiel)
+		{
+			Label zeile = spiel == null ? new Label() : new LinkLabel();
+			zeile.Text = text;
+			zeile.Dock = DockStyle.Top;
+			zeile.Height = 20;
+			zeile.AutoEllipsis = true;
+			if (spiel != null) ((LinkLabel)zeile).LinkClicked += (s, e) => Funktion.Turnierdaten.Laufende.OpenSpiel(this, null, TurnierID, spiel);
+			panel.Controls.Add(zeile);
+			zeile.BringToFront();
 		}
 
 		/// <summary>Reloads the view shown in Main_PanelRight.</summary>
 		public void UpdateSpieleMainScreen()
 		{
+			foreach (Control view in Main_PanelRight.Controls)
+			{
+				(view as Funktion.Frame)?.returnFromAuslosung();
+				(view as Funktion.Turnierdaten.Laufende)?.ReloadGrids();
+				(view as Funktion.Turnierdaten.Tischanordnung_Frame)?.ReloadTischAnordnung();
+				(view as Funktion.Spielplan.Janova_Ergebnisse)?.ShowMatches();
+			}
+		}
+
+		/// <summary>Shows a view in Main_PanelRight in place of the one before.</summary>
+		private void ShowSpieleView(Control view)
+		{
+			while (Main_PanelRight.Controls.Count > 0) Main_PanelRight.Controls[0].Dispose();
+			Main_PanelRight.Controls.Add(view);
 		}
 
 		/// <summary>Counts this machine's queued match sheets into toolStripQueue.</summary>
@@ -393,14 +433,28 @@ namespace TTTurnier
 
 		private void freieTischeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			SchnellAnzeige(freieTischeToolStripMenuItem, naviGroup_FreieFische);
 		}
 
 		private void laufendeSpieleToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			SchnellAnzeige(laufendeSpieleToolStripMenuItem, naviGroup_SpieleLaufen);
 		}
 
 		private void anstehendeSpieleToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			SchnellAnzeige(anstehendeSpieleToolStripMenuItem, naviGroup_SpieleNext);
+		}
+
+		/// <summary>Toggles a Schnell-Check group; "[X]" in the item's text marks it shown, the hint shows while none is.</summary>
+		private void SchnellAnzeige(ToolStripMenuItem item, NaviGroup group)
+		{
+			bool an = item.Text.StartsWith("[ ]");
+			item.Text = (an ? "[X]" : "[ ]") + item.Text.Substring(3);
+			group.Visible = an;
+			group.Expanded = true;
+			labelHintText.Visible = !(freieTischeToolStripMenuItem.Text + laufendeSpieleToolStripMenuItem.Text + anstehendeSpieleToolStripMenuItem.Text).Contains("[X]");
+			UpdateSchnellSpiele();
 		}
 
 		private void livePunkteingabeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -409,6 +463,7 @@ namespace TTTurnier
 
 		private void janovaSpielständeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			if (TurnierID != 0) ShowSpieleView(new Funktion.Spielplan.Janova_Ergebnisse(TurnierID, this));
 		}
 
 		private void tTTurnierCenterToolStripMenuItem_Click(object sender, EventArgs e)
@@ -449,10 +504,12 @@ namespace TTTurnier
 
 		private void linkLabel_Spielplan_Run_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			if (TurnierID != 0) ShowSpieleView(new Funktion.Turnierdaten.Laufende(TurnierID, this));
 		}
 
 		private void linkLabel_Spielplan_Halle_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			if (TurnierID != 0) ShowSpieleView(new Funktion.Turnierdaten.Tischanordnung_Frame(TurnierID, this));
 		}
 
 		private void Band_Allgemein_Click(object sender, EventArgs e)
@@ -577,6 +634,7 @@ namespace TTTurnier
 
 		private void toolStripStatusLabel_Janova_Click(object sender, EventArgs e)
 		{
+			janovaSpielständeToolStripMenuItem_Click(sender, e);
 		}
 
 		private void toolStripQueue_Click(object sender, EventArgs e)
@@ -585,14 +643,19 @@ namespace TTTurnier
 
 		private void pictureBox_ReLoadSchnell_Click(object sender, EventArgs e)
 		{
+			progressBar_SchnellCheck.Value = progressBar_SchnellCheck.Maximum;
+			UpdateSchnellSpiele();
 		}
 
 		private void timerTestversion_Tick(object sender, EventArgs e)
 		{
 		}
 
+		/// <summary>Counts the bar down once a second; when it runs out the panels are refreshed.</summary>
 		private void timer_SchnellCheck_Tick(object sender, EventArgs e)
 		{
+			if (progressBar_SchnellCheck.Value > 1) progressBar_SchnellCheck.Value--;
+			else pictureBox_ReLoadSchnell_Click(sender, e);
 		}
 
 		private void timer_TurnierCenter_Tick(object sender, EventArgs e)

@@ -32,11 +32,11 @@ namespace TTTurnier.Global.Data
         }
 
         /// <summary>All rows of the query, unchanged and editable; an empty table when none.</summary>
-        public DataTable getDataTable(string sql)
+        public DataTable getDataTable(string sql, NpgsqlParameter[] parameters = null)
         {
             DataTable dt = new DataTable();
             using (NpgsqlConnection con = Open())
-            using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(Command(con, sql, null)))
+            using (NpgsqlDataAdapter da = new NpgsqlDataAdapter(Command(con, sql, parameters)))
                 da.Fill(dt);
             return dt;
         }

@@ -331,7 +331,7 @@ namespace TTTurnier
 			foreach (DataRow tisch in TischDT.Rows)
 				if (SpieleDT.Select("Art = 1 AND Tisch = " + tisch["tti_ID"]).Length == 0) SchnellZeile(panel_SchnellFreieTische, tisch["Tischname"].ToString(), null);
 			foreach (Panel panel in new[] { panel_SchnellRun, panel_SchnellNext, panel_SchnellFreieTische })
-				((NaviGroup)panel.Parent).ExpandedHeight = panel.Parent.Padding.Vertical + 20 * Math.Max(1, panel.Controls.Count) + 4;
+				((NaviGroup)panel.Parent).ExpandedHeight = panel.Top + panel.Parent.Padding.Bottom + 20 * Math.Max(1, panel.Controls.Count) + 4;
 		}
 
 		/// <summary>One line of a Schnell-Check panel; a match opens SpielEdit with no caller.</summary>

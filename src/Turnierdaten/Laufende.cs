@@ -16,8 +16,8 @@ namespace TTTurnier.Funktion.Turnierdaten
     {
         private readonly int TurnierID;
         private readonly MainForm CopyMainForm;
-        private readonly DataGridView grid_Run = NeuesGrid();
-        private readonly DataGridView grid_Next = NeuesGrid();
+        internal readonly DataGridView grid_Run = NeuesGrid();
+        internal readonly DataGridView grid_Next = NeuesGrid();
 
         public Laufende(int TurnierID, MainForm CopyMainForm)
         {

@@ -42,17 +42,17 @@ namespace TTTurnier.Global.Data
         }
 
         /// <summary>The first row, or null when the query finds none.</summary>
-        public DataRow getDataRow(string sql)
+        public DataRow getDataRow(string sql, NpgsqlParameter[] parameters = null)
         {
-            DataTable dt = getDataTable(sql);
+            DataTable dt = getDataTable(sql, parameters);
             return dt.Rows.Count == 0 ? null : dt.Rows[0];
         }
 
         /// <summary>First column of the first row as text; "" when there is no row or no value.</summary>
-        public string getDataScalar(string sql)
+        public string getDataScalar(string sql, NpgsqlParameter[] parameters = null)
         {
             using (NpgsqlConnection con = Open())
-                return Convert.ToString(Command(con, sql, null).ExecuteScalar());
+                return Convert.ToString(Command(con, sql, parameters).ExecuteScalar());
         }
 
         public void setSQLData(string sql)

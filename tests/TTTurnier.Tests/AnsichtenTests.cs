@@ -123,9 +123,6 @@ namespace TTTurnier.Tests
                 form.Janova_Instance.Token = "token";
                 form.Janova_Instance.TurnierUUID = "uuid";
                 form.Janova_Instance.FromJanova = 1;
-                form.Janova_Instance.MatchesDT.Columns.Add("ID");
-                form.Janova_Instance.MatchesDT.Columns.Add("state");
-                form.Janova_Instance.MatchesDT.Columns.Add("CreateSecond", typeof(int));
                 form.Janova_Instance.MatchesDT.Rows.Add("1", "ready", 1);
                 form.JanovaTimer.Interval = 60000;
 

@@ -96,6 +96,8 @@ namespace TTTurnier.Tests
                 Assert.Equal(30000, form.JanovaTimer.Interval);
 
                 Assert.True(form.Janova_Instance.SetMatch("5"));
+                form.LoadTurnier(1);
+                form.janovaSpielständeToolStripMenuItem.PerformClick();
                 form.Janova_Instance.LastTick = DateTime.MinValue;
                 foreach (string stand in new[] { "[[11,7],[3,2]]", "[[11,7],[5,3]]" })
                 {
@@ -106,6 +108,8 @@ namespace TTTurnier.Tests
                 DataTable live = new Database().getDataTable("SELECT * FROM tbl_SpieleLive WHERE tsl_SpielID = 5");
                 Assert.Single(live.Rows);
                 Assert.Equal("1 1 0 11 7 5 3 ", string.Join(" ", new[] { "tsl_refTurnierID", "tsl_SatzA", "tsl_SatzB", "tsl_iS1_A", "tsl_iS1_B", "tsl_iS2_A", "tsl_iS2_B", "tsl_iS3_A" }.Select(c => live.Rows[0][c])));
+                DataGridViewRow zeile = form.Main_PanelRight.Controls[0].Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<DataGridView>().Single().Rows[0];
+                Assert.Equal("ready [1:0] 5:3", zeile.Cells[5].Value + " " + zeile.Cells[6].Value);
 
                 Konfigurieren(form, service.Adresse, "", "", false);
                 Assert.False(form.toolStripStatusLabel_Janova.Enabled);

@@ -213,7 +213,7 @@ namespace TTTurnier
 				MessageBox.Show("Die Datenbank konnte nicht geöffnet werden:\n" + ex.Message, "Datenbank", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			if (Settings.Default.LastTurnierID > 0 && new Database().getDataRow("SELECT tt_ID FROM tbl_Turniere WHERE tt_ID = " + Settings.Default.LastTurnierID) != null)
+			if (Settings.Default.LastTurnierID > 0 && TurnierRow(Settings.Default.LastTurnierID) != null)
 				LoadTurnier(Settings.Default.LastTurnierID);
 			else
 				BeginInvoke((Action)(() => turnierLadenToolStripMenuItem_Click(sender, e)));
@@ -226,7 +226,7 @@ namespace TTTurnier
 		/// <summary>Loads a tournament: its name in the window and its classes in the Spielplan band.</summary>
 		public void LoadTurnier(int id)
 		{
-			DataRow turnier = new Database().getDataRow("SELECT * FROM tbl_Turniere WHERE tt_ID = " + id);
+			DataRow turnier = TurnierRow(id);
 			if (turnier == null) return;
 			CloseTurnier();
 			TurnierID = id;
@@ -234,7 +234,9 @@ namespace TTTurnier
 			Settings.Default.Save();
 			TurnierName_label.Text = turnier["tt_sName"].ToString();
 			NaviGroup[] groups = { naviGroup_PlanEinzel, naviGroup_PlanDoppel, naviGroup_PlanMixed, naviGroup_PlanTeam };
-			foreach (DataRow klasse in new Database().getDataTable("SELECT * FROM tbl_Klassen WHERE tkl_refTurnierID = " + id + " ORDER BY tkl_sKlassenname").Rows)
+			SQLParameters para = new SQLParameters();
+			para.setParameter("@TurnierID", id);
+			foreach (DataRow klasse in new Database().getDataTable("SELECT * FROM tbl_Klassen WHERE tkl_refTurnierID = @TurnierID ORDER BY tkl_sKlassenname", para.getParameters()).Rows)
 			{
 				NaviGroup group = groups[(int)klasse["tkl_refKlassentyp"]];
 				LinkLabel link = new LinkLabel { Text = klasse["tkl_sKlassenname"].ToString(), Tag = klasse, Dock = DockStyle.Top, AutoSize = true };
@@ -246,6 +248,13 @@ namespace TTTurnier
 			}
 			SetTurnierItems(true);
 			CheckQueueAmount();
+		}
+
+		private static DataRow TurnierRow(int id)
+		{
+			SQLParameters para = new SQLParameters();
+			para.setParameter("@TurnierID", id);
+			return new Database().getDataRow("SELECT * FROM tbl_Turniere WHERE tt_ID = @TurnierID", para.getParameters());
 		}
 
 		/// <summary>Clears the loaded tournament from the window.</summary>

@@ -51,20 +51,22 @@ namespace TTTurnier.Global.Janova
             try
             {
                 long id = long.Parse(spielId);
+                SQLParameters par = new SQLParameters();
+                par.setParameter("@ID", id);
                 DataTable dt = db.getDataTable("SELECT tsp_iSpielnummer AS Spielnummer, tsp_sSpielbezeichnung AS Bezeichnung, tkl_sKlassenname AS Klasse, " +
                     "tti_sTischName AS Tisch, A1.ts_sNachname+', '+A1.ts_sVorname AS SpielerA1, A2.ts_sNachname+', '+A2.ts_sVorname AS SpielerA2, " +
                     "B1.ts_sNachname+', '+B1.ts_sVorname AS SpielerB1, B2.ts_sNachname+', '+B2.ts_sVorname AS SpielerB2 " +
                     "FROM tbl_Spiele INNER JOIN tbl_Klassen ON tsp_refKlasse = tkl_ID LEFT JOIN tbl_Spiele_Team ON tsp_refTeamSpiel = tst_ID " +
                     "LEFT JOIN tbl_Tische ON tti_ID = COALESCE(tsp_refTisch, tst_refTisch) " +
                     "LEFT JOIN tbl_Spieler A1 ON A1.ts_ID = tsp_refSpielerA_1 LEFT JOIN tbl_Spieler A2 ON A2.ts_ID = tsp_refSpielerA_2 " +
-                    "LEFT JOIN tbl_Spieler B1 ON B1.ts_ID = tsp_refSpielerB_1 LEFT JOIN tbl_Spieler B2 ON B2.ts_ID = tsp_refSpielerB_2 WHERE tsp_ID = " + id);
+                    "LEFT JOIN tbl_Spieler B1 ON B1.ts_ID = tsp_refSpielerB_1 LEFT JOIN tbl_Spieler B2 ON B2.ts_ID = tsp_refSpielerB_2 WHERE tsp_ID = @ID", par.getParameters());
                 if (dt.Rows.Count == 0)
                 {
                     LastErrorMessage = "Das Spiel " + spielId + " wurde nicht gefunden.";
                     return false;
                 }
                 Send("PUT", "/" + id, JArray.FromObject(dt)[0]);
-                SQLParameters par = new SQLParameters();
+                par = new SQLParameters();
                 par.setParameter("Jetzt", DateTime.Now);
                 par.setParameter("ID", id);
                 db.setSQLData("UPDATE tbl_Spiele SET tsp_dSendtoJanova = @Jetzt WHERE tsp_ID = @ID", par.getParameters());

@@ -22,7 +22,13 @@ namespace TTTurnier.Funktion.Spieler
         public SpielerInfo(MainForm CopyMainForm, int TurnierID, int SpielerID, string KlassenID)
         {
             Database db = new Database();
-            DataRow spieler = SpielerID > 0 ? db.getDataRow("SELECT * FROM tbl_Spieler WHERE ts_ID = " + SpielerID + " AND ts_refTurnierID = " + TurnierID) : null;
+            int klasse;
+            int.TryParse(KlassenID, out klasse);
+            SQLParameters para = new SQLParameters();
+            para.setParameter("Spieler", SpielerID);
+            para.setParameter("Turnier", TurnierID);
+            para.setParameter("Klasse", klasse);
+            DataRow spieler = SpielerID > 0 ? db.getDataRow("SELECT * FROM tbl_Spieler WHERE ts_ID = @Spieler AND ts_refTurnierID = @Turnier", para.getParameters()) : null;
             if (spieler == null)
             {
                 Error = true;
@@ -39,12 +45,10 @@ namespace TTTurnier.Funktion.Spieler
             foreach (string spalte in new[] { "Klasse", "Nr.", "Spieler A", "Spieler B", "Ergebnis", "Status" })
                 grid_Spiele.Columns.Add(spalte, spalte);
             string[] status = { "In Planung", "Aufgerufen", "Gestartet", "Beendet" };
-            int klasse;
-            int.TryParse(KlassenID, out klasse);
             foreach (DataRow dr in db.getDataTable("SELECT tkl_sKlassenname, tsp_iSpielnummer, A.ts_sNachname + ', ' + A.ts_sVorname AS SpielerA, B.ts_sNachname + ', ' + B.ts_sVorname AS SpielerB, tsp_iSatzA, tsp_iSatzB, tsp_iStatus "
                 + "FROM tbl_Spiele LEFT JOIN tbl_Klassen ON tkl_ID = tsp_refKlasse LEFT JOIN tbl_Spieler A ON A.ts_ID = tsp_refSpielerA_1 LEFT JOIN tbl_Spieler B ON B.ts_ID = tsp_refSpielerB_1 "
-                + "WHERE tsp_refTurnier = " + TurnierID + " AND " + SpielerID + " IN (tsp_refSpielerA_1, tsp_refSpielerA_2, tsp_refSpielerB_1, tsp_refSpielerB_2) "
-                + "ORDER BY CASE WHEN tsp_refKlasse = " + klasse + " THEN 0 ELSE 1 END, tkl_sKlassenname, tsp_iSpielnummer").Rows)
+                + "WHERE tsp_refTurnier = @Turnier AND @Spieler IN (tsp_refSpielerA_1, tsp_refSpielerA_2, tsp_refSpielerB_1, tsp_refSpielerB_2) "
+                + "ORDER BY CASE WHEN tsp_refKlasse = @Klasse THEN 0 ELSE 1 END, tkl_sKlassenname, tsp_iSpielnummer", para.getParameters()).Rows)
             {
                 int st;
                 int.TryParse(dr["tsp_iStatus"].ToString(), out st);

@@ -186,7 +186,10 @@ namespace TTTurnier.Funktion.Spielplan
             this.TurnierID = TurnierID;
             this.SpielID = SpielID;
 
-            KlassenDR = db.getDataRow("SELECT * FROM tbl_Klassen WHERE tkl_ID = " + SqlId(KlassenID));
+            Global.Data.SQLParameters para = new Global.Data.SQLParameters();
+            para.setParameter("tkl_ID", KlassenID);
+            para.setParameter("ttd_refTurnierID", TurnierID);
+            KlassenDR = db.getDataRow("SELECT * FROM tbl_Klassen WHERE tkl_ID = @tkl_ID", para.getParameters());
             PreFix = KlassenDR["tkl_refKlassentyp"].ToString() == "3" ? "tst" : "tsp";
             LoadSpielDT();
 
@@ -205,8 +208,8 @@ namespace TTTurnier.Funktion.Spielplan
                 catch { }
             }
             if (Saetze == "") Saetze = "5";
-            UseTische = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_sParameter='Setting_Tische' and ttd_refTurnierID=" + SqlId(TurnierID));
-            TischSortNum = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_sParameter='Setting_TischSortNum' and ttd_refTurnierID=" + SqlId(TurnierID)) == "1";
+            UseTische = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_sParameter='Setting_Tische' and ttd_refTurnierID=@ttd_refTurnierID", para.getParameters());
+            TischSortNum = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_sParameter='Setting_TischSortNum' and ttd_refTurnierID=@ttd_refTurnierID", para.getParameters()) == "1";
 
             if (PreFix == "tst")
             {
@@ -235,10 +238,12 @@ namespace TTTurnier.Funktion.Spielplan
         /// <summary>Reads the match row with its group name (and team names) from the database.</summary>
         private void LoadSpielDT()
         {
+            Global.Data.SQLParameters para = new Global.Data.SQLParameters();
+            para.setParameter("ID", SpielID);
             if (PreFix == "tst")
-                SpielDT = db.getDataTable("SELECT tbl_Gruppen.tgr_sGruppenName, tbl_Spiele_Team.*, tbl_Teams.tte_sTeamname AS TeamA, tbl_Teams_1.tte_sTeamname AS TeamB FROM tbl_Teams RIGHT JOIN(tbl_Teams AS tbl_Teams_1 RIGHT JOIN(tbl_Gruppen RIGHT JOIN tbl_Spiele_Team ON tbl_Gruppen.tgr_ID = tbl_Spiele_Team.tst_refGruppe) ON tbl_Teams_1.tte_ID = tbl_Spiele_Team.tst_refTeamB) ON tbl_Teams.tte_ID = tbl_Spiele_Team.tst_refTeamA WHERE(tbl_Spiele_Team.tst_ID = " + SqlId(SpielID) + ")");
+                SpielDT = db.getDataTable("SELECT tbl_Gruppen.tgr_sGruppenName, tbl_Spiele_Team.*, tbl_Teams.tte_sTeamname AS TeamA, tbl_Teams_1.tte_sTeamname AS TeamB FROM tbl_Teams RIGHT JOIN(tbl_Teams AS tbl_Teams_1 RIGHT JOIN(tbl_Gruppen RIGHT JOIN tbl_Spiele_Team ON tbl_Gruppen.tgr_ID = tbl_Spiele_Team.tst_refGruppe) ON tbl_Teams_1.tte_ID = tbl_Spiele_Team.tst_refTeamB) ON tbl_Teams.tte_ID = tbl_Spiele_Team.tst_refTeamA WHERE(tbl_Spiele_Team.tst_ID = @ID)", para.getParameters());
             else
-                SpielDT = db.getDataTable("SELECT tbl_Spiele.*, tbl_Gruppen.tgr_sGruppenName FROM tbl_Spiele LEFT OUTER JOIN tbl_Gruppen ON tbl_Spiele.tsp_refGruppe = tbl_Gruppen.tgr_ID WHERE (tsp_ID = " + SqlId(SpielID) + ")");
+                SpielDT = db.getDataTable("SELECT tbl_Spiele.*, tbl_Gruppen.tgr_sGruppenName FROM tbl_Spiele LEFT OUTER JOIN tbl_Gruppen ON tbl_Spiele.tsp_refGruppe = tbl_Gruppen.tgr_ID WHERE (tsp_ID = @ID)", para.getParameters());
         }
 
         public void LoadSpielDaten()

@@ -11,8 +11,13 @@ using Xunit;
 namespace TTTurnier.Tests
 {
     /// <summary>The match dialog, each job through its own handlers on the example tournament.</summary>
-    public class SpielEditTests
+    public class SpielEditTests : IDisposable
     {
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.OfType<SpielEdit>().ToList()) form.Dispose();
+        }
+
         private static SpielEdit Open(string klasse, string spiel)
         {
             SpielEdit edit = new SpielEdit(new MainForm(), null, klasse, "1", spiel);
@@ -130,7 +135,7 @@ namespace TTTurnier.Tests
         }
 
         [Fact]
-        public void FinishDoubles_StoresTheResult()
+        public void FinishDoubles_StoresTheResult_AndTheWinnersMoveOn()
         {
             TestDb.Reset();
             SpielEdit edit = Open("2", "17");
@@ -138,6 +143,7 @@ namespace TTTurnier.Tests
             edit.comboBox_Ergebnis.SelectedItem = "3 : 0";
             Run(edit, "buttonSpielBeenden_Click");
             Assert.Equal("3|3|0", Spiel(17, "tsp_iStatus || '|' || tsp_iSatzA || '|' || tsp_iSatzB"));
+            Assert.Equal("1|2", Spiel(19, "tsp_refSpielerA_1 || '|' || tsp_refSpielerA_2"));
         }
 
         [Fact]

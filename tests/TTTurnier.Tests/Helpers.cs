@@ -35,7 +35,7 @@ namespace TTTurnier.Tests
 
     /// <summary>
     /// Answers the message boxes that the code under test shows, in order, and records their texts.
-    /// A WinForms timer on the test's thread ticks inside the box's modal loop and presses the button.
+    /// A WinForms timer on the test's thread ticks inside the box's modal loop and answers the box.
     /// </summary>
     public sealed class MessageBoxes : IDisposable
     {
@@ -50,11 +50,9 @@ namespace TTTurnier.Tests
             {
                 Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box == null) return;
-                Texts.Add(string.Join(" ", Descendants(box).OfType<Label>().Select(l => l.Text)) + " " + GetMessage(box));
-                DialogResult answer = this.answers.Count > 0 ? this.answers.Dequeue() : DialogResult.OK;
-                Button button = Descendants(box).OfType<Button>().FirstOrDefault(b => b.DialogResult == answer)
-                                ?? Descendants(box).OfType<Button>().First();
-                button.PerformClick();
+                Texts.Add(GetMessage(box));
+                // Setting the box's result closes it and makes MessageBox.Show return that answer.
+                box.DialogResult = this.answers.Count > 0 ? this.answers.Dequeue() : DialogResult.OK;
             };
             timer.Start();
         }
@@ -64,9 +62,6 @@ namespace TTTurnier.Tests
             var field = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             return field?.GetValue(box) as string ?? "";
         }
-
-        private static IEnumerable<Control> Descendants(Control c) =>
-            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
 
         public void Dispose() => timer.Dispose();
     }

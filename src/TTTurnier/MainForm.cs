@@ -164,9 +164,26 @@ namespace TTTurnier
 		/// <summary>The Janova scoreboard link; never null, empty Token/TurnierUUID when not set up.</summary>
 		public JanovaClient Janova_Instance = new JanovaClient();
 
+		/// <summary>The user's choices kept between runs.</summary>
+		public Global.ConfigFiles.SaveSettings SaveSettings = Global.ConfigFiles.SaveSettings.Load();
+
 		public MainForm()
 		{
 			InitializeComponent();
+			JanovaEinstellungen();
+		}
+
+		/// <summary>Gives the Janova client the saved settings; the timer polls while FromJanova is not 0.</summary>
+		private void JanovaEinstellungen()
+		{
+			Janova_Instance.BaseAddress = Settings.Default.Janova_Adresse;
+			Janova_Instance.Token = Settings.Default.Janova_Token;
+			Janova_Instance.TurnierUUID = Settings.Default.Janova_TurnierUUID;
+			Janova_Instance.ToJanova = Settings.Default.Janova_ToJanova;
+			Janova_Instance.FromJanova = Settings.Default.Janova_FromJanova;
+			toolStripStatusLabel_Janova.Enabled = Janova_Instance.Token != "" && Janova_Instance.TurnierUUID != "";
+			JanovaTimer.Interval = 30000;
+			JanovaTimer.Enabled = toolStripStatusLabel_Janova.Enabled && Janova_Instance.FromJanova != 0;
 		}
 
 		/// <summary>F3 and F4 open the barcode scan and the live score entry, as the menu texts say.</summary>
@@ -196,10 +213,10 @@ namespace TTTurnier
 				MessageBox.Show("Die Datenbank konnte nicht geöffnet werden:\n" + ex.Message, "Datenbank", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			if (Settings.Default.LastTurnierID > 0 && new Database().getDataRow("SELECT tt_ID FROM tbl_Turniere WHERE tt_ID = " + Settings.Default.LastTurnierID) != null)
+			if (Settings.Default.LastTurnierID > 0 && TurnierRow(Settings.Default.LastTurnierID) != null)
 				LoadTurnier(Settings.Default.LastTurnierID);
 			else
-				turnierLadenToolStripMenuItem_Click(sender, e);
+				BeginInvoke((Action)(() => turnierLadenToolStripMenuItem_Click(sender, e)));
 		}
 
 		private void MainForm_Resize(object sender, EventArgs e)
@@ -209,7 +226,7 @@ namespace TTTurnier
 		/// <summary>Loads a tournament: its name in the window and its classes in the Spielplan band.</summary>
 		public void LoadTurnier(int id)
 		{
-			DataRow turnier = new Database().getDataRow("SELECT * FROM tbl_Turniere WHERE tt_ID = " + id);
+			DataRow turnier = TurnierRow(id);
 			if (turnier == null) return;
 			CloseTurnier();
 			TurnierID = id;
@@ -217,17 +234,27 @@ namespace TTTurnier
 			Settings.Default.Save();
 			TurnierName_label.Text = turnier["tt_sName"].ToString();
 			NaviGroup[] groups = { naviGroup_PlanEinzel, naviGroup_PlanDoppel, naviGroup_PlanMixed, naviGroup_PlanTeam };
-			foreach (DataRow klasse in new Database().getDataTable("SELECT * FROM tbl_Klassen WHERE tkl_refTurnierID = " + id + " ORDER BY tkl_sKlassenname").Rows)
+			SQLParameters para = new SQLParameters();
+			para.setParameter("@TurnierID", id);
+			foreach (DataRow klasse in new Database().getDataTable("SELECT * FROM tbl_Klassen WHERE tkl_refTurnierID = @TurnierID ORDER BY tkl_sKlassenname", para.getParameters()).Rows)
 			{
 				NaviGroup group = groups[(int)klasse["tkl_refKlassentyp"]];
-				LinkLabel link = new LinkLabel { Text = klasse["tkl_sKlassenname"].ToString(), Tag = klasse, AutoSize = true, Location = new Point(10, 28 + 24 * (group.Controls.Count - 1)) };
+				LinkLabel link = new LinkLabel { Text = klasse["tkl_sKlassenname"].ToString(), Tag = klasse, Dock = DockStyle.Top, AutoSize = true };
 				link.LinkClicked += Klasse_LinkClicked;
 				group.Controls.Add(link);
-				group.ExpandedHeight = link.Bottom + 8;
+				link.BringToFront();
+				group.ExpandedHeight = link.Bottom + 4;
 				group.Expanded = true;
 			}
 			SetTurnierItems(true);
 			CheckQueueAmount();
+		}
+
+		private static DataRow TurnierRow(int id)
+		{
+			SQLParameters para = new SQLParameters();
+			para.setParameter("@TurnierID", id);
+			return new Database().getDataRow("SELECT * FROM tbl_Turniere WHERE tt_ID = @TurnierID", para.getParameters());
 		}
 
 		/// <summary>Clears the loaded tournament from the window.</summary>
@@ -320,14 +347,54 @@ namespace TTTurnier
 			Backup.CreateBackup(this);
 		}
 
-		/// <summary>Rebuilds the Schnell-Check panels.</summary>
+		/// <summary>Rebuilds the Schnell-Check panels: running matches, next possible matches, free tables.</summary>
 		public void UpdateSchnellSpiele()
 		{
+			foreach (Panel panel in new[] { panel_SchnellRun, panel_SchnellNext, panel_SchnellFreieTische })
+				while (panel.Controls.Count > 0) panel.Controls[0].Dispose();
+			if (TurnierID == 0) return;
+			DataTable TischDT = Funktion.Turnierdaten.Laufende.LadeTische(TurnierID);
+			DataTable SpieleDT = Funktion.Turnierdaten.Laufende.LadeSpiele(TurnierID, TischDT);
+			foreach (DataRow spiel in SpieleDT.Select("Art = 1"))
+				SchnellZeile(panel_SchnellRun, spiel["Tischname"] + ": " + spiel["SpielerA"] + " - " + spiel["SpielerB"], spiel);
+			foreach (DataRow spiel in SpieleDT.Select("Art = 2"))
+				SchnellZeile(panel_SchnellNext, spiel["Nr"].ToString().PadLeft(3, '0') + ": " + spiel["SpielerA"] + " - " + spiel["SpielerB"], spiel);
+			foreach (DataRow tisch in TischDT.Rows)
+				if (SpieleDT.Select("Art = 1 AND Tisch = " + tisch["tti_ID"]).Length == 0) SchnellZeile(panel_SchnellFreieTische, tisch["Tischname"].ToString(), null);
+			foreach (Panel panel in new[] { panel_SchnellRun, panel_SchnellNext, panel_SchnellFreieTische })
+				((NaviGroup)panel.Parent).ExpandedHeight = panel.Top + panel.Parent.Padding.Bottom + 20 * Math.Max(1, panel.Controls.Count) + 4;
+		}
+
+		/// <summary>One line of a Schnell-Check panel; a match opens SpielEdit with no caller.</summary>
+		private void SchnellZeile(Panel panel, string text, DataRow spiel)
+		{
+			Label zeile = spiel == null ? new Label() : new LinkLabel();
+			zeile.Text = text;
+			zeile.Dock = DockStyle.Top;
+			zeile.Height = 20;
+			zeile.AutoEllipsis = true;
+			if (spiel != null) ((LinkLabel)zeile).LinkClicked += (s, e) => Funktion.Turnierdaten.Laufende.OpenSpiel(this, null, TurnierID, spiel);
+			panel.Controls.Add(zeile);
+			zeile.BringToFront();
 		}
 
 		/// <summary>Reloads the view shown in Main_PanelRight.</summary>
 		public void UpdateSpieleMainScreen()
 		{
+			foreach (Control view in Main_PanelRight.Controls)
+			{
+				(view as Funktion.Frame)?.returnFromAuslosung();
+				(view as Funktion.Turnierdaten.Laufende)?.ReloadGrids();
+				(view as Funktion.Turnierdaten.Tischanordnung_Frame)?.ReloadTischAnordnung();
+				(view as Funktion.Spielplan.Janova_Ergebnisse)?.ShowMatches();
+			}
+		}
+
+		/// <summary>Shows a view in Main_PanelRight in place of the one before.</summary>
+		private void ShowSpieleView(Control view)
+		{
+			while (Main_PanelRight.Controls.Count > 0) Main_PanelRight.Controls[0].Dispose();
+			Main_PanelRight.Controls.Add(view);
 		}
 
 		/// <summary>Counts this machine's queued match sheets into toolStripQueue.</summary>
@@ -392,6 +459,36 @@ namespace TTTurnier
 
 		private void janovaScorboardsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			using (Form dialog = new Form { Text = "Janova Scoreboards Konfiguration", Size = new Size(520, 260), StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false })
+			{
+				TextBox adresse = new TextBox { Name = "Adresse", Text = Settings.Default.Janova_Adresse, Width = 340 };
+				TextBox token = new TextBox { Name = "Token", Text = Settings.Default.Janova_Token, Width = 340 };
+				TextBox uuid = new TextBox { Name = "TurnierUUID", Text = Settings.Default.Janova_TurnierUUID, Width = 340 };
+				ComboBox toJanova = new ComboBox { Name = "ToJanova", DropDownStyle = ComboBoxStyle.DropDownList, Width = 340 };
+				toJanova.Items.AddRange(new object[] { "Nur von Hand", "Automatisch beim Aufrufen", "Automatisch beim Starten" });
+				toJanova.SelectedIndex = Settings.Default.Janova_ToJanova;
+				CheckBox fromJanova = new CheckBox { Name = "FromJanova", Text = "Spielstände automatisch abrufen", Checked = Settings.Default.Janova_FromJanova != 0, AutoSize = true };
+				TableLayoutPanel panel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(8) };
+				string[] texte = { "Adresse", "Token", "Turnier-UUID", "Spiele senden", "" };
+				Control[] felder = { adresse, token, uuid, toJanova, fromJanova };
+				for (int i = 0; i < felder.Length; i++)
+				{
+					panel.Controls.Add(new Label { Text = texte[i], AutoSize = true, Anchor = AnchorStyles.Left });
+					panel.Controls.Add(felder[i]);
+				}
+				Button ok = new Button { Text = "Speichern", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+				dialog.Controls.Add(panel);
+				dialog.Controls.Add(ok);
+				dialog.AcceptButton = ok;
+				if (dialog.ShowDialog(this) != DialogResult.OK) return;
+				Settings.Default.Janova_Adresse = adresse.Text.Trim();
+				Settings.Default.Janova_Token = token.Text.Trim();
+				Settings.Default.Janova_TurnierUUID = uuid.Text.Trim();
+				Settings.Default.Janova_ToJanova = toJanova.SelectedIndex;
+				Settings.Default.Janova_FromJanova = fromJanova.Checked ? 1 : 0;
+				Settings.Default.Save();
+			}
+			JanovaEinstellungen();
 		}
 
 		private void backupWiederHerstellenToolStripMenuItem_Click(object sender, EventArgs e)
@@ -400,14 +497,28 @@ namespace TTTurnier
 
 		private void freieTischeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			SchnellAnzeige(freieTischeToolStripMenuItem, naviGroup_FreieFische);
 		}
 
 		private void laufendeSpieleToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			SchnellAnzeige(laufendeSpieleToolStripMenuItem, naviGroup_SpieleLaufen);
 		}
 
 		private void anstehendeSpieleToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			SchnellAnzeige(anstehendeSpieleToolStripMenuItem, naviGroup_SpieleNext);
+		}
+
+		/// <summary>Toggles a Schnell-Check group; "[X]" in the item's text marks it shown, the hint shows while none is.</summary>
+		private void SchnellAnzeige(ToolStripMenuItem item, NaviGroup group)
+		{
+			bool an = item.Text.StartsWith("[ ]");
+			item.Text = (an ? "[X]" : "[ ]") + item.Text.Substring(3);
+			group.Visible = an;
+			group.Expanded = true;
+			labelHintText.Visible = !(freieTischeToolStripMenuItem.Text + laufendeSpieleToolStripMenuItem.Text + anstehendeSpieleToolStripMenuItem.Text).Contains("[X]");
+			UpdateSchnellSpiele();
 		}
 
 		private void livePunkteingabeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -416,6 +527,7 @@ namespace TTTurnier
 
 		private void janovaSpielständeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			if (TurnierID != 0) ShowSpieleView(new Funktion.Spielplan.Janova_Ergebnisse(TurnierID, this));
 		}
 
 		private void tTTurnierCenterToolStripMenuItem_Click(object sender, EventArgs e)
@@ -456,10 +568,12 @@ namespace TTTurnier
 
 		private void linkLabel_Spielplan_Run_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			if (TurnierID != 0) ShowSpieleView(new Funktion.Turnierdaten.Laufende(TurnierID, this));
 		}
 
 		private void linkLabel_Spielplan_Halle_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
+			if (TurnierID != 0) ShowSpieleView(new Funktion.Turnierdaten.Tischanordnung_Frame(TurnierID, this));
 		}
 
 		private void Band_Allgemein_Click(object sender, EventArgs e)
@@ -584,6 +698,7 @@ namespace TTTurnier
 
 		private void toolStripStatusLabel_Janova_Click(object sender, EventArgs e)
 		{
+			janovaSpielständeToolStripMenuItem_Click(sender, e);
 		}
 
 		/// <summary>Prints the match sheets queued on this computer.</summary>
@@ -595,14 +710,19 @@ namespace TTTurnier
 
 		private void pictureBox_ReLoadSchnell_Click(object sender, EventArgs e)
 		{
+			progressBar_SchnellCheck.Value = progressBar_SchnellCheck.Maximum;
+			UpdateSchnellSpiele();
 		}
 
 		private void timerTestversion_Tick(object sender, EventArgs e)
 		{
 		}
 
+		/// <summary>Counts the bar down once a second; when it runs out the panels are refreshed.</summary>
 		private void timer_SchnellCheck_Tick(object sender, EventArgs e)
 		{
+			if (progressBar_SchnellCheck.Value > 1) progressBar_SchnellCheck.Value--;
+			else pictureBox_ReLoadSchnell_Click(sender, e);
 		}
 
 		private void timer_TurnierCenter_Tick(object sender, EventArgs e)
@@ -611,6 +731,12 @@ namespace TTTurnier
 
 		private void JanovaTimer_Tick(object sender, EventArgs e)
 		{
+			toolStripStatusLabel_Janova.Image = Resources.Janova_Work;
+			statusStrip1.Refresh();
+			toolStripStatusLabel_Janova.Image = Janova_Instance.AutoGetResult(true) ? Resources.Janova_Klein : Resources.Janova_Klein_Error;
+			Janova_Instance.LastTick = DateTime.Now;
+			foreach (Control view in Main_PanelRight.Controls)
+				(view as Funktion.Spielplan.Janova_Ergebnisse)?.ShowMatches();
 		}
 	}
 }

@@ -12,7 +12,8 @@ namespace TTTurnier.Funktion
     /// <summary>
     /// The class screen in Main_PanelRight: the class's matches by phase and group with players,
     /// status and result. The context menu of the class, a phase or a group prints it in each
-    /// fitting print type or resets its matches; that of a match prints its slip.
+    /// fitting print type or resets its matches; that of a match prints its slip, and a double
+    /// click opens the match.
     /// </summary>
     public class Frame : UserControl
     {
@@ -33,8 +34,9 @@ namespace TTTurnier.Funktion
             Baum.ContextMenuStrip = Menue;
             Baum.MouseDown += (s, e) => Baum.SelectedNode = Baum.GetNodeAt(e.Location) ?? Baum.SelectedNode;
             Menue.Opening += Menue_Opening;
+            Baum.NodeMouseDoubleClick += Baum_NodeMouseDoubleClick;
             Controls.Add(Baum);
-            Controls.Add(new Label { Text = KlassenDR["tkl_sKlassenname"] + "   (rechte Maustaste: Drucken, Zurücksetzen)", Dock = DockStyle.Top, Height = 30, Font = new Font(Font, FontStyle.Bold) });
+            Controls.Add(new Label { Text = KlassenDR["tkl_sKlassenname"] + "   (rechte Maustaste: Drucken, Zurücksetzen; Doppelklick auf ein Spiel: Spiel bearbeiten)", Dock = DockStyle.Top, Height = 30, Font = new Font(Font, FontStyle.Bold) });
             returnFromAuslosung();
         }
 
@@ -77,9 +79,12 @@ namespace TTTurnier.Funktion
             }
             string Tabelle = Prefix == "tst" ? "tbl_Spiele_Team" : "tbl_Spiele";
             Database db = new Database();
+            SQLParameters Para = new SQLParameters();
+            Para.setParameter("@KlassenID", int.Parse(KlassenID));
+            Para.setParameter("@TurnierID", CopyMainForm.TurnierID);
             SpieleDT = db.getDataTable("SELECT " + Tabelle + ".*, tgr_sGruppenName" + Team + " FROM " + Tabelle + " LEFT JOIN tbl_Gruppen ON " + Prefix + "_refGruppe = tgr_ID" + TeamJoin
-                + " WHERE " + Prefix + "_refKlasse = " + KlassenID + " ORDER BY " + Prefix + "_iPhase, tgr_iPos, " + Prefix + "_iSpielnummer");
-            SpielerDT = db.getDataTable("SELECT * FROM tbl_Spieler WHERE ts_refTurnierID = " + CopyMainForm.TurnierID);
+                + " WHERE " + Prefix + "_refKlasse = @KlassenID ORDER BY " + Prefix + "_iPhase, tgr_iPos, " + Prefix + "_iSpielnummer", Para.getParameters());
+            SpielerDT = db.getDataTable("SELECT * FROM tbl_Spieler WHERE ts_refTurnierID = @TurnierID", Para.getParameters());
         }
 
         private static TreeNode Knoten(TreeNodeCollection Nodes, BereichTypen BT, string ID, string Text)
@@ -149,6 +154,15 @@ namespace TTTurnier.Funktion
                 case DruckTypen.SpieleTeam: return "Mannschaftsspiele mit Einzelspielen";
             }
             return "Spielplan";
+        }
+
+        /// <summary>A match opens in the match dialog, which reports back through SpielEnded.</summary>
+        private void Baum_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if ((BereichTypen)e.Node.Tag != BereichTypen.Spiel) return;
+            SpielEdit EditFrm = new SpielEdit(CopyMainForm, this, KlassenID, CopyMainForm.TurnierID.ToString(), e.Node.Name);
+            EditFrm.ShowDialog();
+            EditFrm.Dispose();
         }
 
         private void Menue_Opening(object sender, CancelEventArgs e)

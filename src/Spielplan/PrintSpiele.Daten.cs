@@ -118,8 +118,19 @@ namespace TTTurnier.Funktion.Spielplan
         /// <summary>The class row with its type title; the prefix follows the class type.</summary>
         private void LoadKlasse()
         {
-            KlassenDR = db.getDataRow("SELECT tbl_Klassen.*, def_KlassenTyp.* FROM tbl_Klassen INNER JOIN def_KlassenTyp ON tbl_Klassen.tkl_refKlassentyp = def_KlassenTyp.dkt_ID where tkl_ID=" + KlassenID.ToString());
+            KlassenDR = db.getDataRow("SELECT tbl_Klassen.*, def_KlassenTyp.* FROM tbl_Klassen INNER JOIN def_KlassenTyp ON tbl_Klassen.tkl_refKlassentyp = def_KlassenTyp.dkt_ID where tkl_ID=@KlassenID", Werte().getParameters());
             Prefix = KlassenDR?["tkl_refKlassentyp"].ToString() == "3" ? "tst" : "tsp";
+        }
+
+        /// <summary>The values the reads of this class take.</summary>
+        private SQLParameters Werte()
+        {
+            SQLParameters Para = new SQLParameters();
+            Para.setParameter("@TurnierID", TurnierID);
+            Para.setParameter("@KlassenID", KlassenID);
+            Para.setParameter("@ID", ID);
+            Para.setParameter("@Queue", "Queue " + SystemInformation.ComputerName + " " + TurnierID + "\\_%");
+            return Para;
         }
 
         /// <summary>Loads fresh tables for the print type and scope; the pages consume them.</summary>
@@ -127,22 +138,22 @@ namespace TTTurnier.Funktion.Spielplan
         {
             if (DT == DruckTypen.Queue)
             {
-                QueueDT = db.getDataTable("SELECT * FROM conf_Settings WHERE Parameter LIKE 'Queue " + SystemInformation.ComputerName + " " + TurnierID + "\\_%' ESCAPE '\\' ORDER BY Parameter");
+                QueueDT = db.getDataTable("SELECT * FROM conf_Settings WHERE Parameter LIKE @Queue ESCAPE '\\' ORDER BY Parameter", Werte().getParameters());
                 return;
             }
             string Tabelle = Prefix == "tst" ? "tbl_Spiele_Team" : "tbl_Spiele";
-            string Spiele = Prefix + "_refKlasse = " + KlassenID, Gruppen = "tgr_refKlassenID = " + KlassenID;
+            string Spiele = Prefix + "_refKlasse = @KlassenID", Gruppen = "tgr_refKlassenID = @KlassenID";
             if (BT == BereichTypen.Phase)
             {
-                Spiele += " AND " + Prefix + "_iPhase = " + ID;
-                Gruppen += " AND tgr_iPhase = " + ID;
+                Spiele += " AND " + Prefix + "_iPhase = @ID";
+                Gruppen += " AND tgr_iPhase = @ID";
             }
             if (BT == BereichTypen.Gruppe)
             {
-                Spiele = Prefix + "_refGruppe = " + ID;
-                Gruppen = "tgr_ID = " + ID;
+                Spiele = Prefix + "_refGruppe = @ID";
+                Gruppen = "tgr_ID = @ID";
             }
-            if (BT == BereichTypen.Spiel) Spiele = Prefix + "_ID = " + ID;
+            if (BT == BereichTypen.Spiel) Spiele = Prefix + "_ID = @ID";
 
             string Team = "", TeamJoin = "";
             if (Prefix == "tst")
@@ -152,18 +163,18 @@ namespace TTTurnier.Funktion.Spielplan
             }
             SpieleDT = db.getDataTable("SELECT " + Tabelle + ".*, tgr_sGruppenName, T1.tti_sTischName AS Tisch, T1.tti_iHalle AS Halle, T2.tti_sTischName AS TischPlan, T2.tti_iHalle AS HallePlan" + Team
                 + " FROM " + Tabelle + " LEFT JOIN tbl_Gruppen ON " + Prefix + "_refGruppe = tgr_ID LEFT JOIN tbl_Tische T1 ON " + Prefix + "_refTisch = T1.tti_ID LEFT JOIN tbl_Tische T2 ON " + Prefix + "_refGeplanterTisch = T2.tti_ID" + TeamJoin
-                + " WHERE " + Spiele + " ORDER BY " + Prefix + "_iPhase, " + Prefix + "_iSpielnummer");
+                + " WHERE " + Spiele + " ORDER BY " + Prefix + "_iPhase, " + Prefix + "_iSpielnummer", Werte().getParameters());
             SpielBackupDT = SpieleDT.Copy();
             if (DT == DruckTypen.SpieleTeam)
-                SpieleTeamDT = db.getDataTable("SELECT * FROM tbl_Spiele WHERE tsp_refTeamSpiel IN (SELECT tst_ID FROM tbl_Spiele_Team WHERE " + Spiele + ") ORDER BY tsp_ID");
+                SpieleTeamDT = db.getDataTable("SELECT * FROM tbl_Spiele WHERE tsp_refTeamSpiel IN (SELECT tst_ID FROM tbl_Spiele_Team WHERE " + Spiele + ") ORDER BY tsp_ID", Werte().getParameters());
 
-            SpielerTeamDT = db.getDataTable("SELECT ts_ID, ts_sVorname, ts_sNachname, ts_sKurzZusatz, ts_sVereinName, ts_iSpielernummer FROM tbl_Spieler WHERE ts_refTurnierID = " + TurnierID);
-            SpielerDT = Prefix == "tst" ? db.getDataTable("SELECT tte_ID, tte_sTeamname FROM tbl_Teams WHERE tte_refTurnierID = " + TurnierID) : SpielerTeamDT;
+            SpielerTeamDT = db.getDataTable("SELECT ts_ID, ts_sVorname, ts_sNachname, ts_sKurzZusatz, ts_sVereinName, ts_iSpielernummer FROM tbl_Spieler WHERE ts_refTurnierID = @TurnierID", Werte().getParameters());
+            SpielerDT = Prefix == "tst" ? db.getDataTable("SELECT tte_ID, tte_sTeamname FROM tbl_Teams WHERE tte_refTurnierID = @TurnierID", Werte().getParameters()) : SpielerTeamDT;
 
-            GruppenDT = db.getDataTable("SELECT tgr_ID, tgr_sGruppenName, tti_sTischName, tti_iHalle FROM tbl_Gruppen LEFT JOIN tbl_Tische ON tgr_refTisch = tti_ID WHERE " + Gruppen + " ORDER BY tgr_iPhase, tgr_iPos");
+            GruppenDT = db.getDataTable("SELECT tgr_ID, tgr_sGruppenName, tti_sTischName, tti_iHalle FROM tbl_Gruppen LEFT JOIN tbl_Tische ON tgr_refTisch = tti_ID WHERE " + Gruppen + " ORDER BY tgr_iPhase, tgr_iPos", Werte().getParameters());
             // Standings in order of place; the cross tables index their rows in draw order.
             TabelleDT = db.getDataTable("SELECT tbl_Tabelle.* FROM tbl_Tabelle INNER JOIN tbl_Gruppen ON tta_refGruppenID = tgr_ID WHERE " + Gruppen + " ORDER BY tgr_iPhase, tgr_iPos, "
-                + (DT == DruckTypen.Tab || DT == DruckTypen.SpielTab ? "tta_iPlatz, " : "") + "tta_iLosPos");
+                + (DT == DruckTypen.Tab || DT == DruckTypen.SpielTab ? "tta_iPlatz, " : "") + "tta_iLosPos", Werte().getParameters());
         }
 
         /// <summary>
@@ -178,7 +189,7 @@ namespace TTTurnier.Funktion.Spielplan
             string Spiel = QueueDR["Wert"].ToString().Substring(TurnierID.ToString().Length + 1);
             Prefix = Spiel.StartsWith("T") ? "tst" : "tsp";
             ID = int.Parse(Spiel.Substring(1));
-            KlassenID = int.Parse(db.getDataScalar("SELECT " + Prefix + "_refKlasse FROM " + (Prefix == "tst" ? "tbl_Spiele_Team" : "tbl_Spiele") + " WHERE " + Prefix + "_ID = " + ID));
+            KlassenID = int.Parse(db.getDataScalar("SELECT " + Prefix + "_refKlasse FROM " + (Prefix == "tst" ? "tbl_Spiele_Team" : "tbl_Spiele") + " WHERE " + Prefix + "_ID = @ID", Werte().getParameters()));
             LoadKlasse();
 
             DT = DruckTypen.Zettel;

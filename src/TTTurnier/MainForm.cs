@@ -400,7 +400,9 @@ namespace TTTurnier
 		/// <summary>Counts this machine's queued match sheets into toolStripQueue.</summary>
 		public void CheckQueueAmount()
 		{
-			int anzahl = int.Parse(new Database().getDataScalar("SELECT COUNT(*) FROM conf_Settings WHERE Parameter LIKE 'Queue " + SystemInformation.ComputerName + " " + TurnierID + "\\_%' ESCAPE '\\'"));
+			SQLParameters para = new SQLParameters();
+			para.setParameter("@Queue", "Queue " + SystemInformation.ComputerName + " " + TurnierID + "\\_%");
+			int anzahl = int.Parse(new Database().getDataScalar("SELECT COUNT(*) FROM conf_Settings WHERE Parameter LIKE @Queue ESCAPE '\\'", para.getParameters()));
 			toolStripQueue.Text = "Drucker-Queue (" + anzahl + ")";
 			toolStripQueue.Enabled = anzahl > 0;
 		}

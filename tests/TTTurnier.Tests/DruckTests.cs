@@ -1,12 +1,12 @@
 using System;
 using System.Diagnostics;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TTTurnier.Funktion;
+using TTTurnier.Funktion.Spielplan;
 using TTTurnier.Global.Data;
 using Xunit;
 
@@ -50,19 +50,23 @@ namespace TTTurnier.Tests
         private static TreeNode Knoten(TreeNodeCollection nodes, string text) =>
             nodes.Cast<TreeNode>().Select(n => n.Text.StartsWith(text) ? n : Knoten(n.Nodes, text)).FirstOrDefault(n => n != null);
 
-        /// <summary>Opens the node's context menu in the class screen and clicks the entry.</summary>
+        /// <summary>Opens the node's context menu and clicks the entry as a mouse does: the menu closes, then the entry's Click runs.</summary>
+        private static void Klick(Frame frame, string knoten, string eintrag)
+        {
+            frame.Baum.SelectedNode = Knoten(frame.Baum.Nodes, knoten);
+            frame.Menue.Show(0, 0);
+            ToolStripItem item = frame.Menue.Items.Cast<ToolStripItem>().Single(i => i.Text == eintrag);
+            frame.Menue.Close();
+            typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Prints from the context menu of a node in the class screen; the page texts.</summary>
         private static string[] Menue(int klasse, string knoten, string eintrag)
         {
             using (MainForm mf = new MainForm())
             {
                 Frame frame = KlasseZeigen(mf, klasse);
-                frame.Baum.SelectedNode = Knoten(frame.Baum.Nodes, knoten);
-                frame.Menue.Show(0, 0);
-                ToolStripItem item = frame.Menue.Items.Cast<ToolStripItem>().Single(i => i.Text == eintrag);
-                // As a mouse click does: the menu closes, then the item's Click runs.
-                frame.Menue.Close();
-                string[] seiten = Seiten(() => typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { EventArgs.Empty }));
-                return seiten;
+                return Seiten(() => Klick(frame, knoten, eintrag));
             }
         }
 
@@ -197,14 +201,21 @@ namespace TTTurnier.Tests
                 Assert.EndsWith("[Beendet 3:2]", Knoten(frame.Baum.Nodes, "Spiel 17").Text);
                 Assert.Equal("Spiel 19 (Finale): Adler / Berger - Sieger Spiel 18", Knoten(frame.Baum.Nodes, "Spiel 19").Text);
 
+                // A double click opens the match in the match dialog.
+                string titel = null;
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<SpielEdit>().ToList().ForEach(f => { titel = f.Text; f.Close(); });
+                    timer.Start();
+                    typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(frame.Baum, new object[] { new TreeNodeMouseClickEventArgs(Knoten(frame.Baum.Nodes, "Spiel 17"), MouseButtons.Left, 2, 0, 0) });
+                }
+                Assert.Equal("Spiel 17 - Doppel", titel);
+
                 // Resetting the class asks first, then shows the matches reset.
-                frame.Baum.SelectedNode = frame.Baum.Nodes[0];
-                frame.Menue.Show(0, 0);
-                ToolStripItem reset = frame.Menue.Items.Cast<ToolStripItem>().Last();
-                frame.Menue.Close();
                 using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
                 {
-                    typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(reset, new object[] { EventArgs.Empty });
+                    Klick(frame, "Klasse", "Spiele zurücksetzen");
                     Assert.Contains("Die Spiele wurden zurückgesetzt", boxes.Texts.Last());
                 }
                 Assert.Equal("Spiel 17 (Halbfinale): Adler / Berger - Claus / Dorn", Knoten(frame.Baum.Nodes, "Spiel 17").Text);

@@ -45,21 +45,27 @@ namespace TTTurnier.Tests
         }
 
         [Fact]
-        public void Backup_RefusedByTheServer_EndsInItsOwnMessages()
+        public void Backup_WritesADumpOfTheTournamentIntoTheBackupFolder()
         {
             TestDb.Reset();
+            string folder = Path.Combine(Path.GetTempPath(), "TTTurnier Backup's");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            Properties.Settings.Default.BackupPfad = folder;
             using (MainForm mf = new MainForm())
-            using (MessageBoxes boxes = new MessageBoxes(DialogResult.No))
+            using (MessageBoxes boxes = new MessageBoxes())
             {
                 mf.LoadTurnier(1);
                 mf.backupErstellenToolStripMenuItem.PerformClick();
-                Assert.Contains("Das Backup konnte nicht erstellt werden", boxes.Texts[0]);
-                Assert.StartsWith("Backup erstellen ... fehlerhaft beendet", mf.toolStripStatus_Label.Text);
+                Assert.Empty(boxes.Texts);
+                Assert.StartsWith("Backup erstellen ... fertig", mf.toolStripStatus_Label.Text);
 
                 mf.automatischeBackupsToolStripMenuItem.PerformClick();
                 Assert.True(mf.Backuptimer.Enabled);
                 Assert.Equal("Automatische Backups (an)", mf.automatischeBackupsToolStripMenuItem.Text);
             }
+            string file = Assert.Single(Directory.GetFiles(folder, "DBServer_Backup_*.bak"));
+            Assert.Contains("Vereinsmeisterschaft 2026", File.ReadAllText(file));
         }
 
         [Fact]
@@ -99,7 +105,7 @@ namespace TTTurnier.Tests
             db.setSQLData("UPDATE tbl_Klassen SET tkl_sKlassenname = @Name WHERE tkl_ID = @ID", p.getParameters());
             Assert.Equal("Neu", db.getDataScalar("SELECT tt_sName + '' FROM tbl_Turniere WHERE tt_ID = 1"));
             Assert.Equal("1", db.getDataScalar("SELECT COUNT(*) FROM tbl_Spiele WHERE tsp_bKampflos = 0 AND tsp_ID = 1"));
-            Assert.ThrowsAny<Exception>(() => db.setSQLData("BACKUP DATABASE [TurnierDB] TO DISK='x'", 300));
+            Assert.ThrowsAny<Exception>(() => db.setSQLData("BACKUP DATABASE [Fehlt] TO DISK='x'", 300));
         }
     }
 }

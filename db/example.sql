@@ -43,7 +43,7 @@ INSERT INTO tbl_Teams (tte_ID, tte_refTurnierID, tte_sTeamname, tte_iSpieler1, t
 INSERT INTO tbl_GruppenEinstellung (tge_refKlassenID, tge_iPhase, tge_iAnzahlSpieler, tge_iAnzahlGruppen) VALUES
     (1, 1, 4, 2), (1, 2, 4, 1), (2, 1, 8, 1), (3, 1, 3, 1);
 INSERT INTO tbl_Gruppen (tgr_ID, tgr_refTurnierID, tgr_refKlassenID, tgr_iPhase, tgr_iPos, tgr_sGruppenName, tgr_refTisch) VALUES
-    (1, 1, 1, 1, 1, 'Gruppe A', 1), (2, 1, 1, 1, 2, 'Gruppe B', 2), (3, 1, 3, 1, 1, 'Gruppe M', 4);
+    (1, 1, 1, 1, 1, 'A', 1), (2, 1, 1, 1, 2, 'B', 2), (3, 1, 3, 1, 1, 'M', 4);
 INSERT INTO tbl_Tabelle (tta_refTurnierID, tta_refKlassenID, tta_refGruppenID, tta_refSpieler, tta_refSpieler2, tta_iLosPos, tta_iST, tta_iSpielePlus, tta_iSpieleMinus, tta_iSaetzePlus, tta_iSaetzeMinus, tta_iBalleDif) VALUES
     (1, 1, 1, 1, 0, 1, 0, 0, 0, 0, 0, 0),
     (1, 1, 1, 2, 0, 2, 0, 0, 0, 0, 0, 0),

@@ -59,14 +59,10 @@ namespace TTTurnier.Funktion
             Baum.EndUpdate();
         }
 
-        /// <summary>Shows the ended matches, and those they feed, as they are now.</summary>
+        /// <summary>After a match ends every match is shown as it is now (a finished phase fills the next).</summary>
         public void SpielEnded(string[] spielIds)
         {
-            LoadDaten();
-            foreach (string SpielID in spielIds)
-                foreach (DataRow Spiel in SpieleDT.Select(Prefix + "_ID=" + SpielID + " OR " + Prefix + "_iPosAPlan IN (" + SpielID + ", -" + SpielID + ") OR " + Prefix + "_iPosBPlan IN (" + SpielID + ", -" + SpielID + ")"))
-                    foreach (TreeNode K in Baum.Nodes.Find(Spiel[Prefix + "_ID"].ToString(), true))
-                        if ((BereichTypen)K.Tag == BereichTypen.Spiel) K.Text = SpielText(Spiel);
+            returnFromAuslosung();
         }
 
         private void LoadDaten()

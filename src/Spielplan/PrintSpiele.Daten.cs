@@ -50,6 +50,13 @@ namespace TTTurnier.Funktion.Spielplan
             LoadSettings(DT, ref pd);
             // Page metrics in points from the sheet (1/100 inch).
             PageSettings Seite = pd.DefaultPageSettings;
+            // Matches with sets of a group reach 765 units (490, 5 sets of 45, the result 50): the
+            // sheet lies across.
+            if (DT == DruckTypen.SpieleMatrix && BT == BereichTypen.Gruppe)
+            {
+                Seite.Landscape = true;
+                MaxW = 765;
+            }
             float Breite = (Seite.Landscape ? Seite.PaperSize.Height : Seite.PaperSize.Width) * 0.72f;
             float Hoehe = (Seite.Landscape ? Seite.PaperSize.Width : Seite.PaperSize.Height) * 0.72f;
             SizeFactor = (Breite - 2 * LeftBorder) / MaxW;
@@ -86,6 +93,9 @@ namespace TTTurnier.Funktion.Spielplan
                     // Mono leaves the preview's controller on the document, so the print button
                     // would print into the preview again: the document gets its own back.
                     pd.EndPrint += (s, e) => { if (pd.PrintController.IsPreview) Vorschau.BeginInvoke(new MethodInvoker(() => pd.PrintController = new StandardPrintController())); };
+                    // Mono's preview only writes "do print here" for its print button (Tag 0): it prints here.
+                    foreach (Control Leiste in Vorschau.Controls)
+                        if (Leiste is ToolBar) ((ToolBar)Leiste).ButtonClick += (s, e) => { if (Equals(e.Button.Tag, 0)) pd.Print(); };
                     Vorschau.ShowDialog();
                 }
             }

@@ -64,7 +64,7 @@ namespace TTTurnier.Funktion.Spielplan
             foreach (DataRow DR in PlatzDT.Rows)
             {
                 string Name = Team ? DR["tte_sTeamname"].ToString() : DR["Name1"].ToString() + (DR["Name2"].ToString() != "" ? " / " + DR["Name2"] : "");
-                listBox_Plaetze.Items.Add(++Pos + ".  " + DR["tgr_sGruppenName"] + ", Platz " + DR["tta_iPlatz"] + ":  " + Name);
+                listBox_Plaetze.Items.Add(++Pos + ".  Gruppe " + DR["tgr_sGruppenName"] + ", Platz " + DR["tta_iPlatz"] + ":  " + Name);
             }
             Database DB = new Database();
             foreach (DataRow DR in LeerDT.Rows)

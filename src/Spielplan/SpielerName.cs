@@ -1,13 +1,15 @@
 using System;
 using System.Data;
+using TTTurnier.Global.Data;
 
 namespace TTTurnier.Funktion.Spielplan
 {
     /// <summary>
     /// Names for a slot of a match (or a table row): the player from SpielerDT, the team name,
     /// "Freilos" for a bye (-1), and for a slot not yet decided (0) the match it waits for,
-    /// from iPosAPlan/iPosBPlan (+N winner, -N loser of match ID N). The partner column of a
-    /// pair ("..._2") gives "" for an empty slot, so callers add no second name.
+    /// from iPosAPlan/iPosBPlan (+N winner, -N loser of match ID N of the same phase, else place N
+    /// of the previous phase). The partner column of a pair ("..._2") gives "" for an empty slot,
+    /// so callers add no second name.
     /// </summary>
     public static class SpielerName
     {
@@ -15,7 +17,7 @@ namespace TTTurnier.Funktion.Spielplan
         public static string GetSpielerName(DataRow KlassenDR, DataTable SpieleDT, DataRow SpielDR, DataTable SpielerDT, string refColumn, string posPlanColumn, bool shortForm)
         {
             DataRow Spieler = FindSpieler(SpielDR, SpielerDT, refColumn);
-            if (Spieler == null) return Platzhalter(SpieleDT, SpielDR, refColumn, posPlanColumn);
+            if (Spieler == null) return Platzhalter(SpielDR, refColumn, posPlanColumn);
             string Name = shortForm ? Spieler["ts_sNachname"].ToString() : Spieler["ts_sVorname"] + " " + Spieler["ts_sNachname"];
             if (Spieler["ts_sKurzZusatz"].ToString() != "") Name += " (" + Spieler["ts_sKurzZusatz"] + ")";
             return Name;
@@ -29,7 +31,7 @@ namespace TTTurnier.Funktion.Spielplan
 
         public static string GetTeamName(DataRow KlassenDR, DataTable SpieleDT, DataRow SpielDR, string refColumn, string teamName, string posPlanColumn)
         {
-            return Nummer(SpielDR[refColumn]) > 0 ? teamName : Platzhalter(SpieleDT, SpielDR, refColumn, posPlanColumn);
+            return Nummer(SpielDR[refColumn]) > 0 ? teamName : Platzhalter(SpielDR, refColumn, posPlanColumn);
         }
 
         private static DataRow FindSpieler(DataRow SpielDR, DataTable SpielerDT, string refColumn)
@@ -39,19 +41,23 @@ namespace TTTurnier.Funktion.Spielplan
             return Spieler.Length > 0 ? Spieler[0] : null;
         }
 
-        private static string Platzhalter(DataTable SpieleDT, DataRow SpielDR, string refColumn, string posPlanColumn)
+        private static string Platzhalter(DataRow SpielDR, string refColumn, string posPlanColumn)
         {
             if (refColumn.EndsWith("2")) return "";
             if (Nummer(SpielDR[refColumn]) == -1) return "Freilos";
             int Plan = posPlanColumn == "" ? 0 : Nummer(SpielDR[posPlanColumn]);
             if (Plan == 0) return "";
-            // The source match is named by its match number where the list holds it.
-            string Spiel = Math.Abs(Plan).ToString();
-            string IDColumn = posPlanColumn.Substring(0, 3) + "_ID";
-            if (SpieleDT != null && SpieleDT.Columns.Contains(IDColumn))
-                foreach (DataRow Quelle in SpieleDT.Select(IDColumn + "=" + Spiel))
-                    Spiel = Quelle[posPlanColumn.Substring(0, 3) + "_iSpielnummer"].ToString();
-            return (Plan > 0 ? "Sieger Spiel " : "Verlierer Spiel ") + Spiel;
+            // The source match of the same phase is named by its match number; a number that is no
+            // such match is a place of the previous phase.
+            string P = posPlanColumn.Substring(0, 3);
+            SQLParameters Para = new SQLParameters();
+            Para.setParameter("@ID", Math.Abs(Plan));
+            Para.setParameter("@Klasse", Nummer(SpielDR[P + "_refKlasse"]));
+            Para.setParameter("@Phase", Nummer(SpielDR[P + "_iPhase"]));
+            string Spiel = new Database().getDataScalar("SELECT " + P + "_iSpielnummer FROM " + (P == "tst" ? "tbl_Spiele_Team" : "tbl_Spiele")
+                + " WHERE " + P + "_ID = @ID AND " + P + "_refKlasse = @Klasse AND " + P + "_iPhase = @Phase", Para.getParameters());
+            if (Spiel == "" && Plan > 0) return (P == "tst" ? "Team " : "Spieler ") + Plan + " der vorherigen Runde";
+            return (Plan > 0 ? "Sieger Spiel " : "Verlierer Spiel ") + (Spiel == "" ? Math.Abs(Plan).ToString() : Spiel);
         }
 
         private static int Nummer(object Wert)

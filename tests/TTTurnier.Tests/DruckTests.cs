@@ -70,14 +70,14 @@ namespace TTTurnier.Tests
             }
         }
 
-        /// <summary>Runs start; an open print preview is printed (as its print button does) and closed. Returns the page texts.</summary>
+        /// <summary>Runs start; in an open print preview its print button is clicked, then it is closed. Returns the page texts.</summary>
         private static string[] Seiten(Action start)
         {
             Directory.CreateDirectory(PdfOrdner);
             foreach (string f in Directory.GetFiles(PdfOrdner)) File.Delete(f);
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
-                // The preview is made anew and, once made, printed as its print button does.
+                // The preview is made anew and, once made, printed through its toolbar's print button (Tag 0).
                 bool gezeigt = false;
                 timer.Tick += (s, e) =>
                 {
@@ -91,7 +91,9 @@ namespace TTTurnier.Tests
                     }
                     if (!gezeigt) return;
                     timer.Stop();
-                    vorschau.Document.Print();
+                    ToolBar leiste = vorschau.Controls.OfType<ToolBar>().Single();
+                    typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(leiste, new object[] { new ToolBarButtonClickEventArgs(leiste.Buttons.Cast<ToolBarButton>().Single(b => Equals(b.Tag, 0))) });
                     vorschau.Close();
                 };
                 timer.Start();
@@ -107,14 +109,14 @@ namespace TTTurnier.Tests
         [InlineData(1, "Spiel 15", "Spielzettel drucken", 1, "Anna Adler|Sieger Spiel 14|Unterschrift Spieler A")]
         [InlineData(1, "Phase 2", "KO-Baum drucken", 1, "Anna Adler|Eva Engel|3:0|Sieger Spiel 14")]
         [InlineData(1, "Phase 1", "Tabellen drucken", 1, "Anna Adler|3:1|+18")]
-        [InlineData(1, "Gruppe Gruppe A", "Spielplan-Matrix drucken", 1, "Anna Adler|3:1|1:3")]
+        [InlineData(1, "Gruppe A", "Spielplan-Matrix drucken", 1, "Anna Adler|3:1|1:3")]
         [InlineData(1, "Phase 1", "Spielplan-Matrix mit Ansetzungsschema drucken", 2, "Ansetzungsschema|1:4|Hugo Hahn")]
-        [InlineData(1, "Gruppe Gruppe A", "Spielplan-Matrix (erweitert) drucken", 1, "TTC Nord|+11 -9")]
-        [InlineData(1, "Gruppe Gruppe A", "Eingabe-Matrix drucken", 1, "Anna Adler")]
-        [InlineData(1, "Phase 1", "Tabellen und Spiele drucken", 1, "Gruppe Gruppe B|+18|3:1")]
-        [InlineData(1, "Phase 1", "Gruppenspielplan drucken", 1, "Gruppe Gruppe B|Hugo Hahn|3:1")]
+        [InlineData(1, "Gruppe A", "Spielplan-Matrix (erweitert) drucken", 1, "TTC Nord|+11 -9")]
+        [InlineData(1, "Gruppe A", "Eingabe-Matrix drucken", 1, "Anna Adler")]
+        [InlineData(1, "Phase 1", "Tabellen und Spiele drucken", 1, "Gruppe B|+18|3:1")]
+        [InlineData(1, "Phase 1", "Gruppenspielplan drucken", 1, "Gruppe B|Hugo Hahn|3:1")]
         [InlineData(1, "Klasse", "Spielplan drucken", 1, "3:1|Verlierer Spiel 13|Sieger Spiel 14")]
-        [InlineData(1, "Gruppe Gruppe A", "Spiele mit Sätzen drucken", 1, "+11")]
+        [InlineData(1, "Gruppe A", "Spiele mit Sätzen drucken", 1, "+11|Satz 5|Ergeb.|3:1")]
         [InlineData(3, "Klasse", "Mannschaftsspiele mit Einzelspielen drucken", 1, "TTC Nord|3:2|Carla Claus")]
         public void Drucken_AusDerKlassenansicht(int klasse, string knoten, string eintrag, int seiten, string texte)
         {
@@ -181,8 +183,15 @@ namespace TTTurnier.Tests
             using (MainForm mf = new MainForm())
             {
                 Frame frame = KlasseZeigen(mf, 1);
-                Assert.EndsWith("Anna Adler - David Dorn   [Beendet 3:1]", Knoten(frame.Baum.Nodes, "Gruppe Gruppe A").Nodes[0].Text);
+                Assert.EndsWith("Anna Adler - David Dorn   [Beendet 3:1]", Knoten(frame.Baum.Nodes, "Gruppe A").Nodes[0].Text);
                 Assert.Equal("Spiel 16 (Spiel um Platz 3): Verlierer Spiel 13 - Verlierer Spiel 14", Knoten(frame.Baum.Nodes, "Spiel 16").Text);
+                Assert.Equal("Spiel 14 (Halbfinale): Spieler 2 der vorherigen Runde - Spieler 3 der vorherigen Runde", Knoten(frame.Baum.Nodes, "Spiel 14").Text);
+
+                // The group phase's last match ends and fills the semi-final: shown without another click.
+                db.setSQLData("UPDATE tbl_Spiele SET tsp_iStatus = 3, tsp_iSatzA = 3 WHERE tsp_ID = 12");
+                db.setSQLData("UPDATE tbl_Spiele SET tsp_refSpielerA_1 = 5, tsp_refSpielerB_1 = 2 WHERE tsp_ID = 14");
+                frame.SpielEnded("12".Split());
+                Assert.Equal("Spiel 14 (Halbfinale): Eva Engel - Ben Berger", Knoten(frame.Baum.Nodes, "Spiel 14").Text);
                 frame.Baum.SelectedNode = Knoten(frame.Baum.Nodes, "Phase 2");
                 frame.Menue.Show(0, 0);
                 Assert.Equal(new[] { "KO-Baum drucken", "Spielplan drucken", "Spiele zurücksetzen" }, frame.Menue.Items.Cast<ToolStripItem>().Select(i => i.Text));
@@ -229,7 +238,7 @@ namespace TTTurnier.Tests
             db.setSQLData("INSERT INTO tbl_Tabelle (tta_refTurnierID, tta_refKlassenID, tta_refGruppenID, tta_refSpieler, tta_refSpieler2, tta_iLosPos) VALUES (1, 1, 1, 5, 0, 5), (1, 1, 1, 6, 0, 6), (1, 1, 1, 7, 0, 7)");
             using (MessageBoxes boxes = new MessageBoxes())
             {
-                string[] seiten = Menue(1, "Gruppe Gruppe A", "Spielplan-Matrix (erweitert) drucken");
+                string[] seiten = Menue(1, "Gruppe A", "Spielplan-Matrix (erweitert) drucken");
                 Assert.Contains("maximal 6 Spieler pro Gruppe", boxes.Texts[0]);
                 Assert.DoesNotContain("Anna Adler", seiten[0]);
             }

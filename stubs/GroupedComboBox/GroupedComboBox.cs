@@ -1,7 +1,7 @@
 // Stand-in for GroupedComboBox (no registry serves it): only the members the match dialog uses.
 // A ComboBox bound to a list whose items carry a group; the drop-down shows each group's name
-// above its first item. The items are sorted by group, then by display text, unless NoAutoSort
-// was called, which keeps the list's own order.
+// at the right of its first item. The items are sorted by group, then by display text, unless
+// NoAutoSort was called, which keeps the list's own order.
 using System.Collections;
 using System.Drawing;
 using System.Linq;
@@ -13,7 +13,7 @@ public class GroupedComboBox : ComboBox
 
     public GroupedComboBox()
     {
-        DrawMode = DrawMode.OwnerDrawVariable;
+        DrawMode = DrawMode.OwnerDrawFixed;
     }
 
     /// <summary>Name of the item property that holds its group.</summary>
@@ -27,6 +27,10 @@ public class GroupedComboBox : ComboBox
             if (autoSort && value is IEnumerable list)
                 value = new ArrayList(list.Cast<object>().OrderBy(GroupOf).ThenBy(GetItemText).ToArray());
             base.DataSource = value;
+            // Mono sizes the drop-down as item count x item height, so a group's name shares the
+            // row of its first item, and the drop-down is made wide enough for both.
+            using (Font bold = new Font(Font, FontStyle.Bold))
+                DropDownWidth = Items.Cast<object>().Select(i => TextRenderer.MeasureText(GetItemText(i), Font).Width + TextRenderer.MeasureText(GroupOf(i), bold).Width + 20).Concat(new[] { Width }).Max();
         }
     }
 
@@ -47,13 +51,6 @@ public class GroupedComboBox : ComboBox
         return group != "" && (index == 0 || GroupOf(Items[index - 1]) != group);
     }
 
-    protected override void OnMeasureItem(MeasureItemEventArgs e)
-    {
-        e.ItemHeight = Font.Height + 2;
-        if (e.Index >= 0 && StartsGroup(e.Index)) e.ItemHeight *= 2;
-        base.OnMeasureItem(e);
-    }
-
     protected override void OnDrawItem(DrawItemEventArgs e)
     {
         e.DrawBackground();
@@ -61,14 +58,8 @@ public class GroupedComboBox : ComboBox
         Rectangle bounds = e.Bounds;
         bool inList = (e.State & DrawItemState.ComboBoxEdit) == 0;
         if (inList && StartsGroup(e.Index))
-        {
-            int header = bounds.Height / 2;
-            Rectangle top = new Rectangle(bounds.X, bounds.Y, bounds.Width, header);
-            e.Graphics.FillRectangle(SystemBrushes.Window, top);
             using (Font bold = new Font(Font, FontStyle.Bold))
-                TextRenderer.DrawText(e.Graphics, GroupOf(Items[e.Index]), bold, top, SystemColors.GrayText, TextFormatFlags.VerticalCenter);
-            bounds = new Rectangle(bounds.X, bounds.Y + header, bounds.Width, bounds.Height - header);
-        }
+                TextRenderer.DrawText(e.Graphics, GroupOf(Items[e.Index]), bold, bounds, SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
         if (inList && GroupOf(Items[e.Index]) != "") bounds.X += 10;
         TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), Font, bounds, (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor, TextFormatFlags.VerticalCenter);
     }

@@ -84,7 +84,7 @@ namespace Guifreaks.Navisuite
 
     public class NaviGroup : Panel, ISupportInitialize
     {
-        private readonly Label header = new Label { Dock = DockStyle.Top, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText, TextAlign = ContentAlignment.MiddleLeft };
+        private readonly Label header = new Label { BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText, TextAlign = ContentAlignment.MiddleLeft };
         private bool expanded = true;
         private int expandedHeight;
 
@@ -108,18 +108,19 @@ namespace Guifreaks.Navisuite
         public bool Expanded
         {
             get { return expanded; }
-            set { expanded = value; Height = value ? Math.Max(expandedHeight, header.Height) : header.Height; }
+            set { expanded = value; Height = value ? expandedHeight : Padding.Top; }
         }
 
-        protected override void OnControlAdded(ControlEventArgs e)
+        // The header fills the top padding (the caption's room), above the group's links; a
+        // collapsed group is just its header.
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
         {
-            base.OnControlAdded(e);
-            header.SendToBack();
+            base.SetBoundsCore(x, y, width, expanded ? Math.Max(height, Padding.Top) : Padding.Top, specified);
         }
 
         protected override void OnLayout(LayoutEventArgs e)
         {
-            header.Height = header.Font.Height + 8;
+            header.SetBounds(0, 0, Width, Padding.Top);
             base.OnLayout(e);
         }
 

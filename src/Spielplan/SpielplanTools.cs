@@ -14,7 +14,8 @@ namespace TTTurnier.Funktion.Spielplan
     {
         /// <summary>
         /// Asks for confirmation, then resets results for the whole class or, for
-        /// BereichTypen.Phase, from phase ID onward, or for BereichTypen.Gruppe group ID. Byes are re-applied afterwards.
+        /// BereichTypen.Phase, from phase ID onward, or for BereichTypen.Gruppe group ID and the
+        /// phases after its own. Byes are re-applied afterwards.
         /// </summary>
         public static void SpieleReset(BereichTypen BT, DataRow KlassenDR,int ID, Frame FrameCopy)
         {
@@ -108,7 +109,17 @@ namespace TTTurnier.Funktion.Spielplan
                     "tta_refGruppenID IN (SELECT tgr_ID FROM tbl_Gruppen WHERE (tgr_iPhase > 1)) " +
                     "and tta_refKlassenID=" + KlassenID);
                 }
-                if (BT == BereichTypen.Phase)
+                // A group reset also resets the phases after the group's phase, as a phase reset
+                // does: ID becomes that phase, and results go from the next phase (Ab) onward.
+                SQLParameters SQLP = new SQLParameters();
+                SQLP.setParameter("@Gruppe", ID);
+                int Ab = ID;
+                if (BT == BereichTypen.Gruppe)
+                {
+                    ID = int.Parse(DB.getDataScalar("SELECT tgr_iPhase FROM tbl_Gruppen WHERE tgr_ID=@Gruppe", SQLP.getParameters()));
+                    Ab = ID + 1;
+                }
+                if (BT == BereichTypen.Phase || BT == BereichTypen.Gruppe)
                 { // Phase
                     // ID is the phase number here. Only matches in phases after ID are withdrawn
                     // from the results service.
@@ -123,19 +134,19 @@ namespace TTTurnier.Funktion.Spielplan
                     }
                     if (DPtyp)
                     {
-                        // Results are reset for phase ID and every later phase.
+                        // Results are reset for phase Ab and every later phase.
                         DB.setSQLData("Update tbl_Spiele_Team set " +
                         "tst_iStatus=0, tst_iSpieleA=0, tst_iSpieleB=0, tst_iSaetzeA=0, tst_iSaetzeB=0, " +
                         "tst_iBallDif=0, tst_refTisch=null, tst_dSpielStart=null, tst_dSpielende=null, tst_refTischZusatz=null, " +
                         "tst_sSchiedsrichter=null, tst_iAufrufe_Spieler1=null, tst_iAufrufe_Spieler2=null, " +
                         "tst_iAufrufe_Schiri=null, tst_bKampflos=null, tst_bUbernommen=null " +
-                        "where tst_iPhase>=" + ID.ToString() + " and tst_refKlasse=" + KlassenID);
+                        "where tst_iPhase>=" + Ab.ToString() + " and tst_refKlasse=" + KlassenID);
                         // In phase ID only knockout rounds other than the first are emptied
                         // (iRunde<0 included). Later phases are emptied entirely.
                         DB.setSQLData("Update tbl_Spiele_Team set tst_refTeamA=0, tst_refTeamB=0 where " +
                         "(tst_refGruppe=0 and (tst_iRunde>1 or tst_iRunde<0) or tst_iPhase>" + ID.ToString() + ") " +
                         "and tst_refKlasse=" + KlassenID);
-                        DB.setSQLData("Delete from tbl_Spiele where tsp_iPhase>=" + ID.ToString() + " and tsp_refKlasse=" + KlassenID);
+                        DB.setSQLData("Delete from tbl_Spiele where tsp_iPhase>=" + Ab.ToString() + " and tsp_refKlasse=" + KlassenID);
                     }
                     else
                     {
@@ -145,7 +156,7 @@ namespace TTTurnier.Funktion.Spielplan
                         "tsp_refTisch=null, tsp_dSpielStart=null, tsp_dSpielende=null, tsp_sSchiedsrichter=null, " +
                         "tsp_iAufrufe_Spieler1=null, tsp_iAufrufe_Spieler2=null, tsp_iAufrufe_Schiri=null, " +
                         "tsp_bKampflos=null, tsp_bUbernommen=null, tsp_dSendtoJanova=null, tsp_dLastJanovaResults=null " +
-                        "where tsp_iPhase>=" + ID.ToString() + " and " +
+                        "where tsp_iPhase>=" + Ab.ToString() + " and " +
                         "tsp_refKlasse=" + KlassenID);
                         // Within phase ID the first knockout round and group matches keep their
                         // players. Every later phase loses all of them.
@@ -155,7 +166,7 @@ namespace TTTurnier.Funktion.Spielplan
                     }
                     DB.setSQLData("Update tbl_Tabelle set tta_iPlatz=NULL, tta_iST=0, tta_iSpielePlus=0, " +
                     "tta_iSpieleMinus=0, tta_iSaetzePlus=0, tta_iSaetzeMinus=0, tta_iBalleDif=0 where " +
-                    "tta_refGruppenID IN (SELECT tgr_ID FROM tbl_Gruppen WHERE tgr_iPhase >= " + ID.ToString() + ") and " +
+                    "tta_refGruppenID IN (SELECT tgr_ID FROM tbl_Gruppen WHERE tgr_iPhase >= " + Ab.ToString() + ") and " +
                     "tta_refKlassenID=" + KlassenID);
                     DB.setSQLData("Update tbl_Tabelle set tta_refSpieler=0, tta_refSpieler2=0 where " +
                     "tta_refGruppenID IN (SELECT tgr_ID FROM tbl_Gruppen WHERE tgr_iPhase > " + ID.ToString() + ") and " +
@@ -163,9 +174,7 @@ namespace TTTurnier.Funktion.Spielplan
                 }
                 if (BT == BereichTypen.Gruppe)
                 {
-                    // ID is the group here: its results and standings are reset, its players stay.
-                    SQLParameters SQLP = new SQLParameters();
-                    SQLP.setParameter("@Gruppe", ID);
+                    // The group's own results and standings are reset, its players stay.
                     if (DPtyp)
                     {
                         DB.setSQLData("Update tbl_Spiele_Team set " +

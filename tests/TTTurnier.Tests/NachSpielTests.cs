@@ -137,8 +137,9 @@ namespace TTTurnier.Tests
         public void SpieleReset_ClassPhaseAndGroup_WithoutFrame()
         {
             Database db = TestDb.Reset();
-            db.setSQLData("UPDATE tbl_Spiele SET tsp_iSatzA=3, tsp_iSatzB=0, tsp_iStatus=3 WHERE tsp_ID <= 12 OR tsp_ID = 17");
+            db.setSQLData("UPDATE tbl_Spiele SET tsp_iSatzA=3, tsp_iSatzB=0, tsp_iStatus=3 WHERE tsp_ID <= 13 OR tsp_ID = 17");
             db.setSQLData("UPDATE tbl_Spiele SET tsp_refSpielerA_1=1, tsp_refSpielerA_2=2 WHERE tsp_ID=19");
+            db.setSQLData("UPDATE tbl_Spiele SET tsp_refSpielerA_1=1, tsp_refSpielerB_1=6 WHERE tsp_ID=13");
             Tabelle.NeuBerechnen("1", "1");
             Tabelle.NeuBerechnen("2", "1");
             db.setSQLData("UPDATE tbl_Spiele_Team SET tst_iSpieleA=3, tst_iSpieleB=1, tst_iStatus=3 WHERE tst_ID=1");
@@ -152,8 +153,9 @@ namespace TTTurnier.Tests
                 Assert.Equal(6, boxes.Texts.Count);
                 Assert.Contains("Die Spiele wurden zurückgesetzt", boxes.Texts[5]);
             }
-            // Group 1 only: its matches and standings, not group 2's.
-            Assert.Equal("0 6", Wert("SELECT (SELECT COUNT(*) FROM tbl_Spiele WHERE tsp_iStatus=3 AND tsp_refGruppe=1) || ' ' || (SELECT COUNT(*) FROM tbl_Spiele WHERE tsp_iStatus=3 AND tsp_refGruppe=2)"));
+            // Group 1: its matches and standings, not group 2's, and the semi-final of the next phase it fed.
+            Assert.Equal("0 6 0:0", Wert("SELECT (SELECT COUNT(*) FROM tbl_Spiele WHERE tsp_iStatus=3 AND tsp_refGruppe=1) || ' ' || (SELECT COUNT(*) FROM tbl_Spiele WHERE tsp_iStatus=3 AND tsp_refGruppe=2) || ' ' || " +
+                "(SELECT tsp_iStatus || ':' || tsp_refSpielerA_1 FROM tbl_Spiele WHERE tsp_ID=13)"));
             Assert.Equal("-,-,-,-", Plaetze(1));
             Assert.Equal("1,2,3,4", Plaetze(2));
             // Phase 2 of the team class: phase 1 keeps its team result and single game.

@@ -103,12 +103,6 @@ namespace TTTurnier.Funktion.Spielplan
                 CopyMainForm.Janova_Instance.LastErrorMessage = "";
                 button_Get.Enabled = true;
                 CopyMainForm.toolStripStatusLabel_Janova.Image = Properties.Resources.Janova_Klein_Error;
-                // Automatic fetching goes on after a failed one.
-                if (CopyMainForm.Janova_Instance.FromJanova != 0)
-                {
-                    CopyMainForm.JanovaTimer.Enabled = true;
-                    CopyMainForm.Janova_Instance.LastTick = DateTime.Now;
-                }
                 return;
             }
             CopyMainForm.toolStripStatusLabel_Janova.Image = Properties.Resources.Janova_Klein;

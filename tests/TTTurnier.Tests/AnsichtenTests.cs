@@ -115,7 +115,7 @@ namespace TTTurnier.Tests
         }
 
         [Fact]
-        public void JanovaErgebnisse_ListsAMatchWithItsLiveScoreAndKeepsPollingAfterAFailedFetch()
+        public void JanovaErgebnisse_ListsAMatchWithItsLiveScore()
         {
             using (MainForm form = Start())
             {
@@ -124,17 +124,11 @@ namespace TTTurnier.Tests
                 form.Janova_Instance.TurnierUUID = "uuid";
                 form.Janova_Instance.FromJanova = 1;
                 form.Janova_Instance.MatchesDT.Rows.Add("1", "ready", 1);
-                form.JanovaTimer.Interval = 60000;
 
                 form.janovaSpielständeToolStripMenuItem.PerformClick();
                 Janova_Ergebnisse view = (Janova_Ergebnisse)form.Main_PanelRight.Controls[0];
                 DataGridView grid = view.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<DataGridView>().Single();
                 Assert.Equal(new object[] { "001", "Spiel läuft", "ready", "[2:1] 5:3" }, new[] { 1, 4, 5, 6 }.Select(i => grid.Rows[0].Cells[i].Value));
-
-                form.JanovaTimer.Enabled = true;
-                using (new MessageBoxes())
-                    view.button_Get_Click(null, null);
-                Assert.True(form.JanovaTimer.Enabled);
 
                 view.Dispose();
                 Assert.True(view.IsDisposed);

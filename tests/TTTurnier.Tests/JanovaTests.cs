@@ -123,19 +123,23 @@ namespace TTTurnier.Tests
             TestDb.Reset();
             JanovaClient j = Client("fehler");
             Assert.False(j.FinishMatch("5", false));
-            Assert.Equal("Janova: Unbekanntes Spiel 5 (HTTP 404)", j.LastErrorMessage);
+            Assert.Equal("Unbekanntes Spiel 5 (HTTP 404)", j.LastErrorMessage);
             Assert.False(j.SetMatch("999"));
             Assert.Contains("999 wurde nicht gefunden", j.LastErrorMessage);
 
             j.Token = "falsch";
             Assert.False(j.SetMatch("5"));
-            Assert.Equal("Janova: Ungültiger Token (HTTP 401)", j.LastErrorMessage);
+            Assert.Equal("Ungültiger Token (HTTP 401)", j.LastErrorMessage);
             Assert.Equal(0, TestDb.Count("SELECT COUNT(*) FROM tbl_Spiele WHERE tsp_dSendtoJanova IS NOT NULL"));
 
             j.BaseAddress = "http://127.0.0.1:1/";
             j.LastErrorMessage = "";
-            Assert.False(j.AutoGetResult(true));
-            Assert.StartsWith("Janova: ", j.LastErrorMessage);
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Assert.False(j.AutoGetResult(true));
+                Assert.Equal("Janova: " + j.LastErrorMessage, form.toolStripStatus_Label.Text);
+            }
             Assert.Contains(j.LastErrorMessage, j.Messages.Last());
         }
 

@@ -155,7 +155,7 @@ namespace TTTurnier.Global.Janova
                     string answer = reader.ReadToEnd();
                     text = (answer.StartsWith("{") ? (string)JObject.Parse(answer)["error"] : answer) + " (HTTP " + (int)response.StatusCode + ")";
                 }
-            LastErrorMessage = "Janova: " + text;
+            LastErrorMessage = text;
             return false;
         }
     }

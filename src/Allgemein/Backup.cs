@@ -57,7 +57,7 @@ namespace TTTurnier.Funktion.Allgemein
 					{
 						// Every failure of the first backup attempt leads to this prompt.
 						// Answering No ends the run and marks it as failed in the menu bar.
-						if (MessageBox.Show("Das Backup konnte nicht erstellt werden. Das liegt i.d.R. daran, dass der SQL-Server keine Berechtigung hat, in das Standardverzeichnis (s.u.) zu schreiben. Soll die Berechtigung für das Verzeichnis erweitert werden, so dass die Speicheraktion möglich wird?\n\n" + TempPath + @"\Backup", "Berechtigung", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
+						if (MessageBox.Show("Das Backup konnte nicht erstellt werden. Das liegt i.d.R. daran, dass der SQL-Server keine Berechtigung hat, in das Standardverzeichnis (s.u.) zu schreiben. Soll die Berechtigung für das Verzeichnis erweitert werden, so dass die Speicheraktion möglich wird?\n\n" + TempPath, "Berechtigung", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
 						{
 							CopyMainForm.SetMenuBar(100, "Backup erstellen ... fehlerhaft beendet (" + DateTime.Now.ToString() + ")");
 							return;
@@ -67,7 +67,7 @@ namespace TTTurnier.Funktion.Allgemein
 							// The rule inherits to subfolders and files. If adding it or the
 							// retried backup throws, the attempt is repeated with a different
 							// account name.
-							AddDirectorySecurity(TempPath + @"\Backup", "Jeder", FileSystemRights.Modify, AccessControlType.Allow);
+							AddDirectorySecurity(TempPath, "Jeder", FileSystemRights.Modify, AccessControlType.Allow);
 							Db.setSQLData(@"BACKUP DATABASE [" + Settings.Default.DB_LocalPath.Replace("]", "]]") + @"] TO DISK='" + TempPath.Replace("'", "''") + @"\LokaleDB_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".lbak" + @"' WITH NAME = 'Master Backup'", 300);
 							MessageBox.Show("Die Berechtigung wurde erfolgreich aufgenommen.");
 						}
@@ -75,13 +75,13 @@ namespace TTTurnier.Funktion.Allgemein
 						{
 							try
 							{
-								AddDirectorySecurity(TempPath + @"\Backup", "Everybody", FileSystemRights.Modify, AccessControlType.Allow);
+								AddDirectorySecurity(TempPath, "Everybody", FileSystemRights.Modify, AccessControlType.Allow);
 								Db.setSQLData(@"BACKUP DATABASE [" + Settings.Default.DB_LocalPath.Replace("]", "]]") + @"] TO DISK='" + TempPath.Replace("'", "''") + @"\LokaleDB_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".lbak" + @"' WITH NAME = 'Master Backup'", 300);
 								MessageBox.Show("Die Berechtigung wurde erfolgreich aufgenommen.");
 							}
 							catch
 							{
-								MessageBox.Show("Die Berechtigung konnte nicht aufgenommen werden. Bitte überprüfen sie manuell die Berechtigung für das folgende Verzeichnis für den Zugriff durch den SQL-Server\n\n" + TempPath + @"\Backup", "Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Error);
+								MessageBox.Show("Die Berechtigung konnte nicht aufgenommen werden. Bitte überprüfen sie manuell die Berechtigung für das folgende Verzeichnis für den Zugriff durch den SQL-Server\n\n" + TempPath, "Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Error);
 								CopyMainForm.SetMenuBar(100, "Backup erstellen ... fehlerhaft beendet (" + DateTime.Now.ToString() + ")");
 								return;
 							}
@@ -98,14 +98,14 @@ namespace TTTurnier.Funktion.Allgemein
 					}
 					catch
 					{
-						if (MessageBox.Show("Das Backup konnte nicht erstellt werden. Das liegt i.d.R. daran, dass der SQL-Server keine Berechtigung hat, in das Standardverzeichnis (s.u.) zu schreiben. Soll die Berechtigung für das Verzeichnis erweitert werden, so dass die Speicheraktion möglich wird?\n\n" + TempPath + @"\Backup", "Berechtigung", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
+						if (MessageBox.Show("Das Backup konnte nicht erstellt werden. Das liegt i.d.R. daran, dass der SQL-Server keine Berechtigung hat, in das Standardverzeichnis (s.u.) zu schreiben. Soll die Berechtigung für das Verzeichnis erweitert werden, so dass die Speicheraktion möglich wird?\n\n" + TempPath, "Berechtigung", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
 						{
 							CopyMainForm.SetMenuBar(100, "Backup erstellen ... fehlerhaft beendet (" + DateTime.Now.ToString() + ")");
 							return;
 						}
 						try
 						{
-							AddDirectorySecurity(TempPath + @"\Backup", "Jeder", FileSystemRights.Modify, AccessControlType.Allow);
+							AddDirectorySecurity(TempPath, "Jeder", FileSystemRights.Modify, AccessControlType.Allow);
 							Db.setSQLData(@"BACKUP DATABASE TurnierDB TO DISK='" + TempPath.Replace("'", "''") + @"\DBServer_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".bak" + @"' WITH NAME = 'Master Backup'", 300);
 							MessageBox.Show("Die Berechtigung wurde erfolgreich aufgenommen.");
 						}
@@ -113,13 +113,13 @@ namespace TTTurnier.Funktion.Allgemein
 						{
 							try
 							{
-								AddDirectorySecurity(TempPath + @"\Backup", "Everybody", FileSystemRights.Modify, AccessControlType.Allow);
+								AddDirectorySecurity(TempPath, "Everybody", FileSystemRights.Modify, AccessControlType.Allow);
 								Db.setSQLData(@"BACKUP DATABASE TurnierDB TO DISK='" + TempPath.Replace("'", "''") + @"\DBServer_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".bak" + @"' WITH NAME = 'Master Backup'", 300);
 								MessageBox.Show("Die Berechtigung wurde erfolgreich aufgenommen.");
 							}
 							catch
 							{
-								MessageBox.Show("Die Berechtigung konnte nicht aufgenommen werden. Bitte überprüfen sie manuell die Berechtigung für das folgende Verzeichnis für den Zugriff durch den SQL-Server\n\n" + TempPath + @"\Backup", "Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Error);
+								MessageBox.Show("Die Berechtigung konnte nicht aufgenommen werden. Bitte überprüfen sie manuell die Berechtigung für das folgende Verzeichnis für den Zugriff durch den SQL-Server\n\n" + TempPath, "Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Error);
 								CopyMainForm.SetMenuBar(100, "Backup erstellen ... fehlerhaft beendet (" + DateTime.Now.ToString() + ")");
 								return;
 							}

@@ -64,6 +64,18 @@ namespace TTTurnier.Tests
                 Assert.True(mf.Backuptimer.Enabled);
                 Assert.Equal("Automatische Backups (an)", mf.automatischeBackupsToolStripMenuItem.Text);
             }
+            // A failed first attempt offers to widen the rights of the backup folder itself.
+            string db = Environment.GetEnvironmentVariable("TTTURNIER_DB");
+            using (MainForm mf = new MainForm())
+            using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
+            {
+                mf.LoadTurnier(1);
+                Environment.SetEnvironmentVariable("TTTURNIER_DB", db + ";Port=1");
+                try { mf.backupErstellenToolStripMenuItem.PerformClick(); }
+                finally { Environment.SetEnvironmentVariable("TTTURNIER_DB", db); }
+                Assert.EndsWith("\n\n" + folder, boxes.Texts[0]);
+                Assert.EndsWith("\n\n" + folder, boxes.Texts[1]);
+            }
             string file = Assert.Single(Directory.GetFiles(folder, "DBServer_Backup_*.bak"));
             Assert.Contains("Vereinsmeisterschaft 2026", File.ReadAllText(file));
         }

@@ -76,7 +76,7 @@ namespace TTTurnier.Funktion.Spielplan
         {
             base.Dispose();
             CopyMainForm = null;
-            foreach (Control C in Controls)
+            foreach (Control C in new System.Collections.ArrayList(Controls))
             {
                 try
                 {
@@ -103,6 +103,7 @@ namespace TTTurnier.Funktion.Spielplan
                 CopyMainForm.Janova_Instance.LastErrorMessage = "";
                 button_Get.Enabled = true;
                 CopyMainForm.toolStripStatusLabel_Janova.Image = Properties.Resources.Janova_Klein_Error;
+                CopyMainForm.JanovaTimer.Enabled = CopyMainForm.Janova_Instance.FromJanova != 0;
                 return;
             }
             CopyMainForm.toolStripStatusLabel_Janova.Image = Properties.Resources.Janova_Klein;

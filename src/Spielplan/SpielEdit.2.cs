@@ -344,7 +344,7 @@ namespace TTTurnier.Funktion.Spielplan
             {
                 para.setParameter("tsp_dSpielStart", string.Format("{0:g}", dateTime_Start.Value));
             }
-            para.setParameter("tsp_refTisch", Combo_Tisch.SelectedValue.ToString());
+            para.setParameter("tsp_refTisch", (Combo_Tisch.SelectedValue ?? 0).ToString());
             para.setParameter("tsp_sSchiedsrichter", Combo_SR.Text.ToString());
             string strsql = "Update tbl_Spiele set " + PreFix + "_dSpielStart=@tsp_dSpielStart, " + PreFix + "_refTisch=@tsp_refTisch, " + PreFix + "_sSchiedsrichter=@tsp_sSchiedsrichter ";
             if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Gruppensystem).ToString())
@@ -540,7 +540,7 @@ namespace TTTurnier.Funktion.Spielplan
             {
                 para.setParameter("tsp_dSpielStart", string.Format("{0:g}", dateTime_Start.Value));
             }
-            para.setParameter("tsp_refTisch", Combo_Tisch.SelectedValue.ToString());
+            para.setParameter("tsp_refTisch", (Combo_Tisch.SelectedValue ?? 0).ToString());
             para.setParameter("tsp_sSchiedsrichter", Combo_SR.Text.ToString());
             // Status 1 means called. The start time, table and umpire in the form are stored with
             // it.
@@ -618,7 +618,7 @@ namespace TTTurnier.Funktion.Spielplan
             {
                 para.setParameter("tsp_dSpielStart", string.Format("{0:g}", dateTime_Start.Value));
             }
-            para.setParameter("tsp_refTisch", Combo_Tisch.SelectedValue.ToString());
+            para.setParameter("tsp_refTisch", (Combo_Tisch.SelectedValue ?? 0).ToString());
             para.setParameter("tsp_sSchiedsrichter", Combo_SR.Text.ToString());
             // Status 2 means started.
             string strsql = "Update tbl_Spiele set " + PreFix + "_iStatus=2, " + PreFix + "_dSpielStart=@tsp_dSpielStart, " + PreFix + "_refTisch=@tsp_refTisch, " + PreFix + "_sSchiedsrichter=@tsp_sSchiedsrichter where " + PreFix + "_ID=" + SpielID;

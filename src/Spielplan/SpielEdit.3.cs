@@ -264,9 +264,8 @@ namespace TTTurnier.Funktion.Spielplan
           sqlParam.setParameter("tsp_dSpielStart", dateTime_Start.Value);
         else
           sqlParam.setParameter("tsp_dSpielStart", string.Format("{0:g}", dateTime_Start.Value));
-        // SelectedValue must be non-null here. With no table selected, this throws before the
-        // start update runs.
-        sqlParam.setParameter("tsp_refTisch", Combo_Tisch.SelectedValue.ToString());
+        // With no table selected, 0 (no table) is stored, as for index 0.
+        sqlParam.setParameter("tsp_refTisch", (Combo_Tisch.SelectedValue ?? 0).ToString());
         sqlParam.setParameter("tsp_sSchiedsrichter", Combo_SR.Text.ToString());
         sqlDef = "Update tbl_Spiele set "
                          + PreFix + "_dSpielStart=@tsp_dSpielStart, "

@@ -41,8 +41,19 @@ namespace TTTurnier.Funktion.Spielplan
             // picker arrays below get 11 slots. Slots are used from index 1, so slot 0 stays
             // empty.
             int MaxSpiele = int.Parse(TeamMatrixDR["dmt_iEinzel"].ToString()) + int.Parse(TeamMatrixDR["dmt_iDoppel"].ToString()) + 1;
+            Team_AufA = new ComboBox[MaxSpiele + 1];
+            Team_AufB = new ComboBox[MaxSpiele + 1];
+            Team_SplA = new ComboBox[MaxSpiele + 1];
+            Team_SplB = new ComboBox[MaxSpiele + 1];
+            // Indexed as [game, set]. Both indexes start at 1, so at most 7 sets per game fit in
+            // the second dimension.
+            Team_Satz = new ComboBox[int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString()) + 1, 8];
+            Team_SatzGes = new ComboBox[int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString()) + 1];
+            Team_SatzPic = new PictureBox[int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString()) + 1];
+            Team_DopA = new ComboBox[MaxSpiele + 1];
+            Team_DopB = new ComboBox[MaxSpiele + 1];
 
-            if (MaxSpiele == 0)
+            if (MaxSpiele == 1)
             {
                 label_TeamError.Visible = true;
                 label_TeamError.Text = "Sie haben keine Einzel und Doppel in der Matrix festgelegt.";
@@ -114,18 +125,6 @@ namespace TTTurnier.Funktion.Spielplan
             }
 
             DataTable SpieleAuf_DT = db.getDataTable("Select * from tbl_Spiele_TeamAuf where tsta_refTeamSpiel = " + IdLiteral(SpielID));
-
-            Team_AufA = new ComboBox[MaxSpiele + 1];
-            Team_AufB = new ComboBox[MaxSpiele + 1];
-            Team_SplA = new ComboBox[MaxSpiele + 1];
-            Team_SplB = new ComboBox[MaxSpiele + 1];
-            // Indexed as [game, set]. Both indexes start at 1, so at most 7 sets per game fit in
-            // the second dimension.
-            Team_Satz = new ComboBox[int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString()) + 1, 8];
-            Team_SatzGes = new ComboBox[int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString()) + 1];
-            Team_SatzPic = new PictureBox[int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString()) + 1];
-            Team_DopA = new ComboBox[MaxSpiele + 1];
-            Team_DopB = new ComboBox[MaxSpiele + 1];
 
             // k counts slots across both loops: first the singles 1..dmt_iEinzel, then the doubles
             // after them. TeamSpiele relies on this numbering when it resolves E and D entries.
@@ -409,7 +408,7 @@ namespace TTTurnier.Funktion.Spielplan
                         if (Sp[0].Contains("E"))
                         {
                             int j = int.Parse(Sp[0].Replace("E", ""));
-                            if (Team_AufA[j].SelectedItem != null) SpielText.Text = ((ComboboxItem)Team_AufA[j].SelectedItem).ToString();
+                            if ((Team_AufA[j] != null) && (Team_AufA[j].SelectedItem != null)) SpielText.Text = ((ComboboxItem)Team_AufA[j].SelectedItem).ToString();
                             else SpielText.Text = "-- Keine Person festgelegt --";
                         }
                         else if (Sp[0].Contains("D"))
@@ -432,7 +431,7 @@ namespace TTTurnier.Funktion.Spielplan
                         if (Sp[1].Contains("E"))
                         {
                             int j = int.Parse(Sp[1].Replace("E", ""));
-                            if (Team_AufB[j].SelectedItem != null) SpielText.Text = ((ComboboxItem)Team_AufB[j].SelectedItem).ToString();
+                            if ((Team_AufB[j] != null) && (Team_AufB[j].SelectedItem != null)) SpielText.Text = ((ComboboxItem)Team_AufB[j].SelectedItem).ToString();
                             else SpielText.Text = "-- Keine Person festgelegt --";
                         }
                         else if (Sp[1].Contains("D"))
@@ -469,12 +468,12 @@ namespace TTTurnier.Funktion.Spielplan
                                         if (RowS[0]["tsp_iSatzB"].ToString() == (SaetzeG - j).ToString())
                                         {
                                             Team_SatzGes[i].SelectedIndex = Team_SatzGes[i].Items.Count - 1;
-                                            SpieleA++;
+                                            if (j > SaetzeG - j) SpieleA++; else SpieleB++;
                                             // Games, sets and the game count are only added up for
                                             // results that match a list entry. A stored result
                                             // that fits no entry is ignored in the totals.
-                                            SaetzeA += MaxSatz;
-                                            SaetzeB += j;
+                                            SaetzeA += j;
+                                            SaetzeB += SaetzeG - j;
                                         }
                                     }
                                 }
@@ -626,7 +625,8 @@ namespace TTTurnier.Funktion.Spielplan
             for (int i = 1; i <= int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString()); i++)
             {
                 // Entries are read back from their "a : b" text. The blank entry splits into one
-                // part and is skipped.
+                // part and is skipped, as is a game without a picker (scheme entry without '#').
+                if (Team_SatzGes[i] == null) continue;
                 string[] Sp = Team_SatzGes[i].Text.Split(new char[] { ':' });
                 if (Sp.Length == 2)
                 {

@@ -38,6 +38,8 @@ namespace TTTurnier.Funktion.Spielplan
             for (int SpielZähler = 1; SpielZähler <= int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString());
                 SpielZähler++)
             {
+                // A game without pickers (scheme entry without '#') is skipped.
+                if (Team_SatzGes[SpielZähler] == null) continue;
                 for (int SatzZähler = 1; SatzZähler <= int.Parse(Saetze); SatzZähler++)
                 {
                     if (TeamSatzPerKey == 2)
@@ -79,7 +81,9 @@ namespace TTTurnier.Funktion.Spielplan
                 SpielZähler++)
             {
                 // Team_SatzGes holds the overall result of a single match as "won:lost". Any other
-                // shape hides the warning marker and skips the check for that match.
+                // shape hides the warning marker and skips the check for that match. A game
+                // without pickers (scheme entry without '#') is skipped.
+                if (Team_SatzGes[SpielZähler] == null) continue;
                 string[] SplitStr = Team_SatzGes[SpielZähler].Text.Split(':');
                 if (SplitStr.Length != 2)
                 {
@@ -271,6 +275,7 @@ namespace TTTurnier.Funktion.Spielplan
                     }
 
                     CopyMainForm.Janova_Instance.LastErrorMessage = "";
+                    return;
                 }
                 else if (ShowMessageBox)
                 {
@@ -359,10 +364,10 @@ namespace TTTurnier.Funktion.Spielplan
                 {
                     if (ShowMessageBox)
                     {
-                        MessageBox.Show("Das Spiel wurde bei Janova beendet. " + AddMessage);
+                        MessageBox.Show("Das Spiel wurde bei Janova " + (Cancel ? "zurückgesetzt" : "beendet") + ". " + AddMessage);
                     }
 
-                    CopyMainForm.Janova_Instance.AddMessage("Das Spiel (" + label_Spiel.Text + ") wurde bei Janova beendet.",
+                    CopyMainForm.Janova_Instance.AddMessage("Das Spiel (" + label_Spiel.Text + ") wurde bei Janova " + (Cancel ? "zurückgesetzt" : "beendet") + ".",
                         false,
                         !ShowMessageBox);
                 }

@@ -403,7 +403,7 @@ namespace TTTurnier.Funktion.Spielplan
                 String SpielVal = SpielDT.Rows[0]["tsp_refSpielerA_1"].ToString();
                 // If player A_1 is not in the merged list (for doubles, this means A_1 is the
                 // partner whose row was folded away), the name is resolved through A_2 instead.
-                if (SpielerDT.Select("ts_ID=" + SpielVal).Length == 0) { SpielName = "tsp_refSpielerA_2"; }
+                if (SpielVal != "" && SpielerDT.Select("ts_ID=" + SpielVal).Length == 0) { SpielName = "tsp_refSpielerA_2"; }
                 label_SplA.Text = SpielerName.GetSpielerName(KlassenDR, SpielDT, SpielDT.Rows[0], SpielerDT, SpielName, "tsp_iPosAPlan", false);
                 label_SplA.Tag = SpielVal;
                 // For any class type other than "0", the Tag holds both IDs joined by "_", for
@@ -414,9 +414,9 @@ namespace TTTurnier.Funktion.Spielplan
                 }
                 Spieler1_HasRun.Visible = false;
                 // The marker shows when the player, or in doubles the partner, is called or
-                // playing (status 1 or 2) in another match of this tournament. int.Parse needs a
-                // numeric ID here, and bye and unknown values (-1 and 0) skip the check.
-                if (int.Parse(SpielVal) > 0)
+                // playing (status 1 or 2) in another match of this tournament. An empty slot, a
+                // bye and unknown values (-1 and 0) skip the check.
+                if (SpielVal != "" && int.Parse(SpielVal) > 0)
                 {
                     if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + SpielVal + " or tsp_refSpielerA_2 = " + SpielVal + " or tsp_refSpielerB_1 = " + SpielVal + " or tsp_refSpielerB_2 = " + SpielVal + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
                     {
@@ -436,7 +436,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                 SpielName = "tsp_refSpielerB_1";
                 SpielVal = SpielDT.Rows[0]["tsp_refSpielerB_1"].ToString();
-                if (SpielerDT.Select("ts_ID=" + SpielVal).Length == 0) { SpielName = "tsp_refSpielerB_2"; }
+                if (SpielVal != "" && SpielerDT.Select("ts_ID=" + SpielVal).Length == 0) { SpielName = "tsp_refSpielerB_2"; }
                 label_SplB.Text = SpielerName.GetSpielerName(KlassenDR, SpielDT, SpielDT.Rows[0], SpielerDT, SpielName, "tsp_iPosBPlan", false);
                 label_SplB.Tag = SpielDT.Rows[0]["tsp_refSpielerB_1"].ToString();
                 if (KlassenDR["tkl_refKlassentyp"].ToString() != "0")
@@ -444,7 +444,7 @@ namespace TTTurnier.Funktion.Spielplan
                     label_SplB.Tag = label_SplB.Tag + "_" + SpielDT.Rows[0]["tsp_refSpielerB_2"].ToString();
                 }
                 Spieler2_HasRun.Visible = false;
-                if (int.Parse(SpielVal) > 0)
+                if (SpielVal != "" && int.Parse(SpielVal) > 0)
                 {
                     if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + SpielVal + " or tsp_refSpielerA_2 = " + SpielVal + " or tsp_refSpielerB_1 = " + SpielVal + " or tsp_refSpielerB_2 = " + SpielVal + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
                     {
@@ -623,7 +623,10 @@ namespace TTTurnier.Funktion.Spielplan
                 }
                 else
                 {
-                    if (SpielDT.Rows[0][PreFix + "_refSpielerA_1"].ToString() == sdr["ts_ID"].ToString())
+                    // A pair is listed under its lower ID, so a pair stored with the higher ID in
+                    // A_1 is found through its partner row.
+                    if (SpielDT.Rows[0][PreFix + "_refSpielerA_1"].ToString() == sdr["ts_ID"].ToString() || KlassenDR["tkl_refKlassentyp"].ToString() != "0" &&
+                        SpielDT.Rows[0][PreFix + "_refSpielerA_2"].ToString() == sdr["ts_ID"].ToString() && SpielDT.Rows[0][PreFix + "_refSpielerA_1"].ToString() == sdr["csa_refDoppelPartner"].ToString())
                     {
                         comboBox_Spl1.SelectedIndex = comboBox_Spl1.Items.Count - 1;
                     }
@@ -646,7 +649,10 @@ namespace TTTurnier.Funktion.Spielplan
                 }
                 else
                 {
-                    if (SpielDT.Rows[0][PreFix + "_refSpielerB_1"].ToString() == sdr["ts_ID"].ToString())
+                    // A pair is listed under its lower ID, so a pair stored with the higher ID in
+                    // B_1 is found through its partner row.
+                    if (SpielDT.Rows[0][PreFix + "_refSpielerB_1"].ToString() == sdr["ts_ID"].ToString() || KlassenDR["tkl_refKlassentyp"].ToString() != "0" &&
+                        SpielDT.Rows[0][PreFix + "_refSpielerB_2"].ToString() == sdr["ts_ID"].ToString() && SpielDT.Rows[0][PreFix + "_refSpielerB_1"].ToString() == sdr["csa_refDoppelPartner"].ToString())
                     {
                         comboBox_Spl2.SelectedIndex = comboBox_Spl2.Items.Count - 1;
                     }

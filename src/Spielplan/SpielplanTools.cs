@@ -121,12 +121,12 @@ namespace TTTurnier.Funktion.Spielplan
                 }
                 if (BT == BereichTypen.Phase || BT == BereichTypen.Gruppe)
                 { // Phase
-                    // ID is the phase number here. Only matches in phases after ID are withdrawn
-                    // from the results service.
+                    // ID is the phase number here. The matches of phase Ab and later, whose results
+                    // are reset below, are withdrawn from the results service.
                     if (FrameCopy != null && FrameCopy.CopyMainForm.Janova_Instance.Token != "" && FrameCopy.CopyMainForm.Janova_Instance.TurnierUUID != "")
                     {
                         foreach (DataRow SDR in DB.getDataTable("SELECT tsp_ID FROM tbl_Spiele WHERE " +
-                       "tsp_dSendtoJanova IS NOT NULL and tsp_iPhase>" + ID.ToString() + " and tsp_refKlasse=" + KlassenID).Rows)
+                       "tsp_dSendtoJanova IS NOT NULL and tsp_iPhase>=" + Ab.ToString() + " and tsp_refKlasse=" + KlassenID).Rows)
                         {
                             FrameCopy.CopyMainForm.Janova_Instance.FinishMatch(SDR["tsp_ID"].ToString(), true);
                         }
@@ -144,7 +144,7 @@ namespace TTTurnier.Funktion.Spielplan
                         // In phase ID only knockout rounds other than the first are emptied
                         // (iRunde<0 included). Later phases are emptied entirely.
                         DB.setSQLData("Update tbl_Spiele_Team set tst_refTeamA=0, tst_refTeamB=0 where " +
-                        "(tst_refGruppe=0 and (tst_iRunde>1 or tst_iRunde<0) or tst_iPhase>" + ID.ToString() + ") " +
+                        "(tst_refGruppe=0 and (tst_iRunde>1 or tst_iRunde<0) AND tst_iPhase=" + ID.ToString() + " or tst_iPhase>" + ID.ToString() + ") " +
                         "and tst_refKlasse=" + KlassenID);
                         DB.setSQLData("Delete from tbl_Spiele where tsp_iPhase>=" + Ab.ToString() + " and tsp_refKlasse=" + KlassenID);
                     }

@@ -7,6 +7,8 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
+using TTTurnier.Funktion;
+using TTTurnier.Funktion.Spielplan;
 using TTTurnier.Global.Data;
 using TTTurnier.Global.Janova;
 using Xunit;
@@ -139,8 +141,34 @@ namespace TTTurnier.Tests
                 form.Show();
                 Assert.False(j.AutoGetResult(true));
                 Assert.Equal("Janova: " + j.LastErrorMessage, form.toolStripStatus_Label.Text);
+                Assert.Contains(j.LastErrorMessage, j.Messages.Last());
+
+                // A match that the dialog fails to send is logged as an error only.
+                form.Janova_Instance = j;
+                SpielEdit edit = new SpielEdit(form, null, "1", "1", "5");
+                edit.Show();
+                edit.Combo_Tisch.SelectedValue = 1;
+                using (new MessageBoxes())
+                    typeof(SpielEdit).GetMethod("button_Janova_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(edit, new object[] { null, EventArgs.Empty });
+                edit.Dispose();
+                Assert.Contains("Fehler: ", j.Messages.Last());
             }
-            Assert.Contains(j.LastErrorMessage, j.Messages.Last());
+        }
+
+        [Fact]
+        public void PhaseReset_WithdrawsTheSentMatchesOfThePhase()
+        {
+            TestDb.Reset();
+            using (MainForm form = new MainForm())
+            {
+                form.LoadTurnier(1);
+                form.Janova_Instance = Client("phase");
+                Assert.True(form.Janova_Instance.SetMatch("13"), form.Janova_Instance.LastErrorMessage);
+                DataRow klasse = new Database().getDataRow("SELECT * FROM tbl_Klassen WHERE tkl_ID = 1");
+                using (new MessageBoxes(DialogResult.Yes))
+                    SpielplanTools.SpieleReset(BereichTypen.Phase, klasse, 2, new Frame(form, klasse));
+                Assert.Equal("canceled", State(form.Janova_Instance, 13));
+            }
         }
 
         private static void Konfigurieren(MainForm form, string adresse, string token, string uuid, bool abrufen)

@@ -144,6 +144,7 @@ namespace TTTurnier.Tests
             Tabelle.NeuBerechnen("2", "1");
             db.setSQLData("UPDATE tbl_Spiele_Team SET tst_iSpieleA=3, tst_iSpieleB=1, tst_iStatus=3 WHERE tst_ID=1");
             db.setSQLData("INSERT INTO tbl_Spiele (tsp_refTurnier, tsp_refKlasse, tsp_refGruppe, tsp_iPhase, tsp_refTeamSpiel) VALUES (1, 3, 3, 1, 1), (1, 3, 0, 2, 9)");
+            db.setSQLData("INSERT INTO tbl_Spiele_Team (tst_ID, tst_refTurnier, tst_refKlasse, tst_refGruppe, tst_iPhase, tst_iRunde, tst_iStatus, tst_refTeamA, tst_refTeamB) VALUES (4, 1, 3, 0, 1, 2, 3, 1, 2)");
 
             using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes, DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.Yes, DialogResult.OK))
             {
@@ -158,8 +159,9 @@ namespace TTTurnier.Tests
                 "(SELECT tsp_iStatus || ':' || tsp_refSpielerA_1 FROM tbl_Spiele WHERE tsp_ID=13)"));
             Assert.Equal("-,-,-,-", Plaetze(1));
             Assert.Equal("1,2,3,4", Plaetze(2));
-            // Phase 2 of the team class: phase 1 keeps its team result and single game.
-            Assert.Equal("3 1", Wert("SELECT (SELECT tst_iStatus FROM tbl_Spiele_Team WHERE tst_ID=1) || ' ' || (SELECT string_agg(tsp_iPhase::text, ',') FROM tbl_Spiele WHERE tsp_refKlasse=3)"));
+            // Phase 2 of the team class: phase 1 keeps its team result, single game and knock-out teams.
+            Assert.Equal("3 1 1-2", Wert("SELECT (SELECT tst_iStatus FROM tbl_Spiele_Team WHERE tst_ID=1) || ' ' || (SELECT string_agg(tsp_iPhase::text, ',') FROM tbl_Spiele WHERE tsp_refKlasse=3) || ' ' || " +
+                "(SELECT tst_refTeamA || '-' || tst_refTeamB FROM tbl_Spiele_Team WHERE tst_ID=4)"));
             // The whole doubles class: results and advanced pairs.
             Assert.Equal("0 0,0", Wert("SELECT (SELECT tsp_iStatus FROM tbl_Spiele WHERE tsp_ID=17) || ' ' || (SELECT tsp_refSpielerA_1 || ',' || tsp_refSpielerA_2 FROM tbl_Spiele WHERE tsp_ID=19)"));
         }

@@ -58,6 +58,18 @@ namespace TTTurnier.Tests
         }
 
         [Fact]
+        public void Open_KnockOut_EmptySlotsNameTheirSource_APairStoredUnderItsHigherIdIsSelected()
+        {
+            Database db = TestDb.Reset();
+            db.setSQLData("UPDATE tbl_Spiele SET tsp_refSpielerA_1 = NULL, tsp_refSpielerB_1 = NULL WHERE tsp_ID = 19");
+            db.setSQLData("UPDATE tbl_Spiele SET tsp_refSpielerA_1 = 2, tsp_refSpielerA_2 = 1, tsp_refSpielerB_1 = 4, tsp_refSpielerB_2 = 3 WHERE tsp_ID = 17");
+            SpielEdit edit = Open("2", "19");
+            Assert.Equal("Sieger Spiel 17|Sieger Spiel 18", edit.label_SplA.Text + "|" + edit.label_SplB.Text);
+            edit = Open("2", "17");
+            Assert.Equal("1|3", ((Global.Combo.ComboboxItem)edit.comboBox_Spl1.SelectedItem).Value + "|" + ((Global.Combo.ComboboxItem)edit.comboBox_Spl2.SelectedItem).Value);
+        }
+
+        [Fact]
         public void Call_NeedsATableWhenSet_WarnsOfABusyPlayer_ThenCallsAndCountsCallUps()
         {
             Database db = TestDb.Reset();
@@ -176,14 +188,33 @@ namespace TTTurnier.Tests
         }
 
         [Fact]
-        public void Walkover_FinishesWithTheFlagAndNoSets()
+        public void TeamGames_ShowWithoutPlayers_CountFixedSets_AndSkipASchemeEntryWithoutGames()
+        {
+            Database db = TestDb.Reset();
+            db.setSQLData("INSERT INTO tbl_Spiele (tsp_refTurnier, tsp_refKlasse, tsp_refTeamSpiel, tsp_iSpielnummer, tsp_iStatus, tsp_iSatzA, tsp_iSatzB) VALUES (1, 3, 1, 1, 3, 1, 3), (1, 3, 1, 2, 3, 3, 1), (1, 3, 1, 3, 3, 3, 1), (1, 3, 2, 1, 0, NULL, NULL)");
+            db.setSQLData("UPDATE tbl_Klassen SET tkl_iSaetze = -4 WHERE tkl_ID = 3; UPDATE tbl_Teams SET tte_iSpieler1 = NULL, tte_iSpieler2 = NULL WHERE tte_ID = 2");
+            SpielEdit edit = Open("3", "1");
+            Assert.Equal("Nicht beide Teams haben Spieler eingetragen.|3 : 1|2 : 1|(7:5)", edit.label_TeamError.Text + "|" + edit.Team_SatzGes[2].Text + "|" + edit.label_TeamSum.Text + "|" + edit.label_TeamSumSatz.Text);
+
+            db.setSQLData("DELETE FROM def_Matrix_Team WHERE dmt_refMatrix = 9; INSERT INTO def_Matrix_Team (dmt_refMatrix, dmt_iEinzel, dmt_iDoppel, dmt_iSpiele, dmt_bDurchspielen, dmt_sSpiel1, dmt_sSpiel2, dmt_sSpiel3) " +
+                "VALUES (9, 2, 0, 3, true, 'E1#E1', 'E2', 'E2#E2'); UPDATE tbl_Klassen SET tkl_refTeamMatrix = 9, tkl_iSaetze = 5 WHERE tkl_ID = 3");
+            edit = Open("3", "2");
+            edit.radioButton_SatzOn.Checked = true;
+            edit.Team_SatzGes[1].SelectedItem = "3 : 1";
+            db.setSQLData("DELETE FROM def_Matrix_Team WHERE dmt_refMatrix = 9");
+            Assert.Equal("1 : 0", edit.label_TeamSum.Text);
+        }
+
+        [Fact]
+        public void Walkover_FinishesWithTheFlagAndNoSets_AlsoWithNoTableSelected()
         {
             TestDb.Reset();
             SpielEdit edit = Open("1", "7");
             edit.checkBox_KL.Checked = true;
             edit.comboBox_Ergebnis.SelectedItem = "3 : 0";
+            edit.Combo_Tisch.SelectedIndex = -1;
             Run(edit, "buttonSpielBeenden_Click");
-            Assert.Equal("3|true|3|", Spiel(7, "tsp_iStatus || '|' || tsp_bKampflos || '|' || tsp_iSatzA || '|' || COALESCE(tsp_iSatz1::text, '')"));
+            Assert.Equal("3|true|3||0|true", Spiel(7, "tsp_iStatus || '|' || tsp_bKampflos || '|' || tsp_iSatzA || '|' || COALESCE(tsp_iSatz1::text, '') || '|' || tsp_refTisch || '|' || (tsp_dSpielStart IS NOT NULL)"));
         }
 
         [Fact]

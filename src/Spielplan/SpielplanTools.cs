@@ -121,12 +121,13 @@ namespace TTTurnier.Funktion.Spielplan
                 }
                 if (BT == BereichTypen.Phase || BT == BereichTypen.Gruppe)
                 { // Phase
-                    // ID is the phase number here. The matches of phase Ab and later, whose results
-                    // are reset below, are withdrawn from the results service.
+                    // ID is the phase number here. The matches of phase Ab and later, and a reset
+                    // group's own matches, whose results are reset below, are withdrawn from the
+                    // results service.
                     if (FrameCopy != null && FrameCopy.CopyMainForm.Janova_Instance.Token != "" && FrameCopy.CopyMainForm.Janova_Instance.TurnierUUID != "")
                     {
                         foreach (DataRow SDR in DB.getDataTable("SELECT tsp_ID FROM tbl_Spiele WHERE " +
-                       "tsp_dSendtoJanova IS NOT NULL and tsp_iPhase>=" + Ab.ToString() + " and tsp_refKlasse=" + KlassenID).Rows)
+                       "tsp_dSendtoJanova IS NOT NULL and (tsp_iPhase>=" + Ab.ToString() + (BT == BereichTypen.Gruppe ? " or tsp_refGruppe=@Gruppe" : "") + ") and tsp_refKlasse=" + KlassenID, SQLP.getParameters()).Rows)
                         {
                             FrameCopy.CopyMainForm.Janova_Instance.FinishMatch(SDR["tsp_ID"].ToString(), true);
                         }

@@ -156,7 +156,7 @@ namespace TTTurnier.Tests
         }
 
         [Fact]
-        public void PhaseReset_WithdrawsTheSentMatchesOfThePhase()
+        public void PhaseAndGroupReset_WithdrawTheSentMatches()
         {
             TestDb.Reset();
             using (MainForm form = new MainForm())
@@ -168,6 +168,11 @@ namespace TTTurnier.Tests
                 using (new MessageBoxes(DialogResult.Yes))
                     SpielplanTools.SpieleReset(BereichTypen.Phase, klasse, 2, new Frame(form, klasse));
                 Assert.Equal("canceled", State(form.Janova_Instance, 13));
+                // A group reset withdraws the group's own matches too.
+                Assert.True(form.Janova_Instance.SetMatch("1"), form.Janova_Instance.LastErrorMessage);
+                using (new MessageBoxes(DialogResult.Yes))
+                    SpielplanTools.SpieleReset(BereichTypen.Gruppe, klasse, 1, new Frame(form, klasse));
+                Assert.Equal("canceled", State(form.Janova_Instance, 1));
             }
         }
 

@@ -578,7 +578,7 @@ namespace TTTurnier.Funktion.Spielplan
 
             //Ansetzungstabelle
             LineHeight = tempLineHeight;
-            if (DT == DruckTypen.TabMatrixAnsetzung)
+            if (DT == DruckTypen.TabMatrixAnsetzung && !NeedNewPage)
             {
                 Pos += LineHeight;
                 // Sorted by round, descending, so the first row holds the highest round number,

@@ -47,7 +47,7 @@ namespace TTTurnier.Funktion.Spielplan
                     PSaetze = Math.Abs(int.Parse(KlassenDR["tkl_iSaetze_P" + Phase + "_AbSaetze"].ToString()));
             }
             else
-                PSaetze = Math.Abs(int.Parse(KlassenDR["tkl_iSaetze"].ToString()));
+                PSaetze = Math.Abs(MaxSaetze);
             // Set columns shrink as the set count grows, so the block stays narrow. With 5 sets
             // each column is 70-25=45 units wide (225 in total). In matrix input it is 55-25=30
             // units wide (150 in total).
@@ -98,7 +98,7 @@ namespace TTTurnier.Funktion.Spielplan
                     continue;
 
                 // Phase Headline drucken
-                if ((SpielDR[Prefix + "_iPhase"].ToString() != "1" || KlassenDR["tkl_iPhaseTyp2"].ToString() != "") && Phase != SpielDR[Prefix + "_iPhase"].ToString() && BT == BereichTypen.Phase)
+                if ((SpielDR[Prefix + "_iPhase"].ToString() != "1" || KlassenDR["tkl_iPhaseTyp2"].ToString() != "") && Phase != SpielDR[Prefix + "_iPhase"].ToString() && BT == BereichTypen.Klasse)
                 {
                     // Room is needed for the heading plus at least one row, so the heading is
                     // never left alone at the bottom of a page.

@@ -170,11 +170,11 @@ namespace TTTurnier.Funktion.Spielplan
                 if (T2 != "")
                 {
                     // For a doubles pair longer than 40 characters, each name is cut at its last
-                    // space and the result is capped at 45 characters. A name without a space
-                    // makes LastIndexOf return -1, and Substring then throws.
+                    // space (a name without a space stays whole) and the result is capped at 45
+                    // characters.
                     if ((Text + " / " + T2).Length > 40)
                     {
-                        Text = Text.Substring(0, Text.LastIndexOf(' ')) + " / " + T2.Substring(0, T2.LastIndexOf(' '));
+                        Text = (Text.Contains(" ") ? Text.Substring(0, Text.LastIndexOf(' ')) : Text) + " / " + (T2.Contains(" ") ? T2.Substring(0, T2.LastIndexOf(' ')) : T2);
                         if (Text.Length > 45) Text = Text.Substring(0, 45);
                     }
                     else
@@ -233,7 +233,7 @@ namespace TTTurnier.Funktion.Spielplan
                 {
                     if ((Text + " / " + T2).Length > 40)
                     {
-                        Text = Text.Substring(0, Text.LastIndexOf(' ')) + " / " + T2.Substring(0, T2.LastIndexOf(' '));
+                        Text = (Text.Contains(" ") ? Text.Substring(0, Text.LastIndexOf(' ')) : Text) + " / " + (T2.Contains(" ") ? T2.Substring(0, T2.LastIndexOf(' ')) : T2);
                         if (Text.Length > 45) Text = Text.Substring(0, 45);
                     }
                     else

@@ -498,10 +498,8 @@ namespace TTTurnier.Funktion.Spielplan
                 vp = posX + (int)(10 * KO_Zoom) + KO_ActivePageX * PapierBreit;
                 tmpPosY1 = tmpPosY - (int)(10 * KO_Zoom) + KO_ActivePageY * PapierHoch;
 
-                // This enlarges the page step, and every following coordinate in this method uses
-                // that larger step.
-                if (posX > PapierBreit) PapierBreit = posX;
-                if (posY > PapierHoch) PapierHoch = posY;
+                if (posX > Wid) Wid = posX;
+                if (posY > Hei) Hei = posY;
             }
 
             if (MaxRunde > 1)
@@ -546,8 +544,8 @@ namespace TTTurnier.Funktion.Spielplan
                                  , new Point(posX + (int)(20 * KO_Zoom), posY + (int)(10 * KO_Zoom))
                                  , new Point(posX + (int)(150 * KO_Zoom), posY + (int)(10 * KO_Zoom)));
 
-                            if (posX > PapierBreit) PapierBreit = posX;
-                            if (posY > PapierHoch) PapierHoch = posY;
+                            if (posX > Wid) Wid = posX;
+                            if (posY > Hei) Hei = posY;
 
                             if (j == 1)
                             {
@@ -558,8 +556,8 @@ namespace TTTurnier.Funktion.Spielplan
 
                                 r = new Rectangle(new Point(posX - (int)(140 * KO_Zoom), posY - (int)(5 * KO_Zoom)), new Size((int)(130 * KO_Zoom), (int)(10 * KO_Zoom)));
                                 g.DrawString(GetSpielResult(dr, false), f3, Brushes.Black, r, sd);
-                                if (posX > PapierBreit) PapierBreit = posX;
-                                if (posY > PapierHoch) PapierHoch = posY;
+                                if (posX > Wid) Wid = posX;
+                                if (posY > Hei) Hei = posY;
                             }
                         }
                     }
@@ -660,8 +658,8 @@ namespace TTTurnier.Funktion.Spielplan
                                     // Keyed by the running entry number of this round. The next
                                     // round reads pairs 2k-1 and 2k from it.
                                     tmpV.Add(SpielNr.ToString(), tmpPosY.ToString());
-                                    if (posX > PapierBreit) PapierBreit = posX;
-                                    if (posY > PapierHoch) PapierHoch = posY;
+                                    if (posX > Wid) Wid = posX;
+                                    if (posY > Hei) Hei = posY;
                                 }
 
                                 posX = tmpX + (int)((((i) * 150) - 150) * KO_Zoom) - KO_ActivePageX * PapierBreit + (int)(130 * KO_Zoom);
@@ -670,8 +668,8 @@ namespace TTTurnier.Funktion.Spielplan
 
                                 r = new Rectangle(new Point(posX - (int)(140 * KO_Zoom), (posYA + tmpPosY) / 2 - (int)(5 * KO_Zoom)), new Size((int)(130 * KO_Zoom), (int)(10 * KO_Zoom)));
                                 g.DrawString(GetSpielResult(dr, false), f3, Brushes.Black, r, sd);
-                                if (posX > PapierBreit) PapierBreit = posX;
-                                if (posY > PapierHoch) PapierHoch = posY;
+                                if (posX > Wid) Wid = posX;
+                                if (posY > Hei) Hei = posY;
                             }
 
                             TmpY.Clear();
@@ -830,8 +828,8 @@ namespace TTTurnier.Funktion.Spielplan
                             r = new Rectangle(new Point(vp - KO_ActivePageX * PapierBreit + (int)(145 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(20 * KO_Zoom)), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
                             g.DrawString(Spielerstring, f1, Brushes.Black, r);
 
-                            if (posX > PapierBreit) PapierBreit = posX;
-                            if (posY > PapierHoch) PapierHoch = posY;
+                            if (posX > Wid) Wid = posX;
+                            if (posY > Hei) Hei = posY;
                         }
 
                     }

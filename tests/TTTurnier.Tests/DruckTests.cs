@@ -77,22 +77,25 @@ namespace TTTurnier.Tests
             foreach (string f in Directory.GetFiles(PdfOrdner)) File.Delete(f);
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
-                // The preview is made anew and, once made, printed through its toolbar's print button (Tag 0).
+                // The preview is made anew and, once made, printed through its toolbar's print button (Tag 0);
+                // one not made within 20 s (a page threw) is closed unprinted.
                 bool gezeigt = false;
+                int ticks = 0;
                 timer.Tick += (s, e) =>
                 {
                     PrintPreviewDialog vorschau = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault();
-                    if (vorschau == null || vorschau.Document == null) return;
+                    // Not while a message box of the page is open: that runs inside the preview's drawing.
+                    if (vorschau == null || vorschau.Document == null || Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")) return;
                     if (vorschau.Tag == null)
                     {
                         vorschau.Tag = "";
                         vorschau.Document.EndPrint += (a, b) => gezeigt |= vorschau.Document.PrintController.IsPreview;
                         vorschau.PrintPreviewControl.InvalidatePreview();
                     }
-                    if (!gezeigt) return;
+                    if (!gezeigt && ++ticks < 200) return;
                     timer.Stop();
                     ToolBar leiste = vorschau.Controls.OfType<ToolBar>().Single();
-                    typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    if (gezeigt) typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(leiste, new object[] { new ToolBarButtonClickEventArgs(leiste.Buttons.Cast<ToolBarButton>().Single(b => Equals(b.Tag, 0))) });
                     vorschau.Close();
                 };
@@ -115,7 +118,7 @@ namespace TTTurnier.Tests
         [InlineData(1, "Gruppe A", "Eingabe-Matrix drucken", 1, "Anna Adler")]
         [InlineData(1, "Phase 1", "Tabellen und Spiele drucken", 1, "Gruppe B|+18|3:1")]
         [InlineData(1, "Phase 1", "Gruppenspielplan drucken", 1, "Gruppe B|Hugo Hahn|3:1")]
-        [InlineData(1, "Klasse", "Spielplan drucken", 1, "3:1|Verlierer Spiel 13|Sieger Spiel 14")]
+        [InlineData(1, "Klasse", "Spielplan drucken", 1, "3:1|Verlierer Spiel 13|Sieger Spiel 14|Phase 1 - Vorrunde|Phase 2 - Endrunde")]
         [InlineData(1, "Gruppe A", "Spiele mit Sätzen drucken", 1, "+11|Satz 5|Ergeb.|3:1")]
         [InlineData(3, "Klasse", "Mannschaftsspiele mit Einzelspielen drucken", 1, "TTC Nord|3:2|Carla Claus")]
         public void Drucken_AusDerKlassenansicht(int klasse, string knoten, string eintrag, int seiten, string texte)
@@ -245,6 +248,29 @@ namespace TTTurnier.Tests
 
             db.setSQLData("DELETE FROM tbl_GruppenEinstellung");
             Assert.Contains("Es wurde kein passendes Ansetzungsschema gefunden.", Menue(1, "Phase 1", "Spielplan-Matrix mit Ansetzungsschema drucken")[0]);
+        }
+
+        [Fact]
+        public void Drucken_OhneSatzzahl_GruppenzahlDerPhase_LangeDoppelnamen_GruppeUeberZweiSeiten()
+        {
+            Database db = Daten();
+            using MessageBoxes boxes = new MessageBoxes(); // answers the preview's error box if a page throws
+            // No class set count; the phase-1 setting row is rewritten, so it follows the phase-2 row (one group).
+            db.setSQLData("UPDATE tbl_Klassen SET tkl_iSaetze = NULL WHERE tkl_ID = 1");
+            db.setSQLData("UPDATE tbl_GruppenEinstellung SET tge_iAnzahlGruppen = 2 WHERE tge_refKlassenID = 1 AND tge_iPhase = 1");
+            string[] seiten = Menue(1, "Gruppe A", "Spielplan drucken");
+            Assert.Contains("Phase 1 - Vorrunde - Gruppe A", seiten[0]);
+            Assert.Contains("3:1", seiten[0]);
+
+            // Pairs over 40 characters whose names hold no space are printed whole.
+            db.setSQLData("UPDATE tbl_Spieler SET ts_iSpielernummer = 0, ts_sNachname = ts_sNachname || '-Schwarzenberger'");
+            string zettel = Menue(2, "Spiel 17", "Spielzettel drucken")[0];
+            Assert.Contains("Adler-Schwarzenberger / Berger-Schwarzenberge", zettel);
+            Assert.Contains("Claus-Schwarzenberger / Dorn-Schwarzenberger", zettel);
+
+            // Group A with 36 places takes two pages; its schedule follows the last row only.
+            db.setSQLData("INSERT INTO tbl_Tabelle (tta_refTurnierID, tta_refKlassenID, tta_refGruppenID, tta_refSpieler, tta_refSpieler2, tta_iLosPos) SELECT 1, 1, 1, 0, 0, n FROM generate_series(5, 36) n");
+            Assert.Equal(new[] { false, true, true }, Menue(1, "Phase 1", "Spielplan-Matrix mit Ansetzungsschema drucken").Select(s => s.Contains("Ansetzungsschema")));
         }
 
         private static string Run(string exe, string args)

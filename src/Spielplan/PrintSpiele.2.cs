@@ -485,6 +485,7 @@ namespace TTTurnier.Funktion.Spielplan
 
             // Leaves one blank line after the table, also when the loop stopped for a page break.
             Pos = Pos + LineHeight;
+            SF1.Dispose(); SF2.Dispose();
         }
     }
 }

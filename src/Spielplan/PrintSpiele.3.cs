@@ -31,7 +31,7 @@ namespace TTTurnier.Funktion.Spielplan
             Font kleineFont3 = new Font("Arial", FontText.Size - 5);
             // Under 9 participants the set-score font is one point larger, because the cells are
             // wider.
-            if (Count < 9) { kleineFont2 = new Font("Arial", FontText.Size - 4); }
+            if (Count < 9) { kleineFont2.Dispose(); kleineFont2 = new Font("Arial", FontText.Size - 4); }
 
             StringFormat drawFormatFar = new StringFormat();
             drawFormatFar.Alignment = StringAlignment.Far;
@@ -630,6 +630,7 @@ namespace TTTurnier.Funktion.Spielplan
                 }
             }
             Pos += LineHeight;
+            kleineFont.Dispose(); kleineFont2.Dispose(); kleineFont3.Dispose(); drawFormatFar.Dispose(); drawFormatCenter.Dispose();
         }
 
     }

@@ -510,7 +510,7 @@ namespace TTTurnier.Funktion.Spielplan
                 {
                     Start = 5;
                     if (KlassenDR["tkl_iSaetze"].ToString() != "")
-                        Start = int.Parse(KlassenDR["tkl_iSaetze"].ToString());
+                        Start = Math.Abs(int.Parse(KlassenDR["tkl_iSaetze"].ToString()));
                 }
                 Width = 70 - (Start * 5);
                 if (DT == DruckTypen.MatrixEingabe)

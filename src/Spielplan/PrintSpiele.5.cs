@@ -355,8 +355,6 @@ namespace TTTurnier.Funktion.Spielplan
                 GifPath = TemplatePath + "\\Logo.bmp";
             if (GifPath != "")
             {
-                // The image loaded with Image.FromFile is not disposed here, so the logo file
-                // stays open after printing.
                 Image I = Image.FromFile(GifPath);
                 // The logo fits a 110 by 110 box and keeps its aspect ratio. For example, a 200 by
                 // 100 image gives a ratio of 2, so it draws 110 wide and 55 high.
@@ -370,7 +368,9 @@ namespace TTTurnier.Funktion.Spielplan
                 // The logo is placed at a fixed position that does not depend on Pos, scaled only
                 // by SizeFactor.
                 g.DrawImage(I, (int)(460 * SizeFactor), (int)(100 * SizeFactor), (int)ImgWidth, (int)ImgHeight);
+                I.Dispose();
             }
+            FontSmall.Dispose(); FontTextB.Dispose(); FontTextSmallB.Dispose(); F2.Dispose(); F3.Dispose(); F4.Dispose();
         }
     }
 }

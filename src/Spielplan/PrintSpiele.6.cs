@@ -512,6 +512,7 @@ namespace TTTurnier.Funktion.Spielplan
             }
 
             Pos += (int)(LineHeight * Faktor);
+            FontTextSmaller.Dispose(); FontTextLongName.Dispose(); SFSpielnummerRight.Dispose(); SFCenter.Dispose(); SFRight.Dispose();
         }
         /// <summary>
         /// Print settings are stored per computer name and per print type, so each workstation
@@ -648,6 +649,7 @@ namespace TTTurnier.Funktion.Spielplan
             g.DrawString("Unterschrift Schiedsrichter", smallFont, Brushes.Black, R2, SFRight);
 
             Pos += (int)(LineHeight * 1.5);
+            smallFont.Dispose(); SFRight.Dispose();
         }
         /// <summary>
         /// Renders the knockout bracket into a caller-supplied Graphics. Wid and Hei come back from

@@ -86,6 +86,7 @@ namespace TTTurnier.Funktion.Spielplan
             Font f3 = new Font("Arial", 8 * KO_Zoom - 0);
             if (NoLimit)
             {
+                f1.Dispose(); f2.Dispose(); f3.Dispose();
                 f1 = new Font("Arial", 8 * KO_Zoom - 2, FontStyle.Bold);
                 f2 = new Font("Arial", 6 * KO_Zoom - 2);
                 f3 = new Font("Arial", 8 * KO_Zoom - 2);
@@ -835,6 +836,7 @@ namespace TTTurnier.Funktion.Spielplan
                     }
                 }
             }
+            onePen.Dispose(); f1.Dispose(); f2.Dispose(); f3.Dispose(); sd.Dispose(); stringFormat.Dispose();
         }
     }
 }

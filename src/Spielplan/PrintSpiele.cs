@@ -401,6 +401,7 @@ namespace TTTurnier.Funktion.Spielplan
                 }
 
                 g.FillRectangle(brush, new Rectangle(new Point(LeftBorder, Pos + LineHeight + 5), new Size((int)(MaxW * SizeFactor), 10)));
+                brush.Dispose();
             }
             else
             {

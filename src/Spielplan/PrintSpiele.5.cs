@@ -170,11 +170,11 @@ namespace TTTurnier.Funktion.Spielplan
                 if (T2 != "")
                 {
                     // For a doubles pair longer than 40 characters, each name is cut at its last
-                    // space and the result is capped at 45 characters. A name without a space
-                    // makes LastIndexOf return -1, and Substring then throws.
+                    // space (a name without a space stays whole) and the result is capped at 45
+                    // characters.
                     if ((Text + " / " + T2).Length > 40)
                     {
-                        Text = Text.Substring(0, Text.LastIndexOf(' ')) + " / " + T2.Substring(0, T2.LastIndexOf(' '));
+                        Text = (Text.Contains(" ") ? Text.Substring(0, Text.LastIndexOf(' ')) : Text) + " / " + (T2.Contains(" ") ? T2.Substring(0, T2.LastIndexOf(' ')) : T2);
                         if (Text.Length > 45) Text = Text.Substring(0, 45);
                     }
                     else
@@ -233,7 +233,7 @@ namespace TTTurnier.Funktion.Spielplan
                 {
                     if ((Text + " / " + T2).Length > 40)
                     {
-                        Text = Text.Substring(0, Text.LastIndexOf(' ')) + " / " + T2.Substring(0, T2.LastIndexOf(' '));
+                        Text = (Text.Contains(" ") ? Text.Substring(0, Text.LastIndexOf(' ')) : Text) + " / " + (T2.Contains(" ") ? T2.Substring(0, T2.LastIndexOf(' ')) : T2);
                         if (Text.Length > 45) Text = Text.Substring(0, 45);
                     }
                     else
@@ -355,8 +355,6 @@ namespace TTTurnier.Funktion.Spielplan
                 GifPath = TemplatePath + "\\Logo.bmp";
             if (GifPath != "")
             {
-                // The image loaded with Image.FromFile is not disposed here, so the logo file
-                // stays open after printing.
                 Image I = Image.FromFile(GifPath);
                 // The logo fits a 110 by 110 box and keeps its aspect ratio. For example, a 200 by
                 // 100 image gives a ratio of 2, so it draws 110 wide and 55 high.
@@ -370,7 +368,9 @@ namespace TTTurnier.Funktion.Spielplan
                 // The logo is placed at a fixed position that does not depend on Pos, scaled only
                 // by SizeFactor.
                 g.DrawImage(I, (int)(460 * SizeFactor), (int)(100 * SizeFactor), (int)ImgWidth, (int)ImgHeight);
+                I.Dispose();
             }
+            FontSmall.Dispose(); FontTextB.Dispose(); FontTextSmallB.Dispose(); F2.Dispose(); F3.Dispose(); F4.Dispose();
         }
     }
 }

@@ -401,6 +401,7 @@ namespace TTTurnier.Funktion.Spielplan
                 }
 
                 g.FillRectangle(brush, new Rectangle(new Point(LeftBorder, Pos + LineHeight + 5), new Size((int)(MaxW * SizeFactor), 10)));
+                brush.Dispose();
             }
             else
             {
@@ -442,7 +443,7 @@ namespace TTTurnier.Funktion.Spielplan
             {
                 // The group row brings in the per-phase name columns of tbl_Klassen, so the name
                 // for the group's own phase can be looked up by column name.
-                DataRow GruppenDR = db.getDataRow("SELECT tbl_Gruppen.tgr_ID, tbl_Gruppen.tgr_refTurnierID, tbl_Gruppen.tgr_refKlassenID, tbl_Gruppen.tgr_iPhase, tbl_Gruppen.tgr_iPos, tbl_Gruppen.tgr_sGruppenName, tbl_Gruppen.tgr_refTisch, tbl_Tische.tti_sTischName, tbl_Tische.tti_iHalle, tbl_GruppenEinstellung.tge_iAnzahlGruppen, tbl_Klassen.* FROM (tbl_GruppenEinstellung INNER JOIN (tbl_Gruppen LEFT JOIN tbl_Tische ON tbl_Gruppen.tgr_refTisch = tbl_Tische.tti_ID) ON tbl_GruppenEinstellung.tge_refKlassenID = tbl_Gruppen.tgr_refKlassenID) INNER JOIN tbl_Klassen ON tbl_Gruppen.tgr_refKlassenID = tbl_Klassen.tkl_ID WHERE (tgr_ID = " + ID.ToString() + ")");
+                DataRow GruppenDR = db.getDataRow("SELECT tbl_Gruppen.tgr_ID, tbl_Gruppen.tgr_refTurnierID, tbl_Gruppen.tgr_refKlassenID, tbl_Gruppen.tgr_iPhase, tbl_Gruppen.tgr_iPos, tbl_Gruppen.tgr_sGruppenName, tbl_Gruppen.tgr_refTisch, tbl_Tische.tti_sTischName, tbl_Tische.tti_iHalle, tbl_GruppenEinstellung.tge_iAnzahlGruppen, tbl_Klassen.* FROM (tbl_GruppenEinstellung RIGHT JOIN (tbl_Gruppen LEFT JOIN tbl_Tische ON tbl_Gruppen.tgr_refTisch = tbl_Tische.tti_ID) ON tbl_GruppenEinstellung.tge_refKlassenID = tbl_Gruppen.tgr_refKlassenID AND tbl_GruppenEinstellung.tge_iPhase = tbl_Gruppen.tgr_iPhase) INNER JOIN tbl_Klassen ON tbl_Gruppen.tgr_refKlassenID = tbl_Klassen.tkl_ID WHERE (tgr_ID = " + ID.ToString() + ")");
                 string str = "Phase " + GruppenDR["tgr_iPhase"].ToString() + " - ";
                 if (GruppenDR["tkl_sName_P" + GruppenDR["tgr_iPhase"].ToString()].ToString() != "")
                 {

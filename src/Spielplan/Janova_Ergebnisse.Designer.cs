@@ -36,7 +36,7 @@ namespace TTTurnier.Funktion.Spielplan
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.label_Aktiv = new System.Windows.Forms.Label();
             this.panel_Main = new System.Windows.Forms.Panel();
-            this.checkBox_ShowAll = new System.Windows.Forms.CheckBox();
+            this.checkBox_NurAktuelle = new System.Windows.Forms.CheckBox();
             this.progressBar_Tick = new System.Windows.Forms.ProgressBar();
             this.button_Get = new System.Windows.Forms.Button();
             this.SpieleGrid = new System.Windows.Forms.DataGridView();
@@ -98,7 +98,7 @@ namespace TTTurnier.Funktion.Spielplan
             this.panel_Main.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel_Main.Controls.Add(this.checkBox_ShowAll);
+            this.panel_Main.Controls.Add(this.checkBox_NurAktuelle);
             this.panel_Main.Controls.Add(this.progressBar_Tick);
             this.panel_Main.Controls.Add(this.button_Get);
             this.panel_Main.Controls.Add(this.SpieleGrid);
@@ -108,20 +108,20 @@ namespace TTTurnier.Funktion.Spielplan
             this.panel_Main.Size = new System.Drawing.Size(1524, 822);
             this.panel_Main.TabIndex = 5;
             // 
-            // checkBox_ShowAll
+            // checkBox_NurAktuelle
             // 
-            this.checkBox_ShowAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.checkBox_ShowAll.AutoSize = true;
-            this.checkBox_ShowAll.Checked = true;
-            this.checkBox_ShowAll.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBox_ShowAll.Location = new System.Drawing.Point(439, 756);
-            this.checkBox_ShowAll.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
-            this.checkBox_ShowAll.Name = "checkBox_ShowAll";
-            this.checkBox_ShowAll.Size = new System.Drawing.Size(319, 29);
-            this.checkBox_ShowAll.TabIndex = 9;
-            this.checkBox_ShowAll.Text = "Nur aktuelle Spiele anzeigen";
-            this.checkBox_ShowAll.UseVisualStyleBackColor = true;
-            this.checkBox_ShowAll.CheckedChanged += new System.EventHandler(this.checkBox_ShowAll_CheckedChanged);
+            this.checkBox_NurAktuelle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.checkBox_NurAktuelle.AutoSize = true;
+            this.checkBox_NurAktuelle.Checked = true;
+            this.checkBox_NurAktuelle.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBox_NurAktuelle.Location = new System.Drawing.Point(439, 756);
+            this.checkBox_NurAktuelle.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.checkBox_NurAktuelle.Name = "checkBox_NurAktuelle";
+            this.checkBox_NurAktuelle.Size = new System.Drawing.Size(319, 29);
+            this.checkBox_NurAktuelle.TabIndex = 9;
+            this.checkBox_NurAktuelle.Text = "Nur aktuelle Spiele anzeigen";
+            this.checkBox_NurAktuelle.UseVisualStyleBackColor = true;
+            this.checkBox_NurAktuelle.CheckedChanged += new System.EventHandler(this.checkBox_NurAktuelle_CheckedChanged);
             // 
             // progressBar_Tick
             // 
@@ -330,7 +330,7 @@ namespace TTTurnier.Funktion.Spielplan
         private System.Windows.Forms.ProgressBar progressBar_Tick;
         private System.Windows.Forms.Timer timer_ShowNext;
         private System.Windows.Forms.Timer timer1;
-        private System.Windows.Forms.CheckBox checkBox_ShowAll;
+        private System.Windows.Forms.CheckBox checkBox_NurAktuelle;
 
         private int TurnierID;
         private MainForm CopyMainForm;

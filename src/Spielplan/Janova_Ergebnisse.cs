@@ -146,7 +146,7 @@ namespace TTTurnier.Funktion.Spielplan
                 
                 // When the box ("Nur aktuelle Spiele anzeigen") is checked, only matches in state
                 // "ready" are listed.
-                if ((checkBox_ShowAll.Checked) && (drJan["state"].ToString()!="ready")) continue;
+                if ((checkBox_NurAktuelle.Checked) && (drJan["state"].ToString()!="ready")) continue;
 
                 // The state is written into the SpieleDT row because CreateRow reads it from
                 // there.
@@ -510,7 +510,7 @@ namespace TTTurnier.Funktion.Spielplan
             progressBar_Tick.Value = to;
         }
 
-        void checkBox_ShowAll_CheckedChanged(object sender, EventArgs e)
+        void checkBox_NurAktuelle_CheckedChanged(object sender, EventArgs e)
         {
             ShowMatches();
         }

@@ -347,21 +347,21 @@ namespace TTTurnier.Funktion.Spielplan
             // The actual table wins over the planned one, and a planned table is shown in
             // brackets. A team match's tables replace the match's own.
             string TischID = dr[PreFix+"_refTisch"].ToString();
-            string GeplanterStartID = dr[PreFix+"_refGeplanterTisch"].ToString();
+            string GeplanterTischID = dr[PreFix+"_refGeplanterTisch"].ToString();
             if ( (drTeam != null) && (drTeam.Length != 0) )
             {
                 TischID = drTeam[0]["tst_refTisch"].ToString();
-                GeplanterStartID = drTeam[0]["tst_refGeplanterTisch"].ToString();
+                GeplanterTischID = drTeam[0]["tst_refGeplanterTisch"].ToString();
             }
             if ((TischID != "") && (TischDT.Select("tti_ID="+TischID).Length > 0))
             {
-                DataRow[] drTmp = TischDT.Select("tti_ID="+TischID);
-                cell1.Value = "Tisch "+drTmp[0]["tti_sTischName"].ToString()+" (H"+drTmp[0]["tti_iHalle"].ToString()+")";
+                DataRow[] drTisch = TischDT.Select("tti_ID="+TischID);
+                cell1.Value = "Tisch "+drTisch[0]["tti_sTischName"].ToString()+" (H"+drTisch[0]["tti_iHalle"].ToString()+")";
             }
-            else if ((GeplanterStartID != "") && (TischDT.Select("tti_ID=" + GeplanterStartID).Length > 0))
+            else if ((GeplanterTischID != "") && (TischDT.Select("tti_ID=" + GeplanterTischID).Length > 0))
                 {
-                    DataRow[] drTmp = TischDT.Select("tti_ID=" + GeplanterStartID);
-                    cell1.Value = "[Tisch " + drTmp[0]["tti_sTischName"].ToString() + " (H" + drTmp[0]["tti_iHalle"].ToString() + ")]";
+                    DataRow[] drTisch = TischDT.Select("tti_ID=" + GeplanterTischID);
+                    cell1.Value = "[Tisch " + drTisch[0]["tti_sTischName"].ToString() + " (H" + drTisch[0]["tti_iHalle"].ToString() + ")]";
                 }
             
             cell1 = new DataGridViewTextBoxCell();
@@ -433,16 +433,16 @@ namespace TTTurnier.Funktion.Spielplan
             {
                 // All other body cells get a background by the status text in column 4, and white
                 // when the status is "Vorbereitet".
-                Color Schriftfarbe = Color.White;
+                Color Hintergrundfarbe = Color.White;
                 
-                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Beendet") Schriftfarbe = Color.LightGreen;
+                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Beendet") Hintergrundfarbe = Color.LightGreen;
                 else 
-                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Aufgerufen") Schriftfarbe = Color.LightCoral;
+                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Aufgerufen") Hintergrundfarbe = Color.LightCoral;
                 else 
-                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Spiel läuft") Schriftfarbe = Color.LightSkyBlue;
+                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Spiel läuft") Hintergrundfarbe = Color.LightSkyBlue;
 
                 using(Brush gridBrush = new SolidBrush(Color.Black), 
-                               backColorBrush = new SolidBrush(Schriftfarbe)) 
+                               backColorBrush = new SolidBrush(Hintergrundfarbe)) 
                     using(Pen gridLinePen = new Pen(gridBrush)) 
                     {
                         // Clear cell and paint border

@@ -54,9 +54,9 @@ namespace TTTurnier.Funktion.Spielplan
             progressBar_Tick.Maximum = (CopyMainForm.JanovaTimer.Interval/1000);
             // This is the whole seconds since the last fetch plus one. For example, 12.7 s becomes
             // 13, and the value is capped at Maximum.
-            int to = (int)(DateTime.Now - CopyMainForm.Janova_Instance.LastTick).TotalSeconds+1;
-            if (to > progressBar_Tick.Maximum) to = progressBar_Tick.Maximum;
-            progressBar_Tick.Value = to;
+            int sekunden = (int)(DateTime.Now - CopyMainForm.Janova_Instance.LastTick).TotalSeconds+1;
+            if (sekunden > progressBar_Tick.Maximum) sekunden = progressBar_Tick.Maximum;
+            progressBar_Tick.Value = sekunden;
             
             // When FromJanova is 0 the countdown is hidden. button_Get_Click restarts the timer
             // only when FromJanova is non-zero.
@@ -505,9 +505,9 @@ namespace TTTurnier.Funktion.Spielplan
         void timer_ShowNext_Tick(object sender, EventArgs e)
         {
             // This runs every second and repeats the constructor's calculation.
-            int to = (int)(DateTime.Now - CopyMainForm.Janova_Instance.LastTick).TotalSeconds+1;
-            if (to > progressBar_Tick.Maximum) to = progressBar_Tick.Maximum; 
-            progressBar_Tick.Value = to;
+            int sekunden = (int)(DateTime.Now - CopyMainForm.Janova_Instance.LastTick).TotalSeconds+1;
+            if (sekunden > progressBar_Tick.Maximum) sekunden = progressBar_Tick.Maximum; 
+            progressBar_Tick.Value = sekunden;
         }
 
         void checkBox_NurAktuelle_CheckedChanged(object sender, EventArgs e)

@@ -468,7 +468,7 @@ namespace TTTurnier.Funktion.Spielplan
                 string SpielID = SpieleGrid.Rows[e.RowIndex].Tag.ToString();
                 String KlassenID = SpieleGrid.Rows[e.RowIndex].Cells[1].Tag.ToString();
 
-                TTTurnier.Funktion.Spielplan.SpielEdit EditFrm = new TTTurnier.Funktion.Spielplan.SpielEdit(CopyMainForm, this, KlassenID.ToString(), TurnierID.ToString(), SpielID);
+                TTTurnier.Funktion.Spielplan.SpielEdit EditFrm = new TTTurnier.Funktion.Spielplan.SpielEdit(CopyMainForm, this, KlassenID, TurnierID.ToString(), SpielID);
                 EditFrm.ShowDialog();
                 EditFrm.Dispose();
             }

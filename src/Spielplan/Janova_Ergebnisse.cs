@@ -97,7 +97,7 @@ namespace TTTurnier.Funktion.Spielplan
             CopyMainForm.JanovaTimer.Enabled = false;
             
             CopyMainForm.toolStripStatusLabel_Janova.Image = Properties.Resources.Janova_Work;
-            if (CopyMainForm.Janova_Instance.AutoGetResult(false) == false)
+            if (CopyMainForm.Janova_Instance.GetResults(false) == false)
             {
                 MessageBox.Show(CopyMainForm.Janova_Instance.LastErrorMessage, "Spielstand", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 CopyMainForm.Janova_Instance.LastErrorMessage = "";

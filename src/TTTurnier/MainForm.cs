@@ -735,7 +735,7 @@ namespace TTTurnier
 		{
 			toolStripStatusLabel_Janova.Image = Resources.Janova_Work;
 			statusStrip1.Refresh();
-			toolStripStatusLabel_Janova.Image = Janova_Instance.AutoGetResult(true) ? Resources.Janova_Klein : Resources.Janova_Klein_Error;
+			toolStripStatusLabel_Janova.Image = Janova_Instance.GetResults(true) ? Resources.Janova_Klein : Resources.Janova_Klein_Error;
 			Janova_Instance.LastTick = DateTime.Now;
 			foreach (Control view in Main_PanelRight.Controls)
 				(view as Funktion.Spielplan.Janova_Ergebnisse)?.ShowMatches();

@@ -57,7 +57,7 @@ namespace TTTurnier.Tests
 
         private static string State(JanovaClient j, int id)
         {
-            Assert.True(j.AutoGetResult(false), j.LastErrorMessage);
+            Assert.True(j.GetResults(false), j.LastErrorMessage);
             return j.MatchesDT.Select("ID=" + id)[0]["state"].ToString();
         }
 
@@ -139,7 +139,7 @@ namespace TTTurnier.Tests
             using (MainForm form = new MainForm())
             {
                 form.Show();
-                Assert.False(j.AutoGetResult(true));
+                Assert.False(j.GetResults(true));
                 Assert.Equal("Janova: " + j.LastErrorMessage, form.toolStripStatus_Label.Text);
                 Assert.Contains(j.LastErrorMessage, j.Messages.Last());
 

@@ -96,7 +96,7 @@ namespace TTTurnier.Global.Janova
         /// Fetches the tournament's matches into MatchesDT and their live scores into tbl_SpieleLive. An automatic
         /// fetch shows no dialog, so its error goes to the log and the status bar.
         /// </summary>
-        public bool AutoGetResult(bool automatic)
+        public bool GetResults(bool automatic)
         {
             try
             {

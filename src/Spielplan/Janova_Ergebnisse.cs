@@ -54,9 +54,9 @@ namespace TTTurnier.Funktion.Spielplan
             progressBar_Tick.Maximum = (CopyMainForm.JanovaTimer.Interval/1000);
             // This is the whole seconds since the last fetch plus one. For example, 12.7 s becomes
             // 13, and the value is capped at Maximum.
-            int to = (int)(DateTime.Now - CopyMainForm.Janova_Instance.LastTick).TotalSeconds+1;
-            if (to > progressBar_Tick.Maximum) to = progressBar_Tick.Maximum;
-            progressBar_Tick.Value = to;
+            int sekunden = (int)(DateTime.Now - CopyMainForm.Janova_Instance.LastTick).TotalSeconds+1;
+            if (sekunden > progressBar_Tick.Maximum) sekunden = progressBar_Tick.Maximum;
+            progressBar_Tick.Value = sekunden;
             
             // When FromJanova is 0 the countdown is hidden. button_Get_Click restarts the timer
             // only when FromJanova is non-zero.
@@ -97,7 +97,7 @@ namespace TTTurnier.Funktion.Spielplan
             CopyMainForm.JanovaTimer.Enabled = false;
             
             CopyMainForm.toolStripStatusLabel_Janova.Image = Properties.Resources.Janova_Work;
-            if (CopyMainForm.Janova_Instance.AutoGetResult(false) == false)
+            if (CopyMainForm.Janova_Instance.GetResults(false) == false)
             {
                 MessageBox.Show(CopyMainForm.Janova_Instance.LastErrorMessage, "Spielstand", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 CopyMainForm.Janova_Instance.LastErrorMessage = "";
@@ -146,7 +146,7 @@ namespace TTTurnier.Funktion.Spielplan
                 
                 // When the box ("Nur aktuelle Spiele anzeigen") is checked, only matches in state
                 // "ready" are listed.
-                if ((checkBox_ShowAll.Checked) && (drJan["state"].ToString()!="ready")) continue;
+                if ((checkBox_NurAktuelle.Checked) && (drJan["state"].ToString()!="ready")) continue;
 
                 // The state is written into the SpieleDT row because CreateRow reads it from
                 // there.
@@ -347,21 +347,21 @@ namespace TTTurnier.Funktion.Spielplan
             // The actual table wins over the planned one, and a planned table is shown in
             // brackets. A team match's tables replace the match's own.
             string TischID = dr[PreFix+"_refTisch"].ToString();
-            string GeplanterStartID = dr[PreFix+"_refGeplanterTisch"].ToString();
+            string GeplanterTischID = dr[PreFix+"_refGeplanterTisch"].ToString();
             if ( (drTeam != null) && (drTeam.Length != 0) )
             {
                 TischID = drTeam[0]["tst_refTisch"].ToString();
-                GeplanterStartID = drTeam[0]["tst_refGeplanterTisch"].ToString();
+                GeplanterTischID = drTeam[0]["tst_refGeplanterTisch"].ToString();
             }
             if ((TischID != "") && (TischDT.Select("tti_ID="+TischID).Length > 0))
             {
-                DataRow[] drTmp = TischDT.Select("tti_ID="+TischID);
-                cell1.Value = "Tisch "+drTmp[0]["tti_sTischName"].ToString()+" (H"+drTmp[0]["tti_iHalle"].ToString()+")";
+                DataRow[] drTisch = TischDT.Select("tti_ID="+TischID);
+                cell1.Value = "Tisch "+drTisch[0]["tti_sTischName"].ToString()+" (H"+drTisch[0]["tti_iHalle"].ToString()+")";
             }
-            else if ((GeplanterStartID != "") && (TischDT.Select("tti_ID=" + GeplanterStartID).Length > 0))
+            else if ((GeplanterTischID != "") && (TischDT.Select("tti_ID=" + GeplanterTischID).Length > 0))
                 {
-                    DataRow[] drTmp = TischDT.Select("tti_ID=" + GeplanterStartID);
-                    cell1.Value = "[Tisch " + drTmp[0]["tti_sTischName"].ToString() + " (H" + drTmp[0]["tti_iHalle"].ToString() + ")]";
+                    DataRow[] drTisch = TischDT.Select("tti_ID=" + GeplanterTischID);
+                    cell1.Value = "[Tisch " + drTisch[0]["tti_sTischName"].ToString() + " (H" + drTisch[0]["tti_iHalle"].ToString() + ")]";
                 }
             
             cell1 = new DataGridViewTextBoxCell();
@@ -433,16 +433,16 @@ namespace TTTurnier.Funktion.Spielplan
             {
                 // All other body cells get a background by the status text in column 4, and white
                 // when the status is "Vorbereitet".
-                Color Schriftfarbe = Color.White;
+                Color Hintergrundfarbe = Color.White;
                 
-                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Beendet") Schriftfarbe = Color.LightGreen;
+                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Beendet") Hintergrundfarbe = Color.LightGreen;
                 else 
-                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Aufgerufen") Schriftfarbe = Color.LightCoral;
+                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Aufgerufen") Hintergrundfarbe = Color.LightCoral;
                 else 
-                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Spiel läuft") Schriftfarbe = Color.LightSkyBlue;
+                if (SpieleGrid.Rows[e.RowIndex].Cells[4].Value.ToString() == "Spiel läuft") Hintergrundfarbe = Color.LightSkyBlue;
 
                 using(Brush gridBrush = new SolidBrush(Color.Black), 
-                               backColorBrush = new SolidBrush(Schriftfarbe)) 
+                               backColorBrush = new SolidBrush(Hintergrundfarbe)) 
                     using(Pen gridLinePen = new Pen(gridBrush)) 
                     {
                         // Clear cell and paint border
@@ -468,7 +468,7 @@ namespace TTTurnier.Funktion.Spielplan
                 string SpielID = SpieleGrid.Rows[e.RowIndex].Tag.ToString();
                 String KlassenID = SpieleGrid.Rows[e.RowIndex].Cells[1].Tag.ToString();
 
-                TTTurnier.Funktion.Spielplan.SpielEdit EditFrm = new TTTurnier.Funktion.Spielplan.SpielEdit(CopyMainForm, this, KlassenID.ToString(), TurnierID.ToString(), SpielID);
+                TTTurnier.Funktion.Spielplan.SpielEdit EditFrm = new TTTurnier.Funktion.Spielplan.SpielEdit(CopyMainForm, this, KlassenID, TurnierID.ToString(), SpielID);
                 EditFrm.ShowDialog();
                 EditFrm.Dispose();
             }
@@ -505,12 +505,12 @@ namespace TTTurnier.Funktion.Spielplan
         void timer_ShowNext_Tick(object sender, EventArgs e)
         {
             // This runs every second and repeats the constructor's calculation.
-            int to = (int)(DateTime.Now - CopyMainForm.Janova_Instance.LastTick).TotalSeconds+1;
-            if (to > progressBar_Tick.Maximum) to = progressBar_Tick.Maximum; 
-            progressBar_Tick.Value = to;
+            int sekunden = (int)(DateTime.Now - CopyMainForm.Janova_Instance.LastTick).TotalSeconds+1;
+            if (sekunden > progressBar_Tick.Maximum) sekunden = progressBar_Tick.Maximum; 
+            progressBar_Tick.Value = sekunden;
         }
 
-        void checkBox_ShowAll_CheckedChanged(object sender, EventArgs e)
+        void checkBox_NurAktuelle_CheckedChanged(object sender, EventArgs e)
         {
             ShowMatches();
         }

@@ -44,12 +44,12 @@ namespace TTTurnier.Funktion.Spielplan
             if (MessageBox.Show(Msg, "Wirklich zurücksetzen?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
                 Database DB = new Database();
-                bool DPtyp = false;
+                bool Team = false;
                 // Class type 3 keeps its matches in tbl_Spiele_Team, so the team table is reset
                 // instead of tbl_Spiele.
                 if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
                 {
-                    DPtyp = true;
+                    Team = true;
 
                 }
                 if (BT == BereichTypen.Klasse)
@@ -66,7 +66,7 @@ namespace TTTurnier.Funktion.Spielplan
                         }
 
                     }
-                    if (DPtyp)
+                    if (Team)
                     {
                         // Clears scores, table assignment, times, referee, call counts and
                         // walkover flags, but keeps the pairings.
@@ -133,7 +133,7 @@ namespace TTTurnier.Funktion.Spielplan
                         }
 
                     }
-                    if (DPtyp)
+                    if (Team)
                     {
                         // Results are reset for phase Ab and every later phase.
                         DB.setSQLData("Update tbl_Spiele_Team set " +
@@ -176,7 +176,7 @@ namespace TTTurnier.Funktion.Spielplan
                 if (BT == BereichTypen.Gruppe)
                 {
                     // The group's own results and standings are reset, its players stay.
-                    if (DPtyp)
+                    if (Team)
                     {
                         DB.setSQLData("Update tbl_Spiele_Team set " +
                         "tst_iStatus=0, tst_iSpieleA=0, tst_iSpieleB=0, tst_iSaetzeA=0, tst_iSaetzeB=0, " +
@@ -228,8 +228,8 @@ namespace TTTurnier.Funktion.Spielplan
                 FirstPhase = Phase;
                 LastPhase = Phase;
             }
-            bool DPTyp;
-            string tbltxt="";
+            bool Team;
+            string UpdateSql="";
             string prefix = "tsp_";
             string tablespiele = "tbl_Spiele";
             string refspielerA = "tsp_refSpielerA_1";
@@ -240,7 +240,7 @@ namespace TTTurnier.Funktion.Spielplan
             // iSpiele instead of set counts.
             if (DB.getDataScalar("Select tkl_refKlassentyp from tbl_Klassen where tkl_ID=" + KlassenID) == "3")
             {
-                DPTyp = true;
+                Team = true;
                 prefix = "tst_";
                 tablespiele += "_Team";
                 refspielerA = "tst_refTeamA";
@@ -249,7 +249,7 @@ namespace TTTurnier.Funktion.Spielplan
             }
             else
             {
-                DPTyp = false;
+                Team = false;
             }
 
             for (int i = FirstPhase; i <= LastPhase; i++)
@@ -259,7 +259,7 @@ namespace TTTurnier.Funktion.Spielplan
                 // read.
                 DataTable DTSpiele = DB.getDataTable("Select * from " + tablespiele + " where " + prefix + "refKlasse=" + KlassenID + 
                     " and " + prefix + "iPhase=" + i.ToString() + " order by " + prefix + "ID");
-                if (DPTyp)
+                if (Team)
                 {
                     // Team rows have no second-player columns. These in-memory columns let the
                     // shared code below write them without failing. They are never saved.
@@ -321,7 +321,7 @@ namespace TTTurnier.Funktion.Spielplan
                             foreach (DataRow DR in DTSpiele.Select(prefix + "iPosAPlan=" + ID))
                             {
                                 DR[refspielerA] = DRSpiel[refspielerB].ToString();
-                                if (!DPTyp)
+                                if (!Team)
                                 {
                                     DR[prefix + "refSpielerA_2"] = DRSpiel[prefix + "refSpielerB_2"].ToString();
                                 }
@@ -329,7 +329,7 @@ namespace TTTurnier.Funktion.Spielplan
                             foreach (DataRow DR in DTSpiele.Select(prefix + "iPosBPlan=" + ID))
                             {
                                 DR[refspielerB] = DRSpiel[refspielerB].ToString();
-                                if (!DPTyp)
+                                if (!Team)
                                 {
                                     DR[prefix + "refSpielerB_2"] = DRSpiel[prefix + "refSpielerB_2"].ToString();
                                 }
@@ -358,7 +358,7 @@ namespace TTTurnier.Funktion.Spielplan
                                 foreach (DataRow DR in DTSpiele.Select(prefix + "iPosAPlan=" + ID))
                                 {
                                     DR[refspielerA] = DRSpiel[refspielerA].ToString();
-                                    if (!DPTyp)
+                                    if (!Team)
                                     {
                                         DR[prefix + "refSpielerA_2"] = DRSpiel[prefix + "refSpielerA_2"].ToString();
                                     }
@@ -366,7 +366,7 @@ namespace TTTurnier.Funktion.Spielplan
                                 foreach (DataRow DR in DTSpiele.Select(prefix + "iPosBPlan=" + ID))
                                 {
                                     DR[refspielerB] = DRSpiel[refspielerA].ToString();
-                                    if (!DPTyp)
+                                    if (!Team)
                                     {
                                         DR[prefix + "refSpielerB_2"] = DRSpiel[prefix + "refSpielerA_2"].ToString();
                                     }
@@ -384,20 +384,20 @@ namespace TTTurnier.Funktion.Spielplan
                     }
                 }
                // SQL for single and double classes. Score columns use iSatz, matching satz.
-               tbltxt = "Update " + tablespiele + " set " + prefix + "iSatzA=@"+prefix+"iSatzA, " + prefix + "iSatzB=@" + prefix + "iSatzB, " +
-                (DPTyp ?
+               UpdateSql = "Update " + tablespiele + " set " + prefix + "iSatzA=@"+prefix+"iSatzA, " + prefix + "iSatzB=@" + prefix + "iSatzB, " +
+                (Team ?
                  "" : prefix + "iStatus=@" + prefix + "iStatus, ") + refspielerA+"=@" + refspielerA + ", " +
-                (DPTyp ?
+                (Team ?
                  "" : prefix + "refSpielerA_2=@" + prefix + "refSpielerA_2, ") + prefix + "refSpielerB_1=@" + prefix + "refSpielerB_1, " +
-                (DPTyp ?
+                (Team ?
                  "" : prefix + "refSpielerB_2=@" + prefix + "refSpielerB_2") + 
                 " where " + prefix + "ID=@" + prefix + "ID";
 
-                if (DPTyp)
+                if (Team)
                 {
                     // Team classes need iSpiele, iStatus and the two team references, so the
                     // statement is built separately.
-                    tbltxt = "Update " + tablespiele + " set " + prefix + satz + "A=@" + prefix + satz + "A, " + prefix + satz + "B=@" + prefix + satz + "B, " +
+                    UpdateSql = "Update " + tablespiele + " set " + prefix + satz + "A=@" + prefix + satz + "A, " + prefix + satz + "B=@" + prefix + satz + "B, " +
                       prefix + "iStatus=@" + prefix + "iStatus, " + 
                       refspielerA + "=@" + refspielerA + ", " +
                       refspielerB + "=@" + refspielerB + " where " + prefix + "ID=@" + prefix + "ID";
@@ -423,17 +423,17 @@ namespace TTTurnier.Funktion.Spielplan
                         }
                         SQLP.setParameter("@" + prefix + "iStatus", DRSpiel[prefix + "iStatus"].ToString());
                         SQLP.setParameter("@" + refspielerA , DRSpiel[refspielerA].ToString());
-                        if (!DPTyp)
+                        if (!Team)
                         {
                             SQLP.setParameter("@" + prefix + "refSpielerA_2", DRSpiel[prefix + "refSpielerA_2"].ToString());
                         }
                         SQLP.setParameter("@" + refspielerB , DRSpiel[refspielerB].ToString());
-                        if (!DPTyp)
+                        if (!Team)
                         {
                             SQLP.setParameter("@" + prefix + "refSpielerB_2", DRSpiel[prefix + "refSpielerB_2"].ToString());
                         }
                         SQLP.setParameter("@" + prefix + "ID", DRSpiel[prefix + "ID"].ToString());
-                        DB.setSQLData(tbltxt, SQLP.getParameters());
+                        DB.setSQLData(UpdateSql, SQLP.getParameters());
                     }
                 }
             }

@@ -83,13 +83,13 @@ namespace TTTurnier.Funktion.Spielplan
                 else
                 {
                     // Nicht Gruppe => "K.-o.-Plan" o.ä.
-                    DataTable ds = null;
+                    DataTable SpielDT = null;
                     // The team query joins tbl_Teams twice, once per side, so both team names come
                     // back as TeamA and TeamB in a single row.
                     if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
                     {
                         // Teambasierter Klassentyp
-                        ds = db.getDataTable(
+                        SpielDT = db.getDataTable(
                             "SELECT tbl_Gruppen.tgr_sGruppenName, tbl_Spiele_Team.*, "
                           + "tbl_Teams.tte_sTeamname AS TeamA, tbl_Teams_1.tte_sTeamname AS TeamB "
                           + "FROM tbl_Teams "
@@ -104,7 +104,7 @@ namespace TTTurnier.Funktion.Spielplan
                     else
                     {
                         // Normale Klasse, nicht "Team"
-                        ds = db.getDataTable(
+                        SpielDT = db.getDataTable(
                             "SELECT tbl_Spiele.*, tbl_Gruppen.tgr_sGruppenName "
                           + "FROM tbl_Spiele "
                           + "LEFT OUTER JOIN tbl_Gruppen "
@@ -114,7 +114,7 @@ namespace TTTurnier.Funktion.Spielplan
                     }
 
                     // Weiter-KO-Logik
-                    LoadEffects_KO.Check(ds, KlassenDR, idMatch, refKlasse);
+                    LoadEffects_KO.Check(SpielDT, KlassenDR, idMatch, refKlasse);
                 }
             }
             catch(Exception ex)

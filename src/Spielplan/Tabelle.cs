@@ -21,8 +21,8 @@ namespace TTTurnier.Funktion.Spielplan
             string sSql = "";
 
             DataTable tempTabelleSpiele = db.getDataTable("Select * from tbl_Spiele where tsp_refGruppe=" + Gruppe);
-            string tempSpielTable = "tsp";
-            string tempSaetzeTable = "tsp_iSatz";
+            string tempPrefix = "tsp";
+            string tempSaetzeSpalte = "tsp_iSatz";
             int tempVerlorenSaetze = 5;
             int tempVerlorenSpiele = 3;
 
@@ -63,8 +63,8 @@ namespace TTTurnier.Funktion.Spielplan
             string tempKlassentyp = db.getDataScalar("SELECT tbl_Klassen.tkl_refKlassentyp FROM tbl_Gruppen INNER JOIN tbl_Klassen ON tbl_Gruppen.tgr_refKlassenID = tbl_Klassen.tkl_ID WHERE (tbl_Gruppen.tgr_ID = " + Gruppe + ")");
             if (tempKlassentyp== "3")
             {
-                tempSpielTable = "tst";
-                tempSaetzeTable = "tst_iSpiele";
+                tempPrefix = "tst";
+                tempSaetzeSpalte = "tst_iSpiele";
                 tempTabelleSpiele = db.getDataTable("Select * from tbl_Spiele_Team where tst_refGruppe=" + Gruppe);
 
                 DataRow drMatrix = db.getDataRow("SELECT def_Matrix_Team.* FROM def_Matrix_Team INNER JOIN tbl_Klassen ON def_Matrix_Team.dmt_refMatrix = tbl_Klassen.tkl_refTeamMatrix WHERE (tbl_Klassen.tkl_ID = " + db.getDataScalar("SELECT tgr_refKlassenID FROM tbl_Gruppen WHERE (tbl_Gruppen.tgr_ID = " + Gruppe + ")") + ")");
@@ -77,13 +77,13 @@ namespace TTTurnier.Funktion.Spielplan
 
             DataTable tempTabelleTeams = db.getDataTable("Select * from tbl_Tabelle where tta_refSpieler<>-1 and tta_refGruppenID=" + Gruppe);
 
-            string tempPunksystem = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_refTurnierID=" + TurnierID + " and ttd_sParameter='Setting_TabPunkte'");
+            string tempPunktsystem = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_refTurnierID=" + TurnierID + " and ttd_sParameter='Setting_TabPunkte'");
 
-            string tbl_SettingTabSort = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_refTurnierID=" + TurnierID + " and ttd_sParameter='Setting_TabSort'");
+            string tempTabSort = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_refTurnierID=" + TurnierID + " and ttd_sParameter='Setting_TabSort'");
             // An empty setting falls back to sort scheme 1; if that id is absent, the lowest
             // existing scheme is used.
-            if (tbl_SettingTabSort == "") tbl_SettingTabSort = "1";
-            DataRow drSortierung = db.getDataRow("Select * from def_TabellenSortierung where dts_ID=" + tbl_SettingTabSort + "");
+            if (tempTabSort == "") tempTabSort = "1";
+            DataRow drSortierung = db.getDataRow("Select * from def_TabellenSortierung where dts_ID=" + tempTabSort + "");
 
             if (drSortierung == null)
             {
@@ -97,38 +97,38 @@ namespace TTTurnier.Funktion.Spielplan
 
             int SiegPunkte = 1;
             int RemisPunkte= 0;
-            int NiederlagePunkte=1;
-            int AufgabePunkte = 0;
+            int KampflosPunkte=1;
+            int NiederlagePunkte = 0;
 
             // Points per scheme: "0" counts wins and losses as 1 each, "1" is 2/1/2, "2" is 3/1/3,
             // and "3" gives every played match 2 points and a played loss 1 point for.
-            if (tempPunksystem == "0")
+            if (tempPunktsystem == "0")
             {
                 SiegPunkte = 1;
                 RemisPunkte = 0;
-                NiederlagePunkte = 1;
-                AufgabePunkte = 0;
+                KampflosPunkte = 1;
+                NiederlagePunkte = 0;
             }
-            if (tempPunksystem == "1")
+            if (tempPunktsystem == "1")
             {
                 SiegPunkte = 2;
                 RemisPunkte = 1;
-                NiederlagePunkte = 2;
-                AufgabePunkte = 0;
+                KampflosPunkte = 2;
+                NiederlagePunkte = 0;
             }
-            if (tempPunksystem == "2")
+            if (tempPunktsystem == "2")
             {
                 SiegPunkte = 3;
                 RemisPunkte = 1;
-                NiederlagePunkte = 3;
-                AufgabePunkte = 0;
+                KampflosPunkte = 3;
+                NiederlagePunkte = 0;
             }
-            if (tempPunksystem == "3")
+            if (tempPunktsystem == "3")
             {
                 SiegPunkte = 2;
                 RemisPunkte = 2;
-                NiederlagePunkte = 2;
-                AufgabePunkte = 1;
+                KampflosPunkte = 2;
+                NiederlagePunkte = 1;
             }
 
 
@@ -169,11 +169,11 @@ namespace TTTurnier.Funktion.Spielplan
             //Spiele der Teams raussuchen
             foreach (DataRow dr in tempTabelleSpiele.Rows)
             {
-                if ((dr[tempSpielTable + "_iStatus"].ToString()) == "3")
+                if ((dr[tempPrefix + "_iStatus"].ToString()) == "3")
                 {
-                    if ((dr[tempSaetzeTable + "A"].ToString() != "0") || (dr[tempSaetzeTable + "B"].ToString() != "0"))
+                    if ((dr[tempSaetzeSpalte + "A"].ToString() != "0") || (dr[tempSaetzeSpalte + "B"].ToString() != "0"))
                     {
-                        if ((dr[tempSaetzeTable + "A"].ToString() != "") && (dr[tempSaetzeTable + "B"].ToString() != ""))
+                        if ((dr[tempSaetzeSpalte + "A"].ToString() != "") && (dr[tempSaetzeSpalte + "B"].ToString() != ""))
                         {
 
 
@@ -212,8 +212,8 @@ namespace TTTurnier.Funktion.Spielplan
                             }
 
                             int iBAVal = 0;
-                            int iSaetzeA = int.Parse(dr[tempSaetzeTable + "A"].ToString());
-                            int iSaetzeB = int.Parse(dr[tempSaetzeTable + "B"].ToString());
+                            int iSaetzeA = int.Parse(dr[tempSaetzeSpalte + "A"].ToString());
+                            int iSaetzeB = int.Parse(dr[tempSaetzeSpalte + "B"].ToString());
 
                             DataRow[] drRows=null;
                             if (tempKlassentyp == "3")
@@ -261,13 +261,13 @@ namespace TTTurnier.Funktion.Spielplan
                                     drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + RemisPunkte;
                                     drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + RemisPunkte;
                                 }
-                                else if (dr[tempSpielTable + "_bKampflos"].ToString() == "True")
+                                else if (dr[tempPrefix + "_bKampflos"].ToString() == "True")
                                 {
-                                    drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + NiederlagePunkte;
+                                    drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + KampflosPunkte;
                                 }
                                 else
                                 {
-                                    drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + AufgabePunkte;
+                                    drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + NiederlagePunkte;
                                     // Counting SiegPunkte against the loser keeps each match
                                     // symmetric: points for the winner equal points against the
                                     // loser.
@@ -295,13 +295,13 @@ namespace TTTurnier.Funktion.Spielplan
                                     drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + RemisPunkte;
                                     drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + RemisPunkte;
                                 }
-                                else if (dr[tempSpielTable + "_bKampflos"].ToString() == "True")
+                                else if (dr[tempPrefix + "_bKampflos"].ToString() == "True")
                                 {
-                                    drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + NiederlagePunkte;
+                                    drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + KampflosPunkte;
                                 }
                                 else
                                 {
-                                    drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + AufgabePunkte;
+                                    drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + NiederlagePunkte;
                                     drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + SiegPunkte;
                                 }
                                 // The ball difference is computed from A's side, so B receives the
@@ -315,7 +315,7 @@ namespace TTTurnier.Funktion.Spielplan
                 // Reached only when the match was not scored above: status 3 with both set counts
                 // zero or one of them empty. Entries numbered -1 mark a bye, and only the real
                 // opponent is credited.
-                if (tempFreilos == "2" && (dr[tempSpielTable + "_iStatus"].ToString()) == "3")
+                if (tempFreilos == "2" && (dr[tempPrefix + "_iStatus"].ToString()) == "3")
                 {
                     if (tempKlassentyp != "3")
                     {
@@ -684,16 +684,16 @@ namespace TTTurnier.Funktion.Spielplan
                         {
                             SpielString = SpielString.Substring(0, SpielString.Length - 4);
 
-                            string TabTeams = "tsp";
-                            string TabSaetze = "_iSatz";
-                            string refTab = "_refSpieler";
+                            string Prefix = "tsp";
+                            string SaetzeSpalte = "_iSatz";
+                            string refSpalte = "_refSpieler";
                             string iSuffix1 = "_1";
 
                             if(Spiele.Columns.Contains("tst_iSpieleA"))
                             {
-                                TabTeams = "tst";
-                                TabSaetze = "_iSpiele";
-                                refTab = "_refTeam";
+                                Prefix = "tst";
+                                SaetzeSpalte = "_iSpiele";
+                                refSpalte = "_refTeam";
                                 iSuffix1 = "";
                                 // The match must have both sides inside the tied group: A in the
                                 // list and B in the list.
@@ -709,21 +709,21 @@ namespace TTTurnier.Funktion.Spielplan
                                 
                                 // Empty set counts are set to 0 on the shared Spiele table itself,
                                 // so the change stays for later readers of that table.
-                                if (dr[TabTeams + TabSaetze + "A"].ToString() == "") dr[TabTeams + TabSaetze + "A"] = 0;
-                                if (dr[TabTeams + TabSaetze + "B"].ToString() == "") dr[TabTeams + TabSaetze + "B"] = 0;
+                                if (dr[Prefix + SaetzeSpalte + "A"].ToString() == "") dr[Prefix + SaetzeSpalte + "A"] = 0;
+                                if (dr[Prefix + SaetzeSpalte + "B"].ToString() == "") dr[Prefix + SaetzeSpalte + "B"] = 0;
                                 iCountSpiele++;
 
                                 //Spieler A aus Gruppe
                                 foreach (DataRow tDV in tempDirektVergleich.Rows)
                                 {
-                                    if (dr[TabTeams + refTab + "A" + iSuffix1].ToString() == tDV["TeamID"].ToString())
+                                    if (dr[Prefix + refSpalte + "A" + iSuffix1].ToString() == tDV["TeamID"].ToString())
                                     {
-                                        tDV["K2"] = int.Parse(tDV["K2"].ToString())+ int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) - int.Parse(dr[TabTeams + TabSaetze + "B"].ToString());
+                                        tDV["K2"] = int.Parse(tDV["K2"].ToString())+ int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) - int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString());
 
                                         // Head-to-head points are +2 for a win and -2 for a loss;
                                         // a drawn team match is decided by the set totals.
-                                        if (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) > int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
-                                        else if (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) < int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) - 2;
+                                        if (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) > int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
+                                        else if (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) < int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) - 2;
                                         else if(Spiele.Columns.Contains("tst_iSpieleA"))
                                         {
                                             if (int.Parse(dr["tst_iSaetzeA"].ToString()) > int.Parse(dr["tst_iSaetzeB"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
@@ -734,7 +734,7 @@ namespace TTTurnier.Funktion.Spielplan
                                             if (dr["tsp_iSatz1"].ToString() != "" && dr["tsp_iSatz1"].ToString() != "0")
                                             {
                                                 int iBAVal = 0;
-                                                for (int i = 1; i <= (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) + int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())); i++)
+                                                for (int i = 1; i <= (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) + int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())); i++)
                                                 {
                                                     // Unlike the main total, zero entries are skipped
                                                     // here as well; zero adds nothing either way.
@@ -754,11 +754,11 @@ namespace TTTurnier.Funktion.Spielplan
                                     }
 
                                     //Spieler B aus Gruppe
-                                    if (dr[TabTeams + refTab + "B" + iSuffix1].ToString() == tDV["TeamID"].ToString())
+                                    if (dr[Prefix + refSpalte + "B" + iSuffix1].ToString() == tDV["TeamID"].ToString())
                                     {
-                                        tDV["K2"] = int.Parse(tDV["K2"].ToString()) - int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) + int.Parse(dr[TabTeams + TabSaetze + "B"].ToString());
-                                        if (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) < int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
-                                        else if (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) > int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) - 2;
+                                        tDV["K2"] = int.Parse(tDV["K2"].ToString()) - int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) + int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString());
+                                        if (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) < int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
+                                        else if (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) > int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) - 2;
                                         else if (Spiele.Columns.Contains("tst_iSpieleA"))
                                         {
                                             if (int.Parse(dr["tst_iSaetzeA"].ToString()) < int.Parse(dr["tst_iSaetzeB"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
@@ -770,7 +770,7 @@ namespace TTTurnier.Funktion.Spielplan
                                             if (dr["tsp_iSatz1"].ToString() != "" && dr["tsp_iSatz1"].ToString() != "0")
                                             {
                                                 int iBAVal = 0;
-                                                for (int i = 1; i <= (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) + int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())); i++)
+                                                for (int i = 1; i <= (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) + int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())); i++)
                                                 {
                                                     if (dr["tsp_iSatz" + i.ToString()].ToString() != "" && dr["tsp_iSatz" + i.ToString()].ToString() != "0")
                                                     {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using TTTurnier.Global;
 using TTTurnier.Global.Data;
 
 namespace TTTurnier.Funktion.Spielplan
@@ -43,7 +44,7 @@ namespace TTTurnier.Funktion.Spielplan
                                         + ") AND (tsp_iStatus <> 3)";
                     // Team classes keep their matches in tbl_Spiele_Team with the tst prefix, so
                     // the check query is replaced rather than combined with the single-player one.
-                    if (KlassenDR["tkl_refKlassentyp"].ToString() == "3") // Teambasierter Klassentyp
+                    if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)KlassenTypen.Team).ToString()) // Teambasierter Klassentyp
                     {
                         checkQuery = "SELECT tst_ID FROM tbl_Spiele_Team WHERE (tst_refKlasse = "
                                      + refKlasse + ") AND (tst_iPhase = "
@@ -86,7 +87,7 @@ namespace TTTurnier.Funktion.Spielplan
                     DataTable SpielDT = null;
                     // The team query joins tbl_Teams twice, once per side, so both team names come
                     // back as TeamA and TeamB in a single row.
-                    if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
+                    if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)KlassenTypen.Team).ToString())
                     {
                         // Teambasierter Klassentyp
                         SpielDT = db.getDataTable(

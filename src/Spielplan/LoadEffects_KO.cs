@@ -1,4 +1,5 @@
 using System.Data;
+using TTTurnier.Global;
 using TTTurnier.Global.Data;
 
 namespace TTTurnier.Funktion.Spielplan
@@ -11,7 +12,7 @@ namespace TTTurnier.Funktion.Spielplan
     {
         public static void Check(DataTable SpielDT, DataRow KlassenDR, string SpielID, string KlassenID)
         {
-            bool Team = KlassenDR["tkl_refKlassentyp"].ToString() == "3";
+            bool Team = KlassenDR["tkl_refKlassentyp"].ToString() == ((int)KlassenTypen.Team).ToString();
             string prefix = Team ? "tst_" : "tsp_";
             string refSpieler = Team ? "tst_refTeam{0}" : "tsp_refSpieler{0}_1";
             DataRow SpielDR = SpielDT.Rows[0];

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using TTTurnier.Global;
 using TTTurnier.Global.Data;
 
 namespace TTTurnier.Funktion.Spielplan
@@ -31,7 +32,7 @@ namespace TTTurnier.Funktion.Spielplan
             SQLP.setParameter("@Klasse", KlassenID);
             SQLP.setParameter("@Phase", Phase);
             SQLP.setParameter("@Naechste", Phase + 1);
-            Team = DB.getDataScalar("Select tkl_refKlassentyp from tbl_Klassen where tkl_ID=@Klasse", SQLP.getParameters()) == "3";
+            Team = DB.getDataScalar("Select tkl_refKlassentyp from tbl_Klassen where tkl_ID=@Klasse", SQLP.getParameters()) == ((int)KlassenTypen.Team).ToString();
             string prefix = Team ? "tst_" : "tsp_";
             string refSpieler = Team ? "tst_refTeam" : "tsp_refSpieler";
             string Naechste = " and " + prefix + "refKlasse=@Klasse and " + prefix + "iPhase=@Naechste" +

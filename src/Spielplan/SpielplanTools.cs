@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using TTTurnier.Global;
 using TTTurnier.Global.Data;
 
 namespace TTTurnier.Funktion.Spielplan
@@ -47,7 +48,7 @@ namespace TTTurnier.Funktion.Spielplan
                 bool Team = false;
                 // Class type 3 keeps its matches in tbl_Spiele_Team, so the team table is reset
                 // instead of tbl_Spiele.
-                if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
+                if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)KlassenTypen.Team).ToString())
                 {
                     Team = true;
 
@@ -238,7 +239,7 @@ namespace TTTurnier.Funktion.Spielplan
 
             // For team classes the same logic runs on tbl_Spiele_Team, with team references and
             // iSpiele instead of set counts.
-            if (DB.getDataScalar("Select tkl_refKlassentyp from tbl_Klassen where tkl_ID=" + KlassenID) == "3")
+            if (DB.getDataScalar("Select tkl_refKlassentyp from tbl_Klassen where tkl_ID=" + KlassenID) == ((int)KlassenTypen.Team).ToString())
             {
                 Team = true;
                 prefix = "tst_";

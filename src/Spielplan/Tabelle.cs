@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using TTTurnier.Global;
 using TTTurnier.Global.Data;
 
 namespace TTTurnier.Funktion.Spielplan
@@ -61,7 +62,7 @@ namespace TTTurnier.Funktion.Spielplan
 
 
             string tempKlassentyp = db.getDataScalar("SELECT tbl_Klassen.tkl_refKlassentyp FROM tbl_Gruppen INNER JOIN tbl_Klassen ON tbl_Gruppen.tgr_refKlassenID = tbl_Klassen.tkl_ID WHERE (tbl_Gruppen.tgr_ID = " + Gruppe + ")");
-            if (tempKlassentyp== "3")
+            if (tempKlassentyp== ((int)KlassenTypen.Team).ToString())
             {
                 tempPrefix = "tst";
                 tempSaetzeSpalte = "tst_iSpiele";
@@ -182,7 +183,7 @@ namespace TTTurnier.Funktion.Spielplan
                             // no trace in any total.
                             if ((tempAufgeben == "1" || tempAufgeben == "3"))
                             {
-                                if (tempKlassentyp == "3")
+                                if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                                 {
                                     // Select(...)[0] throws when the entrant is not in the table,
                                     // so every finished match must name entrants that have a row
@@ -198,7 +199,7 @@ namespace TTTurnier.Funktion.Spielplan
                             }
                             if ((tempAufgeben == "2" || tempAufgeben == "3"))
                             {
-                                if (tempKlassentyp == "3")
+                                if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                                 {
                                     if (tempTabelleTeams.Select("tta_refSpieler=" + dr["tst_refTeamA"].ToString())[0]["tta_iAV"].ToString() == "2") { continue; }
                                     if (tempTabelleTeams.Select("tta_refSpieler=" + dr["tst_refTeamB"].ToString())[0]["tta_iAV"].ToString() == "2") { continue; }
@@ -216,7 +217,7 @@ namespace TTTurnier.Funktion.Spielplan
                             int iSaetzeB = int.Parse(dr[tempSaetzeSpalte + "B"].ToString());
 
                             DataRow[] drRows=null;
-                            if (tempKlassentyp == "3")
+                            if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
                                 // For team matches the ball difference uses the set totals, not
                                 // balls, because team rows hold no per-set scores.
@@ -276,7 +277,7 @@ namespace TTTurnier.Funktion.Spielplan
                                 drRows[0]["tta_iBalleDif"] = int.Parse(drRows[0]["tta_iBalleDif"].ToString()) + iBAVal;
                             }
 
-                            if (tempKlassentyp == "3")
+                            if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
                                 drRows = tempTabelleTeams.Select("tta_refSpieler=" + dr["tst_refTeamB"].ToString());
                             }
@@ -317,7 +318,7 @@ namespace TTTurnier.Funktion.Spielplan
                 // opponent is credited.
                 if (tempFreilos == "2" && (dr[tempPrefix + "_iStatus"].ToString()) == "3")
                 {
-                    if (tempKlassentyp != "3")
+                    if (tempKlassentyp != ((int)KlassenTypen.Team).ToString())
                     {
                         if (dr["tsp_refSpielerA_1"].ToString() == "-1" || dr["tsp_refSpielerB_1"].ToString() == "-1")
                         {
@@ -385,7 +386,7 @@ namespace TTTurnier.Funktion.Spielplan
                         // The >0 clause leaves out bye matches where both sides are -1 or missing;
                         // a match with one real side still counts.
                         string drSelect = "(tsp_refSpielerA_1=" + FindPlayer + " OR tsp_refSpielerB_1=" + FindPlayer + ") AND (tsp_refSpielerA_1>0 OR tsp_refSpielerB_1>0) and (tsp_iStatus=3)";
-                        if (tempKlassentyp == "3")
+                        if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                         {
                             drSelect = "(tst_refTeamA=" + FindPlayer + " OR tst_refTeamB=" + FindPlayer + ") AND (tst_refTeamA>0 OR tst_refTeamB>0) and (tst_iStatus=3)";
                         }
@@ -394,7 +395,7 @@ namespace TTTurnier.Funktion.Spielplan
                         {
                             string Gegener = "";
 
-                            if (tempKlassentyp == "3")
+                            if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
                                 Gegener = drBH["tst_refTeamA"].ToString();
                             }
@@ -404,7 +405,7 @@ namespace TTTurnier.Funktion.Spielplan
                             }
                             if (Gegener == FindPlayer)
                             {
-                                if (tempKlassentyp == "3")
+                                if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                                 {
                                     Gegener = drBH["tst_refTeamB"].ToString();
                                 }
@@ -416,7 +417,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                             // Buchholz 1 is the number of finished matches the opponent won,
                             // counted once per meeting, so an opponent met twice is counted twice.
-                            if (tempKlassentyp == "3")
+                            if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
                                 BHValue1 += tempTabelleSpiele.Select("tst_refTeamA=" + Gegener + " and tst_iStatus=3 and tst_iSpieleA>tst_iSpieleB").Length;
                                 BHValue1 += tempTabelleSpiele.Select("tst_refTeamB=" + Gegener + " and tst_iStatus=3 and tst_iSpieleA<tst_iSpieleB").Length;
@@ -441,7 +442,7 @@ namespace TTTurnier.Funktion.Spielplan
                         int BHValue2 = 0;
 
                         string drSelect = "(tsp_refSpielerA_1=" + FindPlayer + " OR tsp_refSpielerB_1=" + FindPlayer + ") AND (tsp_refSpielerA_1>0 OR tsp_refSpielerB_1>0) and (tsp_iStatus=3)";
-                        if (tempKlassentyp == "3")
+                        if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                         {
                             drSelect = "(tst_refTeamA=" + FindPlayer + " OR tst_refTeamB=" + FindPlayer + ") AND (tst_refTeamA>0 OR tst_refTeamB>0) and (tst_iStatus=3)";
                         }
@@ -450,7 +451,7 @@ namespace TTTurnier.Funktion.Spielplan
                         {
                             string Gegener = "";
 
-                            if (tempKlassentyp == "3")
+                            if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
                                 Gegener = drBH["tst_refTeamA"].ToString();
                             }
@@ -460,7 +461,7 @@ namespace TTTurnier.Funktion.Spielplan
                             }
                             if (Gegener == FindPlayer)
                             {
-                                if (tempKlassentyp == "3")
+                                if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                                 {
                                     Gegener = drBH["tst_refTeamB"].ToString();
                                 }

@@ -385,33 +385,33 @@ namespace TTTurnier.Funktion.Spielplan
                         int BHValue1 = 0;
                         // The >0 clause leaves out bye matches where both sides are -1 or missing;
                         // a match with one real side still counts.
-                        string drSelect = "(tsp_refSpielerA_1=" + FindPlayer + " OR tsp_refSpielerB_1=" + FindPlayer + ") AND (tsp_refSpielerA_1>0 OR tsp_refSpielerB_1>0) and (tsp_iStatus=3)";
+                        string SpielFilter = "(tsp_refSpielerA_1=" + FindPlayer + " OR tsp_refSpielerB_1=" + FindPlayer + ") AND (tsp_refSpielerA_1>0 OR tsp_refSpielerB_1>0) and (tsp_iStatus=3)";
                         if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                         {
-                            drSelect = "(tst_refTeamA=" + FindPlayer + " OR tst_refTeamB=" + FindPlayer + ") AND (tst_refTeamA>0 OR tst_refTeamB>0) and (tst_iStatus=3)";
+                            SpielFilter = "(tst_refTeamA=" + FindPlayer + " OR tst_refTeamB=" + FindPlayer + ") AND (tst_refTeamA>0 OR tst_refTeamB>0) and (tst_iStatus=3)";
                         }
-                        DataRow[] drBHSpiel = tempTabelleSpiele.Select(drSelect);
+                        DataRow[] drBHSpiel = tempTabelleSpiele.Select(SpielFilter);
                         foreach (DataRow drBH in drBHSpiel)
                         {
-                            string Gegener = "";
+                            string Gegner = "";
 
                             if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
-                                Gegener = drBH["tst_refTeamA"].ToString();
+                                Gegner = drBH["tst_refTeamA"].ToString();
                             }
                             else
                             {
-                                Gegener = drBH["tsp_refSpielerA_1"].ToString();
+                                Gegner = drBH["tsp_refSpielerA_1"].ToString();
                             }
-                            if (Gegener == FindPlayer)
+                            if (Gegner == FindPlayer)
                             {
                                 if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                                 {
-                                    Gegener = drBH["tst_refTeamB"].ToString();
+                                    Gegner = drBH["tst_refTeamB"].ToString();
                                 }
                                 else
                                 {
-                                    Gegener = drBH["tsp_refSpielerB_1"].ToString();
+                                    Gegner = drBH["tsp_refSpielerB_1"].ToString();
                                 }
                             }
 
@@ -419,13 +419,13 @@ namespace TTTurnier.Funktion.Spielplan
                             // counted once per meeting, so an opponent met twice is counted twice.
                             if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
-                                BHValue1 += tempTabelleSpiele.Select("tst_refTeamA=" + Gegener + " and tst_iStatus=3 and tst_iSpieleA>tst_iSpieleB").Length;
-                                BHValue1 += tempTabelleSpiele.Select("tst_refTeamB=" + Gegener + " and tst_iStatus=3 and tst_iSpieleA<tst_iSpieleB").Length;
+                                BHValue1 += tempTabelleSpiele.Select("tst_refTeamA=" + Gegner + " and tst_iStatus=3 and tst_iSpieleA>tst_iSpieleB").Length;
+                                BHValue1 += tempTabelleSpiele.Select("tst_refTeamB=" + Gegner + " and tst_iStatus=3 and tst_iSpieleA<tst_iSpieleB").Length;
                             }
                             else
                             {
-                                BHValue1 += tempTabelleSpiele.Select("tsp_refSpielerA_1=" + Gegener + " and tsp_iStatus=3 and tsp_iSatzA>tsp_iSatzB").Length;
-                                BHValue1 += tempTabelleSpiele.Select("tsp_refSpielerB_1=" + Gegener + " and tsp_iStatus=3 and tsp_iSatzA<tsp_iSatzB").Length;
+                                BHValue1 += tempTabelleSpiele.Select("tsp_refSpielerA_1=" + Gegner + " and tsp_iStatus=3 and tsp_iSatzA>tsp_iSatzB").Length;
+                                BHValue1 += tempTabelleSpiele.Select("tsp_refSpielerB_1=" + Gegner + " and tsp_iStatus=3 and tsp_iSatzA<tsp_iSatzB").Length;
                             }
                         }
 
@@ -441,37 +441,37 @@ namespace TTTurnier.Funktion.Spielplan
                         string FindPlayer = dr["tta_refSpieler"].ToString();
                         int BHValue2 = 0;
 
-                        string drSelect = "(tsp_refSpielerA_1=" + FindPlayer + " OR tsp_refSpielerB_1=" + FindPlayer + ") AND (tsp_refSpielerA_1>0 OR tsp_refSpielerB_1>0) and (tsp_iStatus=3)";
+                        string SpielFilter = "(tsp_refSpielerA_1=" + FindPlayer + " OR tsp_refSpielerB_1=" + FindPlayer + ") AND (tsp_refSpielerA_1>0 OR tsp_refSpielerB_1>0) and (tsp_iStatus=3)";
                         if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                         {
-                            drSelect = "(tst_refTeamA=" + FindPlayer + " OR tst_refTeamB=" + FindPlayer + ") AND (tst_refTeamA>0 OR tst_refTeamB>0) and (tst_iStatus=3)";
+                            SpielFilter = "(tst_refTeamA=" + FindPlayer + " OR tst_refTeamB=" + FindPlayer + ") AND (tst_refTeamA>0 OR tst_refTeamB>0) and (tst_iStatus=3)";
                         }
-                        DataRow[] drBHSpiel = tempTabelleSpiele.Select(drSelect);
+                        DataRow[] drBHSpiel = tempTabelleSpiele.Select(SpielFilter);
                         foreach (DataRow drBH in drBHSpiel)
                         {
-                            string Gegener = "";
+                            string Gegner = "";
 
                             if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
-                                Gegener = drBH["tst_refTeamA"].ToString();
+                                Gegner = drBH["tst_refTeamA"].ToString();
                             }
                             else
                             {
-                                Gegener = drBH["tsp_refSpielerA_1"].ToString();
+                                Gegner = drBH["tsp_refSpielerA_1"].ToString();
                             }
-                            if (Gegener == FindPlayer)
+                            if (Gegner == FindPlayer)
                             {
                                 if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                                 {
-                                    Gegener = drBH["tst_refTeamB"].ToString();
+                                    Gegner = drBH["tst_refTeamB"].ToString();
                                 }
                                 else
                                 {
-                                    Gegener = drBH["tsp_refSpielerB_1"].ToString();
+                                    Gegner = drBH["tsp_refSpielerB_1"].ToString();
                                 }
                             }
 
-                            DataRow[] drBHTeam = tempTabelleTeams.Select("tta_refSpieler = " + Gegener);
+                            DataRow[] drBHTeam = tempTabelleTeams.Select("tta_refSpieler = " + Gegner);
                             if (drBHTeam.Length != 0)
                             {
                                 BHValue2 += int.Parse(drBHTeam[0]["tta_iBuchholz1"].ToString());

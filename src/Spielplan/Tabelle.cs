@@ -148,19 +148,19 @@ namespace TTTurnier.Funktion.Spielplan
 
                 // Values carried over from a previous stage (VG columns) are the starting point;
                 // empty ones become 0 so the int.Parse calls below never see "".
-                dr["tta_iSpielePlus"] = dr["tta_iVGSpielePlus"]; ;
+                dr["tta_iSpielePlus"] = dr["tta_iVGSpielePlus"];
                 if (dr["tta_iSpielePlus"].ToString() == "") dr["tta_iSpielePlus"] = 0;
 
-                dr["tta_iSpieleMinus"] = dr["tta_iVGSpieleMinus"]; ;
+                dr["tta_iSpieleMinus"] = dr["tta_iVGSpieleMinus"];
                 if (dr["tta_iSpieleMinus"].ToString() == "") dr["tta_iSpieleMinus"] = 0;
 
-                dr["tta_iSaetzePlus"] = dr["tta_iVGSaetzePlus"]; ;
+                dr["tta_iSaetzePlus"] = dr["tta_iVGSaetzePlus"];
                 if (dr["tta_iSaetzePlus"].ToString() == "") dr["tta_iSaetzePlus"] = 0;
 
-                dr["tta_iSaetzeMinus"] = dr["tta_iVGSaetzeMinus"]; ;
+                dr["tta_iSaetzeMinus"] = dr["tta_iVGSaetzeMinus"];
                 if (dr["tta_iSaetzeMinus"].ToString() == "") dr["tta_iSaetzeMinus"] = 0;
 
-                dr["tta_iBalleDif"] = dr["tta_iVGBalleDif"]; ;
+                dr["tta_iBalleDif"] = dr["tta_iVGBalleDif"];
                 if (dr["tta_iBalleDif"].ToString() == "") dr["tta_iBalleDif"] = 0;
 
                 dr["tta_iBuchholz1"] = 0;

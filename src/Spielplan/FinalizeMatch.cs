@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using TTTurnier.Global;
 using TTTurnier.Global.Data;
 
 namespace TTTurnier.Funktion.Spielplan
@@ -43,7 +44,7 @@ namespace TTTurnier.Funktion.Spielplan
                                         + ") AND (tsp_iStatus <> 3)";
                     // Team classes keep their matches in tbl_Spiele_Team with the tst prefix, so
                     // the check query is replaced rather than combined with the single-player one.
-                    if (KlassenDR["tkl_refKlassentyp"].ToString() == "3") // Teambasierter Klassentyp
+                    if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)KlassenTypen.Team).ToString()) // Teambasierter Klassentyp
                     {
                         checkQuery = "SELECT tst_ID FROM tbl_Spiele_Team WHERE (tst_refKlasse = "
                                      + refKlasse + ") AND (tst_iPhase = "
@@ -83,13 +84,13 @@ namespace TTTurnier.Funktion.Spielplan
                 else
                 {
                     // Nicht Gruppe => "K.-o.-Plan" o.ä.
-                    DataTable ds = null;
+                    DataTable SpielDT = null;
                     // The team query joins tbl_Teams twice, once per side, so both team names come
                     // back as TeamA and TeamB in a single row.
-                    if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
+                    if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)KlassenTypen.Team).ToString())
                     {
                         // Teambasierter Klassentyp
-                        ds = db.getDataTable(
+                        SpielDT = db.getDataTable(
                             "SELECT tbl_Gruppen.tgr_sGruppenName, tbl_Spiele_Team.*, "
                           + "tbl_Teams.tte_sTeamname AS TeamA, tbl_Teams_1.tte_sTeamname AS TeamB "
                           + "FROM tbl_Teams "
@@ -104,7 +105,7 @@ namespace TTTurnier.Funktion.Spielplan
                     else
                     {
                         // Normale Klasse, nicht "Team"
-                        ds = db.getDataTable(
+                        SpielDT = db.getDataTable(
                             "SELECT tbl_Spiele.*, tbl_Gruppen.tgr_sGruppenName "
                           + "FROM tbl_Spiele "
                           + "LEFT OUTER JOIN tbl_Gruppen "
@@ -114,7 +115,7 @@ namespace TTTurnier.Funktion.Spielplan
                     }
 
                     // Weiter-KO-Logik
-                    LoadEffects_KO.Check(ds, KlassenDR, idMatch, refKlasse);
+                    LoadEffects_KO.Check(SpielDT, KlassenDR, idMatch, refKlasse);
                 }
             }
             catch(Exception ex)

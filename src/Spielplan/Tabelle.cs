@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using TTTurnier.Global;
 using TTTurnier.Global.Data;
 
 namespace TTTurnier.Funktion.Spielplan
@@ -21,8 +22,8 @@ namespace TTTurnier.Funktion.Spielplan
             string sSql = "";
 
             DataTable tempTabelleSpiele = db.getDataTable("Select * from tbl_Spiele where tsp_refGruppe=" + Gruppe);
-            string tempSpielTable = "tsp";
-            string tempSaetzeTable = "tsp_iSatz";
+            string tempPrefix = "tsp";
+            string tempSaetzeSpalte = "tsp_iSatz";
             int tempVerlorenSaetze = 5;
             int tempVerlorenSpiele = 3;
 
@@ -61,10 +62,10 @@ namespace TTTurnier.Funktion.Spielplan
 
 
             string tempKlassentyp = db.getDataScalar("SELECT tbl_Klassen.tkl_refKlassentyp FROM tbl_Gruppen INNER JOIN tbl_Klassen ON tbl_Gruppen.tgr_refKlassenID = tbl_Klassen.tkl_ID WHERE (tbl_Gruppen.tgr_ID = " + Gruppe + ")");
-            if (tempKlassentyp== "3")
+            if (tempKlassentyp== ((int)KlassenTypen.Team).ToString())
             {
-                tempSpielTable = "tst";
-                tempSaetzeTable = "tst_iSpiele";
+                tempPrefix = "tst";
+                tempSaetzeSpalte = "tst_iSpiele";
                 tempTabelleSpiele = db.getDataTable("Select * from tbl_Spiele_Team where tst_refGruppe=" + Gruppe);
 
                 DataRow drMatrix = db.getDataRow("SELECT def_Matrix_Team.* FROM def_Matrix_Team INNER JOIN tbl_Klassen ON def_Matrix_Team.dmt_refMatrix = tbl_Klassen.tkl_refTeamMatrix WHERE (tbl_Klassen.tkl_ID = " + db.getDataScalar("SELECT tgr_refKlassenID FROM tbl_Gruppen WHERE (tbl_Gruppen.tgr_ID = " + Gruppe + ")") + ")");
@@ -77,13 +78,13 @@ namespace TTTurnier.Funktion.Spielplan
 
             DataTable tempTabelleTeams = db.getDataTable("Select * from tbl_Tabelle where tta_refSpieler<>-1 and tta_refGruppenID=" + Gruppe);
 
-            string tempPunksystem = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_refTurnierID=" + TurnierID + " and ttd_sParameter='Setting_TabPunkte'");
+            string tempPunktsystem = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_refTurnierID=" + TurnierID + " and ttd_sParameter='Setting_TabPunkte'");
 
-            string tbl_SettingTabSort = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_refTurnierID=" + TurnierID + " and ttd_sParameter='Setting_TabSort'");
+            string tempTabSort = db.getDataScalar("Select ttd_sWert from tbl_Turnierdaten where ttd_refTurnierID=" + TurnierID + " and ttd_sParameter='Setting_TabSort'");
             // An empty setting falls back to sort scheme 1; if that id is absent, the lowest
             // existing scheme is used.
-            if (tbl_SettingTabSort == "") tbl_SettingTabSort = "1";
-            DataRow drSortierung = db.getDataRow("Select * from def_TabellenSortierung where dts_ID=" + tbl_SettingTabSort + "");
+            if (tempTabSort == "") tempTabSort = "1";
+            DataRow drSortierung = db.getDataRow("Select * from def_TabellenSortierung where dts_ID=" + tempTabSort + "");
 
             if (drSortierung == null)
             {
@@ -97,38 +98,38 @@ namespace TTTurnier.Funktion.Spielplan
 
             int SiegPunkte = 1;
             int RemisPunkte= 0;
-            int NiederlagePunkte=1;
-            int AufgabePunkte = 0;
+            int KampflosPunkte=1;
+            int NiederlagePunkte = 0;
 
             // Points per scheme: "0" counts wins and losses as 1 each, "1" is 2/1/2, "2" is 3/1/3,
             // and "3" gives every played match 2 points and a played loss 1 point for.
-            if (tempPunksystem == "0")
+            if (tempPunktsystem == "0")
             {
                 SiegPunkte = 1;
                 RemisPunkte = 0;
-                NiederlagePunkte = 1;
-                AufgabePunkte = 0;
+                KampflosPunkte = 1;
+                NiederlagePunkte = 0;
             }
-            if (tempPunksystem == "1")
+            if (tempPunktsystem == "1")
             {
                 SiegPunkte = 2;
                 RemisPunkte = 1;
-                NiederlagePunkte = 2;
-                AufgabePunkte = 0;
+                KampflosPunkte = 2;
+                NiederlagePunkte = 0;
             }
-            if (tempPunksystem == "2")
+            if (tempPunktsystem == "2")
             {
                 SiegPunkte = 3;
                 RemisPunkte = 1;
-                NiederlagePunkte = 3;
-                AufgabePunkte = 0;
+                KampflosPunkte = 3;
+                NiederlagePunkte = 0;
             }
-            if (tempPunksystem == "3")
+            if (tempPunktsystem == "3")
             {
                 SiegPunkte = 2;
                 RemisPunkte = 2;
-                NiederlagePunkte = 2;
-                AufgabePunkte = 1;
+                KampflosPunkte = 2;
+                NiederlagePunkte = 1;
             }
 
 
@@ -147,19 +148,19 @@ namespace TTTurnier.Funktion.Spielplan
 
                 // Values carried over from a previous stage (VG columns) are the starting point;
                 // empty ones become 0 so the int.Parse calls below never see "".
-                dr["tta_iSpielePlus"] = dr["tta_iVGSpielePlus"]; ;
+                dr["tta_iSpielePlus"] = dr["tta_iVGSpielePlus"];
                 if (dr["tta_iSpielePlus"].ToString() == "") dr["tta_iSpielePlus"] = 0;
 
-                dr["tta_iSpieleMinus"] = dr["tta_iVGSpieleMinus"]; ;
+                dr["tta_iSpieleMinus"] = dr["tta_iVGSpieleMinus"];
                 if (dr["tta_iSpieleMinus"].ToString() == "") dr["tta_iSpieleMinus"] = 0;
 
-                dr["tta_iSaetzePlus"] = dr["tta_iVGSaetzePlus"]; ;
+                dr["tta_iSaetzePlus"] = dr["tta_iVGSaetzePlus"];
                 if (dr["tta_iSaetzePlus"].ToString() == "") dr["tta_iSaetzePlus"] = 0;
 
-                dr["tta_iSaetzeMinus"] = dr["tta_iVGSaetzeMinus"]; ;
+                dr["tta_iSaetzeMinus"] = dr["tta_iVGSaetzeMinus"];
                 if (dr["tta_iSaetzeMinus"].ToString() == "") dr["tta_iSaetzeMinus"] = 0;
 
-                dr["tta_iBalleDif"] = dr["tta_iVGBalleDif"]; ;
+                dr["tta_iBalleDif"] = dr["tta_iVGBalleDif"];
                 if (dr["tta_iBalleDif"].ToString() == "") dr["tta_iBalleDif"] = 0;
 
                 dr["tta_iBuchholz1"] = 0;
@@ -169,11 +170,11 @@ namespace TTTurnier.Funktion.Spielplan
             //Spiele der Teams raussuchen
             foreach (DataRow dr in tempTabelleSpiele.Rows)
             {
-                if ((dr[tempSpielTable + "_iStatus"].ToString()) == "3")
+                if ((dr[tempPrefix + "_iStatus"].ToString()) == "3")
                 {
-                    if ((dr[tempSaetzeTable + "A"].ToString() != "0") || (dr[tempSaetzeTable + "B"].ToString() != "0"))
+                    if ((dr[tempSaetzeSpalte + "A"].ToString() != "0") || (dr[tempSaetzeSpalte + "B"].ToString() != "0"))
                     {
-                        if ((dr[tempSaetzeTable + "A"].ToString() != "") && (dr[tempSaetzeTable + "B"].ToString() != ""))
+                        if ((dr[tempSaetzeSpalte + "A"].ToString() != "") && (dr[tempSaetzeSpalte + "B"].ToString() != ""))
                         {
 
 
@@ -182,7 +183,7 @@ namespace TTTurnier.Funktion.Spielplan
                             // no trace in any total.
                             if ((tempAufgeben == "1" || tempAufgeben == "3"))
                             {
-                                if (tempKlassentyp == "3")
+                                if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                                 {
                                     // Select(...)[0] throws when the entrant is not in the table,
                                     // so every finished match must name entrants that have a row
@@ -198,7 +199,7 @@ namespace TTTurnier.Funktion.Spielplan
                             }
                             if ((tempAufgeben == "2" || tempAufgeben == "3"))
                             {
-                                if (tempKlassentyp == "3")
+                                if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                                 {
                                     if (tempTabelleTeams.Select("tta_refSpieler=" + dr["tst_refTeamA"].ToString())[0]["tta_iAV"].ToString() == "2") { continue; }
                                     if (tempTabelleTeams.Select("tta_refSpieler=" + dr["tst_refTeamB"].ToString())[0]["tta_iAV"].ToString() == "2") { continue; }
@@ -212,11 +213,11 @@ namespace TTTurnier.Funktion.Spielplan
                             }
 
                             int iBAVal = 0;
-                            int iSaetzeA = int.Parse(dr[tempSaetzeTable + "A"].ToString());
-                            int iSaetzeB = int.Parse(dr[tempSaetzeTable + "B"].ToString());
+                            int iSaetzeA = int.Parse(dr[tempSaetzeSpalte + "A"].ToString());
+                            int iSaetzeB = int.Parse(dr[tempSaetzeSpalte + "B"].ToString());
 
                             DataRow[] drRows=null;
-                            if (tempKlassentyp == "3")
+                            if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
                                 // For team matches the ball difference uses the set totals, not
                                 // balls, because team rows hold no per-set scores.
@@ -261,13 +262,13 @@ namespace TTTurnier.Funktion.Spielplan
                                     drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + RemisPunkte;
                                     drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + RemisPunkte;
                                 }
-                                else if (dr[tempSpielTable + "_bKampflos"].ToString() == "True")
+                                else if (dr[tempPrefix + "_bKampflos"].ToString() == "True")
                                 {
-                                    drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + NiederlagePunkte;
+                                    drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + KampflosPunkte;
                                 }
                                 else
                                 {
-                                    drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + AufgabePunkte;
+                                    drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + NiederlagePunkte;
                                     // Counting SiegPunkte against the loser keeps each match
                                     // symmetric: points for the winner equal points against the
                                     // loser.
@@ -276,7 +277,7 @@ namespace TTTurnier.Funktion.Spielplan
                                 drRows[0]["tta_iBalleDif"] = int.Parse(drRows[0]["tta_iBalleDif"].ToString()) + iBAVal;
                             }
 
-                            if (tempKlassentyp == "3")
+                            if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
                                 drRows = tempTabelleTeams.Select("tta_refSpieler=" + dr["tst_refTeamB"].ToString());
                             }
@@ -295,13 +296,13 @@ namespace TTTurnier.Funktion.Spielplan
                                     drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + RemisPunkte;
                                     drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + RemisPunkte;
                                 }
-                                else if (dr[tempSpielTable + "_bKampflos"].ToString() == "True")
+                                else if (dr[tempPrefix + "_bKampflos"].ToString() == "True")
                                 {
-                                    drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + NiederlagePunkte;
+                                    drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + KampflosPunkte;
                                 }
                                 else
                                 {
-                                    drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + AufgabePunkte;
+                                    drRows[0]["tta_iSpielePlus"] = int.Parse(drRows[0]["tta_iSpielePlus"].ToString()) + NiederlagePunkte;
                                     drRows[0]["tta_iSpieleMinus"] = int.Parse(drRows[0]["tta_iSpieleMinus"].ToString()) + SiegPunkte;
                                 }
                                 // The ball difference is computed from A's side, so B receives the
@@ -315,9 +316,9 @@ namespace TTTurnier.Funktion.Spielplan
                 // Reached only when the match was not scored above: status 3 with both set counts
                 // zero or one of them empty. Entries numbered -1 mark a bye, and only the real
                 // opponent is credited.
-                if (tempFreilos == "2" && (dr[tempSpielTable + "_iStatus"].ToString()) == "3")
+                if (tempFreilos == "2" && (dr[tempPrefix + "_iStatus"].ToString()) == "3")
                 {
-                    if (tempKlassentyp != "3")
+                    if (tempKlassentyp != ((int)KlassenTypen.Team).ToString())
                     {
                         if (dr["tsp_refSpielerA_1"].ToString() == "-1" || dr["tsp_refSpielerB_1"].ToString() == "-1")
                         {
@@ -384,47 +385,47 @@ namespace TTTurnier.Funktion.Spielplan
                         int BHValue1 = 0;
                         // The >0 clause leaves out bye matches where both sides are -1 or missing;
                         // a match with one real side still counts.
-                        string drSelect = "(tsp_refSpielerA_1=" + FindPlayer + " OR tsp_refSpielerB_1=" + FindPlayer + ") AND (tsp_refSpielerA_1>0 OR tsp_refSpielerB_1>0) and (tsp_iStatus=3)";
-                        if (tempKlassentyp == "3")
+                        string SpielFilter = "(tsp_refSpielerA_1=" + FindPlayer + " OR tsp_refSpielerB_1=" + FindPlayer + ") AND (tsp_refSpielerA_1>0 OR tsp_refSpielerB_1>0) and (tsp_iStatus=3)";
+                        if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                         {
-                            drSelect = "(tst_refTeamA=" + FindPlayer + " OR tst_refTeamB=" + FindPlayer + ") AND (tst_refTeamA>0 OR tst_refTeamB>0) and (tst_iStatus=3)";
+                            SpielFilter = "(tst_refTeamA=" + FindPlayer + " OR tst_refTeamB=" + FindPlayer + ") AND (tst_refTeamA>0 OR tst_refTeamB>0) and (tst_iStatus=3)";
                         }
-                        DataRow[] drBHSpiel = tempTabelleSpiele.Select(drSelect);
+                        DataRow[] drBHSpiel = tempTabelleSpiele.Select(SpielFilter);
                         foreach (DataRow drBH in drBHSpiel)
                         {
-                            string Gegener = "";
+                            string Gegner = "";
 
-                            if (tempKlassentyp == "3")
+                            if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
-                                Gegener = drBH["tst_refTeamA"].ToString();
+                                Gegner = drBH["tst_refTeamA"].ToString();
                             }
                             else
                             {
-                                Gegener = drBH["tsp_refSpielerA_1"].ToString();
+                                Gegner = drBH["tsp_refSpielerA_1"].ToString();
                             }
-                            if (Gegener == FindPlayer)
+                            if (Gegner == FindPlayer)
                             {
-                                if (tempKlassentyp == "3")
+                                if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                                 {
-                                    Gegener = drBH["tst_refTeamB"].ToString();
+                                    Gegner = drBH["tst_refTeamB"].ToString();
                                 }
                                 else
                                 {
-                                    Gegener = drBH["tsp_refSpielerB_1"].ToString();
+                                    Gegner = drBH["tsp_refSpielerB_1"].ToString();
                                 }
                             }
 
                             // Buchholz 1 is the number of finished matches the opponent won,
                             // counted once per meeting, so an opponent met twice is counted twice.
-                            if (tempKlassentyp == "3")
+                            if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
-                                BHValue1 += tempTabelleSpiele.Select("tst_refTeamA=" + Gegener + " and tst_iStatus=3 and tst_iSpieleA>tst_iSpieleB").Length;
-                                BHValue1 += tempTabelleSpiele.Select("tst_refTeamB=" + Gegener + " and tst_iStatus=3 and tst_iSpieleA<tst_iSpieleB").Length;
+                                BHValue1 += tempTabelleSpiele.Select("tst_refTeamA=" + Gegner + " and tst_iStatus=3 and tst_iSpieleA>tst_iSpieleB").Length;
+                                BHValue1 += tempTabelleSpiele.Select("tst_refTeamB=" + Gegner + " and tst_iStatus=3 and tst_iSpieleA<tst_iSpieleB").Length;
                             }
                             else
                             {
-                                BHValue1 += tempTabelleSpiele.Select("tsp_refSpielerA_1=" + Gegener + " and tsp_iStatus=3 and tsp_iSatzA>tsp_iSatzB").Length;
-                                BHValue1 += tempTabelleSpiele.Select("tsp_refSpielerB_1=" + Gegener + " and tsp_iStatus=3 and tsp_iSatzA<tsp_iSatzB").Length;
+                                BHValue1 += tempTabelleSpiele.Select("tsp_refSpielerA_1=" + Gegner + " and tsp_iStatus=3 and tsp_iSatzA>tsp_iSatzB").Length;
+                                BHValue1 += tempTabelleSpiele.Select("tsp_refSpielerB_1=" + Gegner + " and tsp_iStatus=3 and tsp_iSatzA<tsp_iSatzB").Length;
                             }
                         }
 
@@ -440,37 +441,37 @@ namespace TTTurnier.Funktion.Spielplan
                         string FindPlayer = dr["tta_refSpieler"].ToString();
                         int BHValue2 = 0;
 
-                        string drSelect = "(tsp_refSpielerA_1=" + FindPlayer + " OR tsp_refSpielerB_1=" + FindPlayer + ") AND (tsp_refSpielerA_1>0 OR tsp_refSpielerB_1>0) and (tsp_iStatus=3)";
-                        if (tempKlassentyp == "3")
+                        string SpielFilter = "(tsp_refSpielerA_1=" + FindPlayer + " OR tsp_refSpielerB_1=" + FindPlayer + ") AND (tsp_refSpielerA_1>0 OR tsp_refSpielerB_1>0) and (tsp_iStatus=3)";
+                        if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                         {
-                            drSelect = "(tst_refTeamA=" + FindPlayer + " OR tst_refTeamB=" + FindPlayer + ") AND (tst_refTeamA>0 OR tst_refTeamB>0) and (tst_iStatus=3)";
+                            SpielFilter = "(tst_refTeamA=" + FindPlayer + " OR tst_refTeamB=" + FindPlayer + ") AND (tst_refTeamA>0 OR tst_refTeamB>0) and (tst_iStatus=3)";
                         }
-                        DataRow[] drBHSpiel = tempTabelleSpiele.Select(drSelect);
+                        DataRow[] drBHSpiel = tempTabelleSpiele.Select(SpielFilter);
                         foreach (DataRow drBH in drBHSpiel)
                         {
-                            string Gegener = "";
+                            string Gegner = "";
 
-                            if (tempKlassentyp == "3")
+                            if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                             {
-                                Gegener = drBH["tst_refTeamA"].ToString();
+                                Gegner = drBH["tst_refTeamA"].ToString();
                             }
                             else
                             {
-                                Gegener = drBH["tsp_refSpielerA_1"].ToString();
+                                Gegner = drBH["tsp_refSpielerA_1"].ToString();
                             }
-                            if (Gegener == FindPlayer)
+                            if (Gegner == FindPlayer)
                             {
-                                if (tempKlassentyp == "3")
+                                if (tempKlassentyp == ((int)KlassenTypen.Team).ToString())
                                 {
-                                    Gegener = drBH["tst_refTeamB"].ToString();
+                                    Gegner = drBH["tst_refTeamB"].ToString();
                                 }
                                 else
                                 {
-                                    Gegener = drBH["tsp_refSpielerB_1"].ToString();
+                                    Gegner = drBH["tsp_refSpielerB_1"].ToString();
                                 }
                             }
 
-                            DataRow[] drBHTeam = tempTabelleTeams.Select("tta_refSpieler = " + Gegener);
+                            DataRow[] drBHTeam = tempTabelleTeams.Select("tta_refSpieler = " + Gegner);
                             if (drBHTeam.Length != 0)
                             {
                                 BHValue2 += int.Parse(drBHTeam[0]["tta_iBuchholz1"].ToString());
@@ -684,16 +685,16 @@ namespace TTTurnier.Funktion.Spielplan
                         {
                             SpielString = SpielString.Substring(0, SpielString.Length - 4);
 
-                            string TabTeams = "tsp";
-                            string TabSaetze = "_iSatz";
-                            string refTab = "_refSpieler";
+                            string Prefix = "tsp";
+                            string SaetzeSpalte = "_iSatz";
+                            string refSpalte = "_refSpieler";
                             string iSuffix1 = "_1";
 
                             if(Spiele.Columns.Contains("tst_iSpieleA"))
                             {
-                                TabTeams = "tst";
-                                TabSaetze = "_iSpiele";
-                                refTab = "_refTeam";
+                                Prefix = "tst";
+                                SaetzeSpalte = "_iSpiele";
+                                refSpalte = "_refTeam";
                                 iSuffix1 = "";
                                 // The match must have both sides inside the tied group: A in the
                                 // list and B in the list.
@@ -709,21 +710,21 @@ namespace TTTurnier.Funktion.Spielplan
                                 
                                 // Empty set counts are set to 0 on the shared Spiele table itself,
                                 // so the change stays for later readers of that table.
-                                if (dr[TabTeams + TabSaetze + "A"].ToString() == "") dr[TabTeams + TabSaetze + "A"] = 0;
-                                if (dr[TabTeams + TabSaetze + "B"].ToString() == "") dr[TabTeams + TabSaetze + "B"] = 0;
+                                if (dr[Prefix + SaetzeSpalte + "A"].ToString() == "") dr[Prefix + SaetzeSpalte + "A"] = 0;
+                                if (dr[Prefix + SaetzeSpalte + "B"].ToString() == "") dr[Prefix + SaetzeSpalte + "B"] = 0;
                                 iCountSpiele++;
 
                                 //Spieler A aus Gruppe
                                 foreach (DataRow tDV in tempDirektVergleich.Rows)
                                 {
-                                    if (dr[TabTeams + refTab + "A" + iSuffix1].ToString() == tDV["TeamID"].ToString())
+                                    if (dr[Prefix + refSpalte + "A" + iSuffix1].ToString() == tDV["TeamID"].ToString())
                                     {
-                                        tDV["K2"] = int.Parse(tDV["K2"].ToString())+ int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) - int.Parse(dr[TabTeams + TabSaetze + "B"].ToString());
+                                        tDV["K2"] = int.Parse(tDV["K2"].ToString())+ int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) - int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString());
 
                                         // Head-to-head points are +2 for a win and -2 for a loss;
                                         // a drawn team match is decided by the set totals.
-                                        if (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) > int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
-                                        else if (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) < int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) - 2;
+                                        if (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) > int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
+                                        else if (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) < int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) - 2;
                                         else if(Spiele.Columns.Contains("tst_iSpieleA"))
                                         {
                                             if (int.Parse(dr["tst_iSaetzeA"].ToString()) > int.Parse(dr["tst_iSaetzeB"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
@@ -734,7 +735,7 @@ namespace TTTurnier.Funktion.Spielplan
                                             if (dr["tsp_iSatz1"].ToString() != "" && dr["tsp_iSatz1"].ToString() != "0")
                                             {
                                                 int iBAVal = 0;
-                                                for (int i = 1; i <= (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) + int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())); i++)
+                                                for (int i = 1; i <= (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) + int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())); i++)
                                                 {
                                                     // Unlike the main total, zero entries are skipped
                                                     // here as well; zero adds nothing either way.
@@ -754,11 +755,11 @@ namespace TTTurnier.Funktion.Spielplan
                                     }
 
                                     //Spieler B aus Gruppe
-                                    if (dr[TabTeams + refTab + "B" + iSuffix1].ToString() == tDV["TeamID"].ToString())
+                                    if (dr[Prefix + refSpalte + "B" + iSuffix1].ToString() == tDV["TeamID"].ToString())
                                     {
-                                        tDV["K2"] = int.Parse(tDV["K2"].ToString()) - int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) + int.Parse(dr[TabTeams + TabSaetze + "B"].ToString());
-                                        if (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) < int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
-                                        else if (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) > int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) - 2;
+                                        tDV["K2"] = int.Parse(tDV["K2"].ToString()) - int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) + int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString());
+                                        if (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) < int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
+                                        else if (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) > int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) - 2;
                                         else if (Spiele.Columns.Contains("tst_iSpieleA"))
                                         {
                                             if (int.Parse(dr["tst_iSaetzeA"].ToString()) < int.Parse(dr["tst_iSaetzeB"].ToString())) tDV["K1"] = int.Parse(tDV["K1"].ToString()) + 2;
@@ -770,7 +771,7 @@ namespace TTTurnier.Funktion.Spielplan
                                             if (dr["tsp_iSatz1"].ToString() != "" && dr["tsp_iSatz1"].ToString() != "0")
                                             {
                                                 int iBAVal = 0;
-                                                for (int i = 1; i <= (int.Parse(dr[TabTeams + TabSaetze + "A"].ToString()) + int.Parse(dr[TabTeams + TabSaetze + "B"].ToString())); i++)
+                                                for (int i = 1; i <= (int.Parse(dr[Prefix + SaetzeSpalte + "A"].ToString()) + int.Parse(dr[Prefix + SaetzeSpalte + "B"].ToString())); i++)
                                                 {
                                                     if (dr["tsp_iSatz" + i.ToString()].ToString() != "" && dr["tsp_iSatz" + i.ToString()].ToString() != "0")
                                                     {

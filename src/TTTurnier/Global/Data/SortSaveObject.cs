@@ -3,7 +3,7 @@ namespace TTTurnier.Global.Data
     /// <summary>
     /// Public mutable fields with defaults, so a fresh object means no saved sorting.
     /// </summary>
-    public class SortSavebject
+    public class SortSaveObject
     {
         /// <summary>
         /// Empty string means no sort column has been chosen for this list.

@@ -19,21 +19,21 @@ namespace TTTurnier.Funktion.Allgemein
 			try
 			{
 				Global.Data.Database Db = new Global.Data.Database();
-				string TempPath = Settings.Default.BackupPfad;
+				string BackupPath = Settings.Default.BackupPfad;
 				// A configured folder that no longer exists is treated as unset. The code then
 				// falls back to a Backup folder under the user's documents and creates it if
 				// needed.
-				if (!Directory.Exists(TempPath)) TempPath = "";
-				if (TempPath == "")
+				if (!Directory.Exists(BackupPath)) BackupPath = "";
+				if (BackupPath == "")
 				{
-					TempPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ConfigData.ProgramDataFolder;
-					if (!Directory.Exists(TempPath + @"\Backup"))
-						Directory.CreateDirectory(TempPath + @"\Backup");
-					TempPath += @"\Backup";
+					BackupPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ConfigData.ProgramDataFolder;
+					if (!Directory.Exists(BackupPath + @"\Backup"))
+						Directory.CreateDirectory(BackupPath + @"\Backup");
+					BackupPath += @"\Backup";
 				}
 				// Only the first character of the path is used as the drive name, so the space
 				// check assumes a drive-letter path such as C:\.
-				DriveInfo DI = new DriveInfo(TempPath.Substring(0, 1));
+				DriveInfo DI = new DriveInfo(BackupPath.Substring(0, 1));
 
 				// Integer division converts bytes to whole megabytes. For example, 52,428,799
 				// bytes gives 49 MB, which blocks the backup.
@@ -51,13 +51,13 @@ namespace TTTurnier.Funktion.Allgemein
 						// doubled so each value stays inside its T-SQL identifier or string
 						// literal. The timestamp gives one file per minute, e.g.
 						// LokaleDB_Backup_20240131_1405.lbak. The timeout argument is 300.
-						Db.setSQLData(@"BACKUP DATABASE [" + Settings.Default.DB_LocalPath.Replace("]", "]]") + @"] TO DISK='" + TempPath.Replace("'", "''") + @"\LokaleDB_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".lbak" + @"' WITH NAME = 'Master Backup'", 300);
+						Db.setSQLData(@"BACKUP DATABASE [" + Settings.Default.DB_LocalPath.Replace("]", "]]") + @"] TO DISK='" + BackupPath.Replace("'", "''") + @"\LokaleDB_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".lbak" + @"' WITH NAME = 'Master Backup'", 300);
 					}
 					catch
 					{
 						// Every failure of the first backup attempt leads to this prompt.
 						// Answering No ends the run and marks it as failed in the menu bar.
-						if (MessageBox.Show("Das Backup konnte nicht erstellt werden. Das liegt i.d.R. daran, dass der SQL-Server keine Berechtigung hat, in das Standardverzeichnis (s.u.) zu schreiben. Soll die Berechtigung für das Verzeichnis erweitert werden, so dass die Speicheraktion möglich wird?\n\n" + TempPath, "Berechtigung", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
+						if (MessageBox.Show("Das Backup konnte nicht erstellt werden. Das liegt i.d.R. daran, dass der SQL-Server keine Berechtigung hat, in das Standardverzeichnis (s.u.) zu schreiben. Soll die Berechtigung für das Verzeichnis erweitert werden, so dass die Speicheraktion möglich wird?\n\n" + BackupPath, "Berechtigung", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
 						{
 							CopyMainForm.SetMenuBar(100, "Backup erstellen ... fehlerhaft beendet (" + DateTime.Now.ToString() + ")");
 							return;
@@ -67,21 +67,21 @@ namespace TTTurnier.Funktion.Allgemein
 							// The rule inherits to subfolders and files. If adding it or the
 							// retried backup throws, the attempt is repeated with a different
 							// account name.
-							AddDirectorySecurity(TempPath, "Jeder", FileSystemRights.Modify, AccessControlType.Allow);
-							Db.setSQLData(@"BACKUP DATABASE [" + Settings.Default.DB_LocalPath.Replace("]", "]]") + @"] TO DISK='" + TempPath.Replace("'", "''") + @"\LokaleDB_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".lbak" + @"' WITH NAME = 'Master Backup'", 300);
+							AddDirectorySecurity(BackupPath, "Jeder", FileSystemRights.Modify, AccessControlType.Allow);
+							Db.setSQLData(@"BACKUP DATABASE [" + Settings.Default.DB_LocalPath.Replace("]", "]]") + @"] TO DISK='" + BackupPath.Replace("'", "''") + @"\LokaleDB_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".lbak" + @"' WITH NAME = 'Master Backup'", 300);
 							MessageBox.Show("Die Berechtigung wurde erfolgreich aufgenommen.");
 						}
 						catch
 						{
 							try
 							{
-								AddDirectorySecurity(TempPath, "Everybody", FileSystemRights.Modify, AccessControlType.Allow);
-								Db.setSQLData(@"BACKUP DATABASE [" + Settings.Default.DB_LocalPath.Replace("]", "]]") + @"] TO DISK='" + TempPath.Replace("'", "''") + @"\LokaleDB_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".lbak" + @"' WITH NAME = 'Master Backup'", 300);
+								AddDirectorySecurity(BackupPath, "Everybody", FileSystemRights.Modify, AccessControlType.Allow);
+								Db.setSQLData(@"BACKUP DATABASE [" + Settings.Default.DB_LocalPath.Replace("]", "]]") + @"] TO DISK='" + BackupPath.Replace("'", "''") + @"\LokaleDB_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".lbak" + @"' WITH NAME = 'Master Backup'", 300);
 								MessageBox.Show("Die Berechtigung wurde erfolgreich aufgenommen.");
 							}
 							catch
 							{
-								MessageBox.Show("Die Berechtigung konnte nicht aufgenommen werden. Bitte überprüfen sie manuell die Berechtigung für das folgende Verzeichnis für den Zugriff durch den SQL-Server\n\n" + TempPath, "Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Error);
+								MessageBox.Show("Die Berechtigung konnte nicht aufgenommen werden. Bitte überprüfen sie manuell die Berechtigung für das folgende Verzeichnis für den Zugriff durch den SQL-Server\n\n" + BackupPath, "Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Error);
 								CopyMainForm.SetMenuBar(100, "Backup erstellen ... fehlerhaft beendet (" + DateTime.Now.ToString() + ")");
 								return;
 							}
@@ -94,32 +94,32 @@ namespace TTTurnier.Funktion.Allgemein
 					{
 						// The server backup always targets the database named TurnierDB and writes
 						// a .bak file into the backup folder.
-						Db.setSQLData(@"BACKUP DATABASE TurnierDB TO DISK='" + TempPath.Replace("'", "''") + @"\DBServer_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".bak" + @"' WITH NAME = 'Master Backup'", 300);
+						Db.setSQLData(@"BACKUP DATABASE TurnierDB TO DISK='" + BackupPath.Replace("'", "''") + @"\DBServer_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".bak" + @"' WITH NAME = 'Master Backup'", 300);
 					}
 					catch
 					{
-						if (MessageBox.Show("Das Backup konnte nicht erstellt werden. Das liegt i.d.R. daran, dass der SQL-Server keine Berechtigung hat, in das Standardverzeichnis (s.u.) zu schreiben. Soll die Berechtigung für das Verzeichnis erweitert werden, so dass die Speicheraktion möglich wird?\n\n" + TempPath, "Berechtigung", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
+						if (MessageBox.Show("Das Backup konnte nicht erstellt werden. Das liegt i.d.R. daran, dass der SQL-Server keine Berechtigung hat, in das Standardverzeichnis (s.u.) zu schreiben. Soll die Berechtigung für das Verzeichnis erweitert werden, so dass die Speicheraktion möglich wird?\n\n" + BackupPath, "Berechtigung", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
 						{
 							CopyMainForm.SetMenuBar(100, "Backup erstellen ... fehlerhaft beendet (" + DateTime.Now.ToString() + ")");
 							return;
 						}
 						try
 						{
-							AddDirectorySecurity(TempPath, "Jeder", FileSystemRights.Modify, AccessControlType.Allow);
-							Db.setSQLData(@"BACKUP DATABASE TurnierDB TO DISK='" + TempPath.Replace("'", "''") + @"\DBServer_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".bak" + @"' WITH NAME = 'Master Backup'", 300);
+							AddDirectorySecurity(BackupPath, "Jeder", FileSystemRights.Modify, AccessControlType.Allow);
+							Db.setSQLData(@"BACKUP DATABASE TurnierDB TO DISK='" + BackupPath.Replace("'", "''") + @"\DBServer_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".bak" + @"' WITH NAME = 'Master Backup'", 300);
 							MessageBox.Show("Die Berechtigung wurde erfolgreich aufgenommen.");
 						}
 						catch
 						{
 							try
 							{
-								AddDirectorySecurity(TempPath, "Everybody", FileSystemRights.Modify, AccessControlType.Allow);
-								Db.setSQLData(@"BACKUP DATABASE TurnierDB TO DISK='" + TempPath.Replace("'", "''") + @"\DBServer_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".bak" + @"' WITH NAME = 'Master Backup'", 300);
+								AddDirectorySecurity(BackupPath, "Everybody", FileSystemRights.Modify, AccessControlType.Allow);
+								Db.setSQLData(@"BACKUP DATABASE TurnierDB TO DISK='" + BackupPath.Replace("'", "''") + @"\DBServer_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".bak" + @"' WITH NAME = 'Master Backup'", 300);
 								MessageBox.Show("Die Berechtigung wurde erfolgreich aufgenommen.");
 							}
 							catch
 							{
-								MessageBox.Show("Die Berechtigung konnte nicht aufgenommen werden. Bitte überprüfen sie manuell die Berechtigung für das folgende Verzeichnis für den Zugriff durch den SQL-Server\n\n" + TempPath, "Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Error);
+								MessageBox.Show("Die Berechtigung konnte nicht aufgenommen werden. Bitte überprüfen sie manuell die Berechtigung für das folgende Verzeichnis für den Zugriff durch den SQL-Server\n\n" + BackupPath, "Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Error);
 								CopyMainForm.SetMenuBar(100, "Backup erstellen ... fehlerhaft beendet (" + DateTime.Now.ToString() + ")");
 								return;
 							}
@@ -127,7 +127,7 @@ namespace TTTurnier.Funktion.Allgemein
 					}
 				}
 				else
-					File.Copy(Settings.Default.DB_AccessPath, TempPath + @"\Access_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".mdb", true);
+					File.Copy(Settings.Default.DB_AccessPath, BackupPath + @"\Access_Backup_" + string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now) + ".mdb", true);
 
 				// Free space is measured again after writing, so the warning reflects the space
 				// the new backup used. Below 200 MB this is only a warning and the run still
@@ -145,9 +145,9 @@ namespace TTTurnier.Funktion.Allgemein
 				    CopyMainForm.SetMenuBar(100, "Backup erstellen ... fehlerhaft beendet (" + DateTime.Now.ToString() + ")");
 			}
 		}
-		public static void AddDirectorySecurity(string FileName, string Account, FileSystemRights Rights, AccessControlType ControlType)
+		public static void AddDirectorySecurity(string DirectoryPath, string Account, FileSystemRights Rights, AccessControlType ControlType)
 		{
-			DirectoryInfo directoryInfo = new DirectoryInfo(FileName);
+			DirectoryInfo directoryInfo = new DirectoryInfo(DirectoryPath);
 			DirectorySecurity accessControl = directoryInfo.GetAccessControl();
 
 			// ContainerInherit and ObjectInherit with PropagationFlags.None apply the rule to the

@@ -52,9 +52,9 @@ namespace TTTurnier
 			rückennummernToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
 			layoutManagerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			designVoreinszellungLogoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			designVoreinstellungLogoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
-			janovaScorboardsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			janovaScoreboardsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			backupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			backupErstellenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			backupWiederHerstellenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -77,7 +77,7 @@ namespace TTTurnier
 			hilfeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			handbuchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			lizenzToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			tTTurnierImINternetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			tTTurnierImInternetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			informationKontaktToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			MainNavBar = new Guifreaks.Navisuite.NaviBar(components);
 			Band_Spiele = new Guifreaks.Navisuite.NaviBand(components);
@@ -161,7 +161,7 @@ namespace TTTurnier
 			panel_SchnellNext = new System.Windows.Forms.Panel();
 			naviGroup_SpieleLaufen = new Guifreaks.Navisuite.NaviGroup(components);
 			panel_SchnellRun = new System.Windows.Forms.Panel();
-			naviGroup_FreieFische = new Guifreaks.Navisuite.NaviGroup(components);
+			naviGroup_FreieTische = new Guifreaks.Navisuite.NaviGroup(components);
 			panel_SchnellFreieTische = new System.Windows.Forms.Panel();
 			Panel_Check_HeaderPanel = new System.Windows.Forms.Panel();
 			progressBar_SchnellCheck = new System.Windows.Forms.ProgressBar();
@@ -230,8 +230,8 @@ namespace TTTurnier
 			naviGroup_SpieleNext.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)naviGroup_SpieleLaufen).BeginInit();
 			naviGroup_SpieleLaufen.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)naviGroup_FreieFische).BeginInit();
-			naviGroup_FreieFische.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)naviGroup_FreieTische).BeginInit();
+			naviGroup_FreieTische.SuspendLayout();
 			Panel_Check_HeaderPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)pictureBox_ReLoadSchnell).BeginInit();
 			SuspendLayout();
@@ -361,7 +361,7 @@ namespace TTTurnier
 			// 
 			// toolsToolStripMenuItem
 			// 
-			toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { spielsystemeToolStripMenuItem, quittungSammeldruckToolStripMenuItem, barcodeScanF3ToolStripMenuItem, rückennummernToolStripMenuItem, toolStripSeparator5, layoutManagerToolStripMenuItem, designVoreinszellungLogoToolStripMenuItem, toolStripSeparator6, janovaScorboardsToolStripMenuItem });
+			toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { spielsystemeToolStripMenuItem, quittungSammeldruckToolStripMenuItem, barcodeScanF3ToolStripMenuItem, rückennummernToolStripMenuItem, toolStripSeparator5, layoutManagerToolStripMenuItem, designVoreinstellungLogoToolStripMenuItem, toolStripSeparator6, janovaScoreboardsToolStripMenuItem });
 			toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
 			toolsToolStripMenuItem.Size = new System.Drawing.Size(89, 38);
 			toolsToolStripMenuItem.Text = "Tools";
@@ -413,26 +413,26 @@ namespace TTTurnier
 			layoutManagerToolStripMenuItem.ToolTipText = "(Manager von TT-Turnier Version 3)";
 			layoutManagerToolStripMenuItem.Click += layoutManagerToolStripMenuItem_Click;
 			// 
-			// designVoreinszellungLogoToolStripMenuItem
+			// designVoreinstellungLogoToolStripMenuItem
 			// 
-			designVoreinszellungLogoToolStripMenuItem.Image = Properties.Resources.palette;
-			designVoreinszellungLogoToolStripMenuItem.Name = "designVoreinszellungLogoToolStripMenuItem";
-			designVoreinszellungLogoToolStripMenuItem.Size = new System.Drawing.Size(510, 44);
-			designVoreinszellungLogoToolStripMenuItem.Text = "Voreinstellung && Bilder/Logo";
-			designVoreinszellungLogoToolStripMenuItem.Click += designVoreinszellungLogoToolStripMenuItem_Click;
+			designVoreinstellungLogoToolStripMenuItem.Image = Properties.Resources.palette;
+			designVoreinstellungLogoToolStripMenuItem.Name = "designVoreinstellungLogoToolStripMenuItem";
+			designVoreinstellungLogoToolStripMenuItem.Size = new System.Drawing.Size(510, 44);
+			designVoreinstellungLogoToolStripMenuItem.Text = "Voreinstellung && Bilder/Logo";
+			designVoreinstellungLogoToolStripMenuItem.Click += designVoreinstellungLogoToolStripMenuItem_Click;
 			// 
 			// toolStripSeparator6
 			// 
 			toolStripSeparator6.Name = "toolStripSeparator6";
 			toolStripSeparator6.Size = new System.Drawing.Size(507, 6);
 			// 
-			// janovaScorboardsToolStripMenuItem
+			// janovaScoreboardsToolStripMenuItem
 			// 
-			janovaScorboardsToolStripMenuItem.Image = Properties.Resources.Janova;
-			janovaScorboardsToolStripMenuItem.Name = "janovaScorboardsToolStripMenuItem";
-			janovaScorboardsToolStripMenuItem.Size = new System.Drawing.Size(510, 44);
-			janovaScorboardsToolStripMenuItem.Text = "Janova Scoreboards Konfiguration";
-			janovaScorboardsToolStripMenuItem.Click += janovaScorboardsToolStripMenuItem_Click;
+			janovaScoreboardsToolStripMenuItem.Image = Properties.Resources.Janova;
+			janovaScoreboardsToolStripMenuItem.Name = "janovaScoreboardsToolStripMenuItem";
+			janovaScoreboardsToolStripMenuItem.Size = new System.Drawing.Size(510, 44);
+			janovaScoreboardsToolStripMenuItem.Text = "Janova Scoreboards Konfiguration";
+			janovaScoreboardsToolStripMenuItem.Click += janovaScoreboardsToolStripMenuItem_Click;
 			// 
 			// backupToolStripMenuItem
 			// 
@@ -588,7 +588,7 @@ namespace TTTurnier
 			// 
 			// hilfeToolStripMenuItem
 			// 
-			hilfeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { handbuchToolStripMenuItem, lizenzToolStripMenuItem, tTTurnierImINternetToolStripMenuItem, informationKontaktToolStripMenuItem });
+			hilfeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { handbuchToolStripMenuItem, lizenzToolStripMenuItem, tTTurnierImInternetToolStripMenuItem, informationKontaktToolStripMenuItem });
 			hilfeToolStripMenuItem.Name = "hilfeToolStripMenuItem";
 			hilfeToolStripMenuItem.Size = new System.Drawing.Size(119, 38);
 			hilfeToolStripMenuItem.Text = "Support";
@@ -609,13 +609,13 @@ namespace TTTurnier
 			lizenzToolStripMenuItem.Text = "Lizenz";
 			lizenzToolStripMenuItem.Click += lizenzToolStripMenuItem_Click;
 			// 
-			// tTTurnierImINternetToolStripMenuItem
+			// tTTurnierImInternetToolStripMenuItem
 			// 
-			tTTurnierImINternetToolStripMenuItem.Image = Properties.Resources.Internet;
-			tTTurnierImINternetToolStripMenuItem.Name = "tTTurnierImINternetToolStripMenuItem";
-			tTTurnierImINternetToolStripMenuItem.Size = new System.Drawing.Size(384, 44);
-			tTTurnierImINternetToolStripMenuItem.Text = "TT-Turnier im Internet";
-			tTTurnierImINternetToolStripMenuItem.Click += tTTurnierImINternetToolStripMenuItem_Click;
+			tTTurnierImInternetToolStripMenuItem.Image = Properties.Resources.Internet;
+			tTTurnierImInternetToolStripMenuItem.Name = "tTTurnierImInternetToolStripMenuItem";
+			tTTurnierImInternetToolStripMenuItem.Size = new System.Drawing.Size(384, 44);
+			tTTurnierImInternetToolStripMenuItem.Text = "TT-Turnier im Internet";
+			tTTurnierImInternetToolStripMenuItem.Click += tTTurnierImInternetToolStripMenuItem_Click;
 			// 
 			// informationKontaktToolStripMenuItem
 			// 
@@ -1809,7 +1809,7 @@ namespace TTTurnier
 			Panel_Check.Controls.Add(labelHintText);
 			Panel_Check.Controls.Add(naviGroup_SpieleNext);
 			Panel_Check.Controls.Add(naviGroup_SpieleLaufen);
-			Panel_Check.Controls.Add(naviGroup_FreieFische);
+			Panel_Check.Controls.Add(naviGroup_FreieTische);
 			Panel_Check.Controls.Add(Panel_Check_HeaderPanel);
 			Panel_Check.Dock = System.Windows.Forms.DockStyle.Right;
 			Panel_Check.Location = new System.Drawing.Point(1624, 42);
@@ -1888,24 +1888,24 @@ namespace TTTurnier
 			panel_SchnellRun.Size = new System.Drawing.Size(296, 14);
 			panel_SchnellRun.TabIndex = 1;
 			// 
-			// naviGroup_FreieFische
+			// naviGroup_FreieTische
 			// 
-			naviGroup_FreieFische.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-			naviGroup_FreieFische.Caption = "Freie Tische";
-			naviGroup_FreieFische.Controls.Add(panel_SchnellFreieTische);
-			naviGroup_FreieFische.Dock = System.Windows.Forms.DockStyle.Top;
-			naviGroup_FreieFische.Expanded = false;
-			naviGroup_FreieFische.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-			naviGroup_FreieFische.HeaderContextMenuStrip = null;
-			naviGroup_FreieFische.LayoutStyle = Guifreaks.Navisuite.NaviLayoutStyle.Office2007Blue;
-			naviGroup_FreieFische.Location = new System.Drawing.Point(0, 68);
-			naviGroup_FreieFische.Margin = new System.Windows.Forms.Padding(8, 6, 8, 6);
-			naviGroup_FreieFische.Name = "naviGroup_FreieFische";
-			naviGroup_FreieFische.Padding = new System.Windows.Forms.Padding(4, 22, 4, 2);
-			naviGroup_FreieFische.Size = new System.Drawing.Size(304, 38);
-			naviGroup_FreieFische.TabIndex = 2;
-			naviGroup_FreieFische.Text = "Freie Tische";
-			naviGroup_FreieFische.Visible = false;
+			naviGroup_FreieTische.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+			naviGroup_FreieTische.Caption = "Freie Tische";
+			naviGroup_FreieTische.Controls.Add(panel_SchnellFreieTische);
+			naviGroup_FreieTische.Dock = System.Windows.Forms.DockStyle.Top;
+			naviGroup_FreieTische.Expanded = false;
+			naviGroup_FreieTische.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+			naviGroup_FreieTische.HeaderContextMenuStrip = null;
+			naviGroup_FreieTische.LayoutStyle = Guifreaks.Navisuite.NaviLayoutStyle.Office2007Blue;
+			naviGroup_FreieTische.Location = new System.Drawing.Point(0, 68);
+			naviGroup_FreieTische.Margin = new System.Windows.Forms.Padding(8, 6, 8, 6);
+			naviGroup_FreieTische.Name = "naviGroup_FreieTische";
+			naviGroup_FreieTische.Padding = new System.Windows.Forms.Padding(4, 22, 4, 2);
+			naviGroup_FreieTische.Size = new System.Drawing.Size(304, 38);
+			naviGroup_FreieTische.TabIndex = 2;
+			naviGroup_FreieTische.Text = "Freie Tische";
+			naviGroup_FreieTische.Visible = false;
 			// 
 			// panel_SchnellFreieTische
 			// 
@@ -2107,8 +2107,8 @@ namespace TTTurnier
 			naviGroup_SpieleNext.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)naviGroup_SpieleLaufen).EndInit();
 			naviGroup_SpieleLaufen.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)naviGroup_FreieFische).EndInit();
-			naviGroup_FreieFische.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)naviGroup_FreieTische).EndInit();
+			naviGroup_FreieTische.ResumeLayout(false);
 			Panel_Check_HeaderPanel.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)pictureBox_ReLoadSchnell).EndInit();
 			ResumeLayout(false);

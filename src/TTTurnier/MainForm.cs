@@ -35,9 +35,9 @@ namespace TTTurnier
 		internal ToolStripMenuItem rückennummernToolStripMenuItem;
 		internal ToolStripSeparator toolStripSeparator5;
 		internal ToolStripMenuItem layoutManagerToolStripMenuItem;
-		internal ToolStripMenuItem designVoreinszellungLogoToolStripMenuItem;
+		internal ToolStripMenuItem designVoreinstellungLogoToolStripMenuItem;
 		internal ToolStripSeparator toolStripSeparator6;
-		internal ToolStripMenuItem janovaScorboardsToolStripMenuItem;
+		internal ToolStripMenuItem janovaScoreboardsToolStripMenuItem;
 		internal ToolStripMenuItem backupToolStripMenuItem;
 		internal ToolStripMenuItem backupErstellenToolStripMenuItem;
 		internal ToolStripMenuItem backupWiederHerstellenToolStripMenuItem;
@@ -60,7 +60,7 @@ namespace TTTurnier
 		internal ToolStripMenuItem hilfeToolStripMenuItem;
 		internal ToolStripMenuItem handbuchToolStripMenuItem;
 		internal ToolStripMenuItem lizenzToolStripMenuItem;
-		internal ToolStripMenuItem tTTurnierImINternetToolStripMenuItem;
+		internal ToolStripMenuItem tTTurnierImInternetToolStripMenuItem;
 		internal ToolStripMenuItem informationKontaktToolStripMenuItem;
 		internal NaviBar MainNavBar;
 		internal NaviBand Band_Spiele;
@@ -144,7 +144,7 @@ namespace TTTurnier
 		internal Panel panel_SchnellNext;
 		internal NaviGroup naviGroup_SpieleLaufen;
 		internal Panel panel_SchnellRun;
-		internal NaviGroup naviGroup_FreieFische;
+		internal NaviGroup naviGroup_FreieTische;
 		internal Panel panel_SchnellFreieTische;
 		internal Panel Panel_Check_HeaderPanel;
 		internal ProgressBar progressBar_SchnellCheck;
@@ -455,11 +455,11 @@ namespace TTTurnier
 		{
 		}
 
-		private void designVoreinszellungLogoToolStripMenuItem_Click(object sender, EventArgs e)
+		private void designVoreinstellungLogoToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 		}
 
-		private void janovaScorboardsToolStripMenuItem_Click(object sender, EventArgs e)
+		private void janovaScoreboardsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			using (Form dialog = new Form { Text = "Janova Scoreboards Konfiguration", Size = new Size(520, 260), StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false })
 			{
@@ -499,7 +499,7 @@ namespace TTTurnier
 
 		private void freieTischeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			SchnellAnzeige(freieTischeToolStripMenuItem, naviGroup_FreieFische);
+			SchnellAnzeige(freieTischeToolStripMenuItem, naviGroup_FreieTische);
 		}
 
 		private void laufendeSpieleToolStripMenuItem_Click(object sender, EventArgs e)
@@ -560,7 +560,7 @@ namespace TTTurnier
 		{
 		}
 
-		private void tTTurnierImINternetToolStripMenuItem_Click(object sender, EventArgs e)
+		private void tTTurnierImInternetToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 		}
 

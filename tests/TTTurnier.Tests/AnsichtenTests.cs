@@ -70,7 +70,7 @@ namespace TTTurnier.Tests
                 foreach (ToolStripMenuItem item in new[] { form.laufendeSpieleToolStripMenuItem, form.anstehendeSpieleToolStripMenuItem, form.freieTischeToolStripMenuItem })
                     item.PerformClick();
                 Assert.Equal("[X] Laufende Spiele", form.laufendeSpieleToolStripMenuItem.Text);
-                Assert.True(form.naviGroup_SpieleLaufen.Visible && form.naviGroup_SpieleNext.Visible && form.naviGroup_FreieFische.Visible);
+                Assert.True(form.naviGroup_SpieleLaufen.Visible && form.naviGroup_SpieleNext.Visible && form.naviGroup_FreieTische.Visible);
                 Assert.False(form.labelHintText.Visible);
                 Assert.Equal(new[] { "Tisch 1 (H1): Adler, Anna - Dorn, David", "Tisch 2 (H1): Engel, Eva - Hahn, Hugo", "Tisch 4 (H1): TTC Nord - SV Süd" }, Texts(form.panel_SchnellRun));
                 Assert.Equal(new[] { "002: Berger, Ben - Claus, Carla", "008: Fuchs, Felix - Graf, Greta" }, Texts(form.panel_SchnellNext));

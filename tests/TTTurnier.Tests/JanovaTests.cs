@@ -193,7 +193,7 @@ namespace TTTurnier.Tests
                     ((Button)dialog.AcceptButton).PerformClick();
                 };
                 timer.Start();
-                form.janovaScorboardsToolStripMenuItem.PerformClick();
+                form.janovaScoreboardsToolStripMenuItem.PerformClick();
             }
         }
     }

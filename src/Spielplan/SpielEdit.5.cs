@@ -538,7 +538,7 @@ namespace TTTurnier.Funktion.Spielplan
                 // The input mode is only taken from the saved settings when TeamSatzPerKey is 0.
                 if (TeamSatzPerKey == 0)
                 {
-                    if (CopyMainForm.SaveSettings.ErgebSave.Ergebis_TeamEingabeKey) { Radio_TeamInput_Hand.Checked = true; }
+                    if (CopyMainForm.SaveSettings.ErgebSave.Ergebnis_TeamEingabeKey) { Radio_TeamInput_Hand.Checked = true; }
                     else { Radio_TeamInput_Maus.Checked = true; }
                 }
 

@@ -15,7 +15,7 @@ namespace TTTurnier.Funktion.Spielplan
         {
             TeamSatzPerKey = 2;
             // The chosen entry mode is stored in the settings so it applies again next time.
-            CopyMainForm.SaveSettings.ErgebSave.Ergebis_TeamEingabeKey = true;
+            CopyMainForm.SaveSettings.ErgebSave.Ergebnis_TeamEingabeKey = true;
 
             Change_TeamSatzModus();
         }
@@ -23,7 +23,7 @@ namespace TTTurnier.Funktion.Spielplan
         private void Radio_TeamInput_Maus_CheckedChanged(object sender, EventArgs e)
         {
             TeamSatzPerKey = 1;
-            CopyMainForm.SaveSettings.ErgebSave.Ergebis_TeamEingabeKey = false;
+            CopyMainForm.SaveSettings.ErgebSave.Ergebnis_TeamEingabeKey = false;
 
             Change_TeamSatzModus();
         }

@@ -178,9 +178,9 @@ namespace TTTurnier.Tests
 
             edit.radioButton_SatzOn.Checked = true;
             edit.Radio_TeamInput_Hand.Checked = true;
-            Assert.True(SaveSettings.Load().ErgebSave.Ergebis_TeamEingabeKey);
+            Assert.True(SaveSettings.Load().ErgebSave.Ergebnis_TeamEingabeKey);
             edit.Radio_TeamInput_Maus.Checked = true;
-            Assert.False(SaveSettings.Load().ErgebSave.Ergebis_TeamEingabeKey);
+            Assert.False(SaveSettings.Load().ErgebSave.Ergebnis_TeamEingabeKey);
 
             Run(edit, "buttonSpielBeenden_Click");
             Assert.Equal("3|3|2|10|9", Wert("SELECT tst_iStatus || '|' || tst_iSpieleA || '|' || tst_iSpieleB || '|' || tst_iSaetzeA || '|' || tst_iSaetzeB FROM tbl_Spiele_Team WHERE tst_ID = 1"));

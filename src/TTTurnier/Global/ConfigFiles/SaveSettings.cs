@@ -37,7 +37,7 @@ namespace TTTurnier.Global.ConfigFiles
 
         /// <summary>Team set scores are typed (true) or picked with the mouse (false).</summary>
         [JsonIgnore]
-        public bool Ergebis_TeamEingabeKey
+        public bool Ergebnis_TeamEingabeKey
         {
             get { return teamEingabeKey; }
             set { teamEingabeKey = value; Changed?.Invoke(); }

@@ -29,7 +29,7 @@ namespace TTTurnier.Funktion
             CopyMainForm = mf;
             this.KlassenDR = KlassenDR;
             KlassenID = KlassenDR["tkl_ID"].ToString();
-            Prefix = KlassenDR["tkl_refKlassentyp"].ToString() == "3" ? "tst" : "tsp";
+            Prefix = KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.KlassenTypen.Team).ToString() ? "tst" : "tsp";
             Dock = DockStyle.Fill;
             Baum.ContextMenuStrip = Menue;
             Baum.MouseDown += (s, e) => Baum.SelectedNode = Baum.GetNodeAt(e.Location) ?? Baum.SelectedNode;
@@ -110,7 +110,7 @@ namespace TTTurnier.Funktion
         {
             if (Prefix == "tst")
                 return SpielerName.GetTeamName(KlassenDR, SpieleDT, Spiel, "tst_refTeam" + S, Spiel["Team" + S].ToString(), "tst_iPos" + S + "Plan");
-            bool Einzel = KlassenDR["tkl_refKlassentyp"].ToString() == "0";
+            bool Einzel = KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.KlassenTypen.Einzel).ToString();
             string Name = SpielerName.GetSpielerName(KlassenDR, SpieleDT, Spiel, SpielerDT, "tsp_refSpieler" + S + "_1", "tsp_iPos" + S + "Plan", !Einzel);
             string Name2 = Einzel ? "" : SpielerName.GetSpielerName(KlassenDR, SpieleDT, Spiel, SpielerDT, "tsp_refSpieler" + S + "_2", "tsp_iPos" + S + "Plan", true);
             return Name2 == "" ? Name : Name + " / " + Name2;

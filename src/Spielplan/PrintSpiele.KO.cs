@@ -56,9 +56,6 @@ namespace TTTurnier.Funktion.Spielplan
                 MessageBox.Show("Es wurden noch keine Spiele festgelegt", "KO Baum", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // Number of first-round games. Each one gives two player slots, so the first column
-            // has 2 * AnzRunde rows.
-            int AnzRunde = SpieleDT.Select(Prefix + "_iRunde=1").Length;
             bool SpielFinale2;
             SortedList TmpY = new SortedList();
             DataRow LastDR = null;
@@ -81,22 +78,22 @@ namespace TTTurnier.Funktion.Spielplan
             int posX = 0;
             int posY = 0;
             Pen onePen = new Pen(Color.Black);
-            Font f1 = new Font("Arial", 8 * KO_Zoom - 0, FontStyle.Bold);
-            Font f2 = new Font("Arial", 6 * KO_Zoom - 0);
-            Font f3 = new Font("Arial", 8 * KO_Zoom - 0);
+            Font FontFett = new Font("Arial", 8 * KO_Zoom - 0, FontStyle.Bold);
+            Font FontVerein = new Font("Arial", 6 * KO_Zoom - 0);
+            Font FontErgebnis = new Font("Arial", 8 * KO_Zoom - 0);
             if (NoLimit)
             {
-                f1.Dispose(); f2.Dispose(); f3.Dispose();
-                f1 = new Font("Arial", 8 * KO_Zoom - 2, FontStyle.Bold);
-                f2 = new Font("Arial", 6 * KO_Zoom - 2);
-                f3 = new Font("Arial", 8 * KO_Zoom - 2);
+                FontFett.Dispose(); FontVerein.Dispose(); FontErgebnis.Dispose();
+                FontFett = new Font("Arial", 8 * KO_Zoom - 2, FontStyle.Bold);
+                FontVerein = new Font("Arial", 6 * KO_Zoom - 2);
+                FontErgebnis = new Font("Arial", 8 * KO_Zoom - 2);
             }
-            StringFormat sd = new StringFormat();
-            sd.Alignment = StringAlignment.Far;
+            StringFormat sfRechts = new StringFormat();
+            sfRechts.Alignment = StringAlignment.Far;
 
-            int vp = 0;
+            int SiegerX = 0;
             int tmpPosY = 0;
-            int tmpPosY1 = 0;
+            int SiegerY = 0;
             Rectangle r = new Rectangle();
             int LetztePosY = 0;
             int Zeilenhoehe = 30;
@@ -133,19 +130,19 @@ namespace TTTurnier.Funktion.Spielplan
                 g.FillRectangle(brSilver, r);
                 if (minTime == maxTime)
                 {
-                    g.DrawString(String.Format("{0:d.MM.   H:mm}", minTime), f1, Brushes.Black, r, stringFormat);
+                    g.DrawString(String.Format("{0:d.MM.   H:mm}", minTime), FontFett, Brushes.Black, r, stringFormat);
                 }
                 else
                 {
                     if (minTime.Date == maxTime.Date)
                     {
                         g.DrawString(String.Format("{0:d.MM.   H:mm}", minTime)
-                            + " / " + maxTime.ToShortTimeString(), f1, Brushes.Black, r, stringFormat);
+                            + " / " + maxTime.ToShortTimeString(), FontFett, Brushes.Black, r, stringFormat);
                     }
                     else
                     {
                         g.DrawString(String.Format("{0:d.MM.  H:mm}", minTime)
-                            + "   /   " + String.Format("{0:d.MM.  H:mm}", maxTime), f1, Brushes.Black, r, stringFormat);
+                            + "   /   " + String.Format("{0:d.MM.  H:mm}", maxTime), FontFett, Brushes.Black, r, stringFormat);
                     }
                 }
 
@@ -169,17 +166,17 @@ namespace TTTurnier.Funktion.Spielplan
 
                     string str = LabelKOSpielerName(AZ, SpieleDT, SpielerDT, dr);
                     r = new Rectangle(new Point(posX, posY), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
-                    g.DrawString(str, f1, Brushes.Black, r);
+                    g.DrawString(str, FontFett, Brushes.Black, r);
 
                     str = LabelKOSpielerVereinName(AZ, SpieleDT, SpielerDT, dr);
                     r = new Rectangle(new Point(posX + 1, posY + (int)(11 * KO_Zoom)), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
-                    g.DrawString(str, f2, Brushes.Black, r);
+                    g.DrawString(str, FontVerein, Brushes.Black, r);
 
                     posX = tmpX + (int)(0 * KO_Zoom) - KO_ActivePageX * PapierBreit;
                     posY = (int)(Up * KO_Zoom) + Pos - KO_ActivePageY * PapierHoch;
                     r = new Rectangle(new Point(posX, posY), new Size((int)(20 * KO_Zoom), (int)(10 * KO_Zoom)));
                     // Seed or slot number at the left edge, in front of the name line.
-                    g.DrawString(AZ.ToString() + ".", f1, Brushes.Black, r);
+                    g.DrawString(AZ.ToString() + ".", FontFett, Brushes.Black, r);
 
                     posX = tmpX + (int)(0 * KO_Zoom) - KO_ActivePageX * PapierBreit;
                     posY = (int)(Up * KO_Zoom) + Pos - KO_ActivePageY * PapierHoch;
@@ -196,7 +193,7 @@ namespace TTTurnier.Funktion.Spielplan
                         posX = tmpX + (int)(160 * KO_Zoom) - KO_ActivePageX * PapierBreit;
                         posY = (int)((Up - 8) * KO_Zoom) + Pos - KO_ActivePageY * PapierHoch;
                         r = new Rectangle(new Point(posX, posY), new Size((int)(20 * KO_Zoom), (int)(10 * KO_Zoom)));
-                        g.DrawString(dr[Prefix + "_iSpielnummer"].ToString(), f1, Brushes.Black, r, sd);
+                        g.DrawString(dr[Prefix + "_iSpielnummer"].ToString(), FontFett, Brushes.Black, r, sfRechts);
 
                         r = new Rectangle(new Point(posX - (int)(140 * KO_Zoom), posY), new Size((int)(130 * KO_Zoom), (int)(10 * KO_Zoom)));
                         string ss = GetSpielResult(dr, false);
@@ -207,7 +204,7 @@ namespace TTTurnier.Funktion.Spielplan
                         {
                             ss = "[Tisch " + dr["TischPlan"].ToString() + "]";
                         }
-                        g.DrawString(ss, f3, Brushes.Black, r, sd);
+                        g.DrawString(ss, FontErgebnis, Brushes.Black, r, sfRechts);
                         if (posX > Wid) Wid = posX;
                         if (posY > Hei) Hei = posY;
                     }
@@ -259,19 +256,19 @@ namespace TTTurnier.Funktion.Spielplan
                         g.FillRectangle(brSilver, r);
                         if (minTime == maxTime)
                         {
-                            g.DrawString(String.Format("{0:d.MM.   H:mm}", minTime), f1, Brushes.Black, r, stringFormat);
+                            g.DrawString(String.Format("{0:d.MM.   H:mm}", minTime), FontFett, Brushes.Black, r, stringFormat);
                         }
                         else
                         {
                             if (minTime.Date == maxTime.Date)
                             {
                                 g.DrawString(String.Format("{0:d.MM.   H:mm}", minTime)
-                                    + " / " + maxTime.ToShortTimeString(), f1, Brushes.Black, r, stringFormat);
+                                    + " / " + maxTime.ToShortTimeString(), FontFett, Brushes.Black, r, stringFormat);
                             }
                             else
                             {
                                 g.DrawString(String.Format("{0:d.MM.  H:mm}", minTime)
-                                    + "   /   " + String.Format("{0:d.MM.  H:mm}", maxTime), f1, Brushes.Black, r, stringFormat);
+                                    + "   /   " + String.Format("{0:d.MM.  H:mm}", maxTime), FontFett, Brushes.Black, r, stringFormat);
                             }
                         }
 
@@ -288,7 +285,7 @@ namespace TTTurnier.Funktion.Spielplan
                             posX = tmpX + (int)(((i * 150) - 140) * KO_Zoom) - KO_ActivePageX * PapierBreit;
                             posY = Pos - (int)(10 * KO_Zoom);
                             r = new Rectangle(new Point(posX, posY), new Size((int)(150 * KO_Zoom), (int)(10 * KO_Zoom)));
-                            g.DrawString(RName, f1, Brushes.Black, r);
+                            g.DrawString(RName, FontFett, Brushes.Black, r);
 
                             if (posX > Wid) Wid = posX;
                             if (posY > Hei) Hei = posY;
@@ -318,7 +315,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                             string str = LabelKOSpielerName(AZ, SpieleDT, SpielerDT, dr);
                             r = new Rectangle(new Point(posX, tmpPosY - (int)(10 * KO_Zoom)), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
-                            g.DrawString(str, f1, Brushes.Black, r);
+                            g.DrawString(str, FontFett, Brushes.Black, r);
 
                             // The vertical bracket joining the two source slots is drawn at the
                             // left edge of this round's column. The horizontal line then leads
@@ -343,7 +340,7 @@ namespace TTTurnier.Funktion.Spielplan
                         // (posYA and tmpPosY), at the right end of the column.
                         posX = tmpX + (int)((((i) * 150) - 150) * KO_Zoom) - KO_ActivePageX * PapierBreit + (int)(130 * KO_Zoom);
                         r = new Rectangle(new Point(posX, (posYA + tmpPosY) / 2 - (int)(5 * KO_Zoom)), new Size((int)(20 * KO_Zoom), (int)(10 * KO_Zoom)));
-                        g.DrawString(dr[Prefix + "_iSpielnummer"].ToString(), f1, Brushes.Black, r, sd);
+                        g.DrawString(dr[Prefix + "_iSpielnummer"].ToString(), FontFett, Brushes.Black, r, sfRechts);
 
                         r = new Rectangle(new Point(posX - (int)(140 * KO_Zoom), (posYA + tmpPosY) / 2 - (int)(5 * KO_Zoom)), new Size((int)(130 * KO_Zoom), (int)(10 * KO_Zoom)));
                         string ss = GetSpielResult(dr, false);
@@ -352,7 +349,7 @@ namespace TTTurnier.Funktion.Spielplan
                             ss = "[Tisch " + dr["TischPlan"].ToString() + "]";
                         }
 
-                        g.DrawString(ss, f3, Brushes.Black, r, sd);
+                        g.DrawString(ss, FontErgebnis, Brushes.Black, r, sfRechts);
 
                         if (posX > Wid) Wid = posX;
                         if (posY > Hei) Hei = posY;
@@ -390,12 +387,12 @@ namespace TTTurnier.Funktion.Spielplan
 
                 // Completed results compare sets, or, for team class "3", won games, stored in
                 // different columns.
-                String tmpAPro = Prefix + "_iSatzA";
-                String tmpBPro = Prefix + "_iSatzB";
+                String SpalteA = Prefix + "_iSatzA";
+                String SpalteB = Prefix + "_iSatzB";
                 if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
                 {
-                    tmpAPro = "tst_iSpieleA";
-                    tmpBPro = "tst_iSpieleB";
+                    SpalteA = "tst_iSpieleA";
+                    SpalteB = "tst_iSpieleB";
                 }
 
                 // The winner is shown only for status "3" with both scores filled. Side A wins
@@ -404,12 +401,12 @@ namespace TTTurnier.Funktion.Spielplan
                 if (!SpielFinale2)
                 {
                     if (LastDR[Prefix + "_iStatus"].ToString() == "3"
-                        && LastDR[tmpAPro].ToString() != ""
-                        && LastDR[tmpBPro].ToString() != "")
+                        && LastDR[SpalteA].ToString() != ""
+                        && LastDR[SpalteB].ToString() != "")
                     {
                         if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
                         {
-                            if (int.Parse(LastDR[tmpAPro].ToString()) > int.Parse(LastDR[tmpBPro].ToString()))
+                            if (int.Parse(LastDR[SpalteA].ToString()) > int.Parse(LastDR[SpalteB].ToString()))
                             {
                                 Spielerstring = LastDR["TeamA"].ToString();
                             }
@@ -422,7 +419,7 @@ namespace TTTurnier.Funktion.Spielplan
                         {
                             DataRow[] TmpDRs = null;
                             DataRow[] TmpDRs2 = null;
-                            if (int.Parse(LastDR[tmpAPro].ToString()) > int.Parse(LastDR[tmpBPro].ToString()))
+                            if (int.Parse(LastDR[SpalteA].ToString()) > int.Parse(LastDR[SpalteB].ToString()))
                             {
                                 TmpDRs = SpielerDT.Select("ts_ID=" + LastDR[Prefix + "_refSpielerA_1"].ToString());
                                 TmpDRs2 = SpielerDT.Select("ts_ID=" + LastDR[Prefix + "_refSpielerA_2"].ToString());
@@ -483,21 +480,21 @@ namespace TTTurnier.Funktion.Spielplan
                     }
                 }
                 r = new Rectangle(new Point(posX + (int)(10 * KO_Zoom), tmpPosY - (int)(10 * KO_Zoom)), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
-                g.DrawString(Spielerstring, f1, Brushes.Black, r);
+                g.DrawString(Spielerstring, FontFett, Brushes.Black, r);
 
                 if (SpielFinale2)
                 {
                     if (KO_ActivePageY == 0)
                     {
                         r = new Rectangle(new Point(posX + (int)(10 * KO_Zoom), Pos - (int)(10 * KO_Zoom)), new Size((int)(150 * KO_Zoom), (int)(10 * KO_Zoom)));
-                        g.DrawString("Finale 2", f1, Brushes.Black, r);
+                        g.DrawString("Finale 2", FontFett, Brushes.Black, r);
                     }
                 }
                 // The winner box position is stored without the page offset. The connector from
                 // the secondary bracket can then subtract the current page offset again and still
                 // meet it.
-                vp = posX + (int)(10 * KO_Zoom) + KO_ActivePageX * PapierBreit;
-                tmpPosY1 = tmpPosY - (int)(10 * KO_Zoom) + KO_ActivePageY * PapierHoch;
+                SiegerX = posX + (int)(10 * KO_Zoom) + KO_ActivePageX * PapierBreit;
+                SiegerY = tmpPosY - (int)(10 * KO_Zoom) + KO_ActivePageY * PapierHoch;
 
                 if (posX > Wid) Wid = posX;
                 if (posY > Hei) Hei = posY;
@@ -536,7 +533,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                             string str = LabelKOSpielerName(AZ, SpieleDT, SpielerDT, dr);
                             r = new Rectangle(new Point(posX, posY), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
-                            g.DrawString(str, f1, Brushes.Black, r);
+                            g.DrawString(str, FontFett, Brushes.Black, r);
 
 
                             posX = tmpX + (int)(0 * KO_Zoom) - KO_ActivePageX * PapierBreit;
@@ -553,10 +550,10 @@ namespace TTTurnier.Funktion.Spielplan
                                 posX = tmpX + (int)(130 * KO_Zoom) - KO_ActivePageX * PapierBreit;
                                 posY = (int)((Up - 3) * KO_Zoom) - KO_ActivePageY * PapierHoch;
                                 r = new Rectangle(new Point(posX, posY), new Size((int)(20 * KO_Zoom), (int)(10 * KO_Zoom)));
-                                g.DrawString(dr[Prefix + "_iSpielnummer"].ToString(), f1, Brushes.Black, r, sd);
+                                g.DrawString(dr[Prefix + "_iSpielnummer"].ToString(), FontFett, Brushes.Black, r, sfRechts);
 
                                 r = new Rectangle(new Point(posX - (int)(140 * KO_Zoom), posY - (int)(5 * KO_Zoom)), new Size((int)(130 * KO_Zoom), (int)(10 * KO_Zoom)));
-                                g.DrawString(GetSpielResult(dr, false), f3, Brushes.Black, r, sd);
+                                g.DrawString(GetSpielResult(dr, false), FontErgebnis, Brushes.Black, r, sfRechts);
                                 if (posX > Wid) Wid = posX;
                                 if (posY > Hei) Hei = posY;
                             }
@@ -636,7 +633,7 @@ namespace TTTurnier.Funktion.Spielplan
                                     }
                                     posX = tmpX + (int)((((i) * 150) - 140) * KO_Zoom) - KO_ActivePageX * PapierBreit;
                                     r = new Rectangle(new Point(posX, tmpPosY - (int)(10 * KO_Zoom)), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
-                                    g.DrawString(strSpielerBeschriftung, f1, Brushes.Black, r);
+                                    g.DrawString(strSpielerBeschriftung, FontFett, Brushes.Black, r);
 
                                     posX = tmpX + (int)((((i) * 150) - 150) * KO_Zoom) - KO_ActivePageX * PapierBreit;
                                     if (PaarungsAnzahl > Spieler.Length || j == 0)
@@ -665,10 +662,10 @@ namespace TTTurnier.Funktion.Spielplan
 
                                 posX = tmpX + (int)((((i) * 150) - 150) * KO_Zoom) - KO_ActivePageX * PapierBreit + (int)(130 * KO_Zoom);
                                 r = new Rectangle(new Point(posX, (posYA + tmpPosY) / 2 - (int)(5 * KO_Zoom)), new Size((int)(20 * KO_Zoom), (int)(10 * KO_Zoom)));
-                                g.DrawString(dr[Prefix + "_iSpielnummer"].ToString(), f1, Brushes.Black, r, sd);
+                                g.DrawString(dr[Prefix + "_iSpielnummer"].ToString(), FontFett, Brushes.Black, r, sfRechts);
 
                                 r = new Rectangle(new Point(posX - (int)(140 * KO_Zoom), (posYA + tmpPosY) / 2 - (int)(5 * KO_Zoom)), new Size((int)(130 * KO_Zoom), (int)(10 * KO_Zoom)));
-                                g.DrawString(GetSpielResult(dr, false), f3, Brushes.Black, r, sd);
+                                g.DrawString(GetSpielResult(dr, false), FontErgebnis, Brushes.Black, r, sfRechts);
                                 if (posX > Wid) Wid = posX;
                                 if (posY > Hei) Hei = posY;
                             }
@@ -702,11 +699,11 @@ namespace TTTurnier.Funktion.Spielplan
 
                             g.DrawLine(onePen
                              , new Point(posX + (int)(180 * KO_Zoom), (tmpV1 + tmpV2) / 2)
-                             , new Point(posX + (int)(180 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom)));
+                             , new Point(posX + (int)(180 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom)));
 
                             g.DrawLine(onePen
-                                 , new Point(posX + (int)(180 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom))
-                                 , new Point(vp - KO_ActivePageX * PapierBreit, tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom)));
+                                 , new Point(posX + (int)(180 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom))
+                                 , new Point(SiegerX - KO_ActivePageX * PapierBreit, SiegerY - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom)));
                         }
                         else
                         {
@@ -716,22 +713,22 @@ namespace TTTurnier.Funktion.Spielplan
 
                             g.DrawLine(onePen
                              , new Point(posX + (int)(30 * KO_Zoom), (tmpV1 + tmpV2) / 2)
-                             , new Point(posX + (int)(30 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom)));
+                             , new Point(posX + (int)(30 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom)));
 
                             g.DrawLine(onePen
-                                 , new Point(posX + (int)(30 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom))
-                                 , new Point(vp - KO_ActivePageX * PapierBreit, tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom)));
+                                 , new Point(posX + (int)(30 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom))
+                                 , new Point(SiegerX - KO_ActivePageX * PapierBreit, SiegerY - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom)));
                         }
 
                         // Box for the second final, placed 60 units below the main winner line.
                         // The line at 30 units leads to its winner.
                         g.DrawLine(onePen
-                             , new Point(vp - KO_ActivePageX * PapierBreit + (int)(140 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(10 * KO_Zoom))
-                             , new Point(vp - KO_ActivePageX * PapierBreit + (int)(140 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom)));
+                             , new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(140 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(10 * KO_Zoom))
+                             , new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(140 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(60 * KO_Zoom)));
 
                         g.DrawLine(onePen
-                             , new Point(vp - KO_ActivePageX * PapierBreit + (int)(140 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(30 * KO_Zoom))
-                             , new Point(vp - KO_ActivePageX * PapierBreit + (int)(300 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(30 * KO_Zoom)));
+                             , new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(140 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(30 * KO_Zoom))
+                             , new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(300 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(30 * KO_Zoom)));
 
                         Spieler = SpieleDT.Select(Prefix + "_iRunde=" + (MaxRunde + 1).ToString());
                         if (Spieler.Length > 0)
@@ -739,34 +736,34 @@ namespace TTTurnier.Funktion.Spielplan
                             // Slot 2 of the second final holds the entry from the secondary
                             // bracket.
                             string strChampInfo = LabelKOSpielerName(2, SpieleDT, SpielerDT, Spieler[0]);
-                            r = new Rectangle(new Point(vp - KO_ActivePageX * PapierBreit, tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(50 * KO_Zoom)), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
-                            g.DrawString(strChampInfo, f1, Brushes.Black, r);
+                            r = new Rectangle(new Point(SiegerX - KO_ActivePageX * PapierBreit, SiegerY - KO_ActivePageY * PapierHoch + (int)(50 * KO_Zoom)), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
+                            g.DrawString(strChampInfo, FontFett, Brushes.Black, r);
 
-                            r = new Rectangle(new Point(vp - KO_ActivePageX * PapierBreit + (int)(120 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(25 * KO_Zoom)), new Size((int)(20 * KO_Zoom), (int)(10 * KO_Zoom)));
-                            g.DrawString(Spieler[0][Prefix + "_iSpielnummer"].ToString(), f1, Brushes.Black, r, sd);
+                            r = new Rectangle(new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(120 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(25 * KO_Zoom)), new Size((int)(20 * KO_Zoom), (int)(10 * KO_Zoom)));
+                            g.DrawString(Spieler[0][Prefix + "_iSpielnummer"].ToString(), FontFett, Brushes.Black, r, sfRechts);
 
-                            r = new Rectangle(new Point(vp - KO_ActivePageX * PapierBreit + (int)(125 * KO_Zoom) - (int)(140 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(25 * KO_Zoom)), new Size((int)(130 * KO_Zoom), (int)(10 * KO_Zoom)));
-                            g.DrawString(GetSpielResult(Spieler[0], false), f3, Brushes.Black, r, sd);
+                            r = new Rectangle(new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(125 * KO_Zoom) - (int)(140 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(25 * KO_Zoom)), new Size((int)(130 * KO_Zoom), (int)(10 * KO_Zoom)));
+                            g.DrawString(GetSpielResult(Spieler[0], false), FontErgebnis, Brushes.Black, r, sfRechts);
 
                             LastDR = Spieler[0];
-                            String tmpAPro = Prefix + "_iSatzA";
-                            String tmpBPro = Prefix + "_iSatzB";
+                            String SpalteA = Prefix + "_iSatzA";
+                            String SpalteB = Prefix + "_iSatzB";
                             if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
                             {
-                                tmpAPro = "tst_iSpieleA";
-                                tmpBPro = "tst_iSpieleB";
+                                SpalteA = "tst_iSpieleA";
+                                SpalteB = "tst_iSpieleB";
                             }
                             String Spielerstring = "";
                             // The rules for the second final's winner are the same as for the main
                             // final: status "3", both scores set, A only when strictly higher, and
                             // a placeholder otherwise.
                             if (LastDR[Prefix + "_iStatus"].ToString() == "3"
-                                && LastDR[tmpAPro].ToString() != ""
-                                && LastDR[tmpBPro].ToString() != "")
+                                && LastDR[SpalteA].ToString() != ""
+                                && LastDR[SpalteB].ToString() != "")
                             {
                                 if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
                                 {
-                                    if (int.Parse(LastDR[tmpAPro].ToString()) > int.Parse(LastDR[tmpBPro].ToString()))
+                                    if (int.Parse(LastDR[SpalteA].ToString()) > int.Parse(LastDR[SpalteB].ToString()))
                                     {
                                         Spielerstring = LastDR["TeamA"].ToString();
                                     }
@@ -778,7 +775,7 @@ namespace TTTurnier.Funktion.Spielplan
                                 else
                                 {
                                     DataRow[] TmpDRs2 = null;
-                                    if (int.Parse(LastDR[tmpAPro].ToString()) > int.Parse(LastDR[tmpBPro].ToString()))
+                                    if (int.Parse(LastDR[SpalteA].ToString()) > int.Parse(LastDR[SpalteB].ToString()))
                                     {
                                         Spieler = SpielerDT.Select("ts_ID=" + LastDR[Prefix + "_refSpielerA_1"].ToString());
                                         TmpDRs2 = SpielerDT.Select("ts_ID=" + LastDR[Prefix + "_refSpielerA_2"].ToString());
@@ -826,8 +823,8 @@ namespace TTTurnier.Funktion.Spielplan
                             {
                                 Spielerstring = "[Gewinner von Spiel " + LastDR[Prefix + "_iSpielnummer"].ToString() + "]";
                             }
-                            r = new Rectangle(new Point(vp - KO_ActivePageX * PapierBreit + (int)(145 * KO_Zoom), tmpPosY1 - KO_ActivePageY * PapierHoch + (int)(20 * KO_Zoom)), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
-                            g.DrawString(Spielerstring, f1, Brushes.Black, r);
+                            r = new Rectangle(new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(145 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(20 * KO_Zoom)), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
+                            g.DrawString(Spielerstring, FontFett, Brushes.Black, r);
 
                             if (posX > Wid) Wid = posX;
                             if (posY > Hei) Hei = posY;
@@ -836,7 +833,7 @@ namespace TTTurnier.Funktion.Spielplan
                     }
                 }
             }
-            onePen.Dispose(); f1.Dispose(); f2.Dispose(); f3.Dispose(); sd.Dispose(); stringFormat.Dispose();
+            onePen.Dispose(); FontFett.Dispose(); FontVerein.Dispose(); FontErgebnis.Dispose(); sfRechts.Dispose(); stringFormat.Dispose();
         }
     }
 }

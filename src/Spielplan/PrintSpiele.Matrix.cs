@@ -26,15 +26,13 @@ namespace TTTurnier.Funktion.Spielplan
             Brush background = Brushes.Silver;
             if (TonerSafe) { background = Brushes.Transparent; }
 
-            Font kleineFont = new Font("Arial", FontText.Size - 3);
-            Font kleineFont2 = new Font("Arial", FontText.Size - 5);
-            Font kleineFont3 = new Font("Arial", FontText.Size - 5);
+            Font FontVerein = new Font("Arial", FontText.Size - 3);
+            Font FontSaetze = new Font("Arial", FontText.Size - 5);
+            Font FontSaetzeLang = new Font("Arial", FontText.Size - 5);
             // Under 9 participants the set-score font is one point larger, because the cells are
             // wider.
-            if (Count < 9) { kleineFont2.Dispose(); kleineFont2 = new Font("Arial", FontText.Size - 4); }
+            if (Count < 9) { FontSaetze.Dispose(); FontSaetze = new Font("Arial", FontText.Size - 4); }
 
-            StringFormat drawFormatFar = new StringFormat();
-            drawFormatFar.Alignment = StringAlignment.Far;
             StringFormat drawFormatCenter = new StringFormat();
             drawFormatCenter.Alignment = StringAlignment.Center;
 
@@ -287,7 +285,7 @@ namespace TTTurnier.Funktion.Spielplan
                     // cell.
                     rect = new Rectangle(new Point(rect.Left + 2, (rect.Top + LineHeight - 10)), new Size(rect.Width, 10));
                     rect.Inflate(-1, -1);
-                    g.DrawString(SpielerVerein, kleineFont, Brushes.Black, rect);
+                    g.DrawString(SpielerVerein, FontVerein, Brushes.Black, rect);
                 }
 
 
@@ -458,20 +456,20 @@ namespace TTTurnier.Funktion.Spielplan
                                 {
                                     int Pos1 = EinzelErg.Substring(0, EinzelErg.Length / 2 + 2).LastIndexOf(" ");
                                     rect = new Rectangle(new Point(rect.Left, (rect.Top + LineHeight - 10)), new Size(rect.Width, 5));
-                                    g.DrawString(EinzelErg.Substring(0, Pos1).Trim(), kleineFont3, Brushes.Black, rect, drawFormatCenter);
+                                    g.DrawString(EinzelErg.Substring(0, Pos1).Trim(), FontSaetzeLang, Brushes.Black, rect, drawFormatCenter);
 
                                     rect = new Rectangle(new Point(rect.Left, rect.Top + 5), new Size(rect.Width, 5));
-                                    g.DrawString(EinzelErg.Substring(Pos1, (EinzelErg.Length - Pos1)).Trim(), kleineFont3, Brushes.Black, rect, drawFormatCenter);
+                                    g.DrawString(EinzelErg.Substring(Pos1, (EinzelErg.Length - Pos1)).Trim(), FontSaetzeLang, Brushes.Black, rect, drawFormatCenter);
                                 }
                                 else if (EinzelErg.Length > MaxZeichenWeite - 2)
                                 {
                                     rect = new Rectangle(new Point(rect.Left, (rect.Top + LineHeight - 7)), new Size(rect.Width, 7));
-                                    g.DrawString(EinzelErg, kleineFont3, Brushes.Black, rect, drawFormatCenter);
+                                    g.DrawString(EinzelErg, FontSaetzeLang, Brushes.Black, rect, drawFormatCenter);
                                 }
                                 else
                                 {
                                     rect = new Rectangle(new Point(rect.Left, (rect.Top + LineHeight - 7)), new Size(rect.Width, 7));
-                                    g.DrawString(EinzelErg, kleineFont2, Brushes.Black, rect, drawFormatCenter);
+                                    g.DrawString(EinzelErg, FontSaetze, Brushes.Black, rect, drawFormatCenter);
                                 }
                             }
                         }
@@ -611,26 +609,26 @@ namespace TTTurnier.Funktion.Spielplan
                         }
 
 
-                        foreach (System.Data.DataRow BauerX in MatrixAnsetzung.Rows)
+                        foreach (System.Data.DataRow Paarung in MatrixAnsetzung.Rows)
                         {
                             // A pairing goes into the column of its round and the row of its game
                             // number, one LineHeight per game. Game 1 sits directly under the
                             // header.
-                            int TopX = (int)((int.Parse(BauerX["dmg_iRunde"].ToString()) - 1) * 50 * SizeFactor);
-                            int TopY = int.Parse(BauerX["dmg_iSpiel"].ToString()) * LineHeight;
+                            int TopX = (int)((int.Parse(Paarung["dmg_iRunde"].ToString()) - 1) * 50 * SizeFactor);
+                            int TopY = int.Parse(Paarung["dmg_iSpiel"].ToString()) * LineHeight;
 
                             rect = new Rectangle(new Point(LeftBorder + TopX, Pos + TopY), new Size(51, LineHeight));
                             inner = rect;
                             inner.Inflate(-1, -1);
                             g.FillRectangle(Brushes.White, rect);
                             g.DrawRectangle(Pens.Black, rect);
-                            g.DrawString(BauerX["dmg_iTeam_A"].ToString() + " : " + BauerX["dmg_iTeam_B"].ToString(), FontText, Brushes.Black, inner, drawFormatCenter);
+                            g.DrawString(Paarung["dmg_iTeam_A"].ToString() + " : " + Paarung["dmg_iTeam_B"].ToString(), FontText, Brushes.Black, inner, drawFormatCenter);
                         }
                     }
                 }
             }
             Pos += LineHeight;
-            kleineFont.Dispose(); kleineFont2.Dispose(); kleineFont3.Dispose(); drawFormatFar.Dispose(); drawFormatCenter.Dispose();
+            FontVerein.Dispose(); FontSaetze.Dispose(); FontSaetzeLang.Dispose(); drawFormatCenter.Dispose();
         }
 
     }

@@ -33,7 +33,7 @@ namespace TTTurnier.Funktion.Spielplan
 
         private int PageNo, AnzahlGruppen, IsBuchholz = -1;
         private bool NeedNewPage, ExecOneDone, OnlyPlayedSpiele;
-        private string OnFly_Halle = "", OnFly_Schiri = "", OnFly_Zeit = "";
+        private string OnFly_Tisch = "", OnFly_Schiri = "", OnFly_Zeit = "";
         private float KO_Zoom = 1f;
         private int KO_ActivePageX, KO_ActivePageY, KO_Wid, KO_Hei;
 
@@ -73,7 +73,7 @@ namespace TTTurnier.Funktion.Spielplan
 
         public void set_OnFly(string tisch, string schiri, string zeit)
         {
-            OnFly_Halle = tisch;
+            OnFly_Tisch = tisch;
             OnFly_Schiri = schiri;
             OnFly_Zeit = zeit;
         }

@@ -34,16 +34,16 @@ namespace TTTurnier.Funktion.Spielplan
             DataRow DR = SpieleDT.Rows[0];
             string Text = "";
 
-            StringFormat F2 = new StringFormat();
-            F2.LineAlignment = StringAlignment.Center;
+            StringFormat SFMiddle = new StringFormat();
+            SFMiddle.LineAlignment = StringAlignment.Center;
 
-            StringFormat F3 = new StringFormat();
-            F3.LineAlignment = StringAlignment.Center;
-            F3.Alignment = StringAlignment.Center;
+            StringFormat SFCenter = new StringFormat();
+            SFCenter.LineAlignment = StringAlignment.Center;
+            SFCenter.Alignment = StringAlignment.Center;
 
-            StringFormat F4 = new StringFormat();
-            F4.LineAlignment = StringAlignment.Far;
-            F4.Alignment = StringAlignment.Near;
+            StringFormat SFBottom = new StringFormat();
+            SFBottom.LineAlignment = StringAlignment.Far;
+            SFBottom.Alignment = StringAlignment.Near;
 
             // Font sizes are cut to whole points by the int cast; for a 10 pt FontText this gives
             // 7 pt small, 12 pt bold and 11 pt bold.
@@ -90,8 +90,8 @@ namespace TTTurnier.Funktion.Spielplan
             // Each of the table, umpire and time rows uses the same order: the OnFly override
             // first, then the stored value. The table falls back to the planned table, which is
             // shown in square brackets.
-            if (OnFly_Halle != "")
-                Text = OnFly_Halle;
+            if (OnFly_Tisch != "")
+                Text = OnFly_Tisch;
             else if (DR["Tisch"].ToString() != "")
                 Text = "Tisch " + DR["Tisch"].ToString() + " (Halle " + DR["Halle"].ToString() + ")";
             else if (DR["TischPlan"].ToString() != "")
@@ -193,7 +193,7 @@ namespace TTTurnier.Funktion.Spielplan
                 g.DrawString(Text, FontTextB, Brushes.Black, R);
             // The club line is drawn into the same rectangle with far line alignment, so it sits
             // at the bottom under the name.
-            g.DrawString(" " + VereinName, FontSmall, Brushes.Black, R, F4);
+            g.DrawString(" " + VereinName, FontSmall, Brushes.Black, R, SFBottom);
             Pos = Pos + (int) (LineHeight * 1.5);
 
             R = new Rectangle(new Point(LeftBorder, Pos), new Size((int)(160 * SizeFactor), (int)(LineHeight * 1.5)));
@@ -248,7 +248,7 @@ namespace TTTurnier.Funktion.Spielplan
                 g.DrawString(Text, FontTextSmallB, Brushes.Black, R);
             else
                 g.DrawString(Text, FontTextB, Brushes.Black, R);
-            g.DrawString(" " + VereinName, FontSmall, Brushes.Black, R, F4);
+            g.DrawString(" " + VereinName, FontSmall, Brushes.Black, R, SFBottom);
             // The two-line step makes room below player B before the separator rule.
             Pos = Pos + LineHeight*2;
 
@@ -259,12 +259,12 @@ namespace TTTurnier.Funktion.Spielplan
             RR = R; RR.Inflate(-1, -1);
             g.FillRectangle(B, R);
             g.DrawRectangle(Pens.Black, R);
-            g.DrawString("Spieler A", FontText, System.Drawing.Brushes.Black, RR, F3);
+            g.DrawString("Spieler A", FontText, System.Drawing.Brushes.Black, RR, SFCenter);
             R = new Rectangle(new Point(LeftBorder + (int)(360 * SizeFactor), Pos), new Size((int)(150 * SizeFactor), LineHeight));
             RR = R; RR.Inflate(-1, -1);
             g.FillRectangle(B, R);
             g.DrawRectangle(Pens.Black, R);
-            g.DrawString("Spieler B", FontText, System.Drawing.Brushes.Black, RR, F3);
+            g.DrawString("Spieler B", FontText, System.Drawing.Brushes.Black, RR, SFCenter);
             Pos = Pos + LineHeight;
             int SchreibLine = (int)(LineHeight * 1.5);
 
@@ -299,7 +299,7 @@ namespace TTTurnier.Funktion.Spielplan
                 RR = R; RR.Inflate(-1, -1);
                 g.FillRectangle(B, R);
                 g.DrawRectangle(Pens.Black, R);
-                g.DrawString("Satz " + Zaehler.ToString(), FontText, System.Drawing.Brushes.Black, RR, F2);
+                g.DrawString("Satz " + Zaehler.ToString(), FontText, System.Drawing.Brushes.Black, RR, SFMiddle);
 
                 R = new Rectangle(new Point(LeftBorder + (int)(180 * SizeFactor), Pos), new Size((int)(150 * SizeFactor), SchreibLine));
                 g.DrawRectangle(Pens.Black, R);
@@ -320,7 +320,7 @@ namespace TTTurnier.Funktion.Spielplan
             RR = R; RR.Inflate(-1, -1);
             g.FillRectangle(B, R);
             g.DrawRectangle(Pens.Black, R);
-            g.DrawString("Spielergebnis", FontText, System.Drawing.Brushes.Black, RR, F2);
+            g.DrawString("Spielergebnis", FontText, System.Drawing.Brushes.Black, RR, SFMiddle);
 
             R = new Rectangle(new Point(LeftBorder + (int)(180 * SizeFactor), Pos), new Size((int)(150 * SizeFactor), SchreibLine));
             g.DrawRectangle(Pens.Black, R);
@@ -334,7 +334,7 @@ namespace TTTurnier.Funktion.Spielplan
             RR = R; RR.Inflate(-1, -1);
             g.FillRectangle(B, R);
             g.DrawRectangle(Pens.Black, R);
-            g.DrawString("Sieger", FontText, System.Drawing.Brushes.Black, RR, F2);
+            g.DrawString("Sieger", FontText, System.Drawing.Brushes.Black, RR, SFMiddle);
 
             R = new Rectangle(new Point(LeftBorder + (int)(180 * SizeFactor), Pos), new Size((int)(330 * SizeFactor), SchreibLine));
             g.DrawRectangle(Pens.Black, R);
@@ -344,21 +344,21 @@ namespace TTTurnier.Funktion.Spielplan
             // Logo files are searched in the order gif, png, jpg, bmp. Each later match overwrites
             // the earlier one, so bmp wins when several exist.
             string TemplatePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + ConfigData.ProgramDataFolder + "\\Templates";
-            string GifPath = "";
+            string LogoPath = "";
             if (System.IO.File.Exists(TemplatePath + "\\Logo.gif"))
-                GifPath = TemplatePath + "\\Logo.gif";
+                LogoPath = TemplatePath + "\\Logo.gif";
             if (System.IO.File.Exists(TemplatePath + "\\Logo.png"))
-                GifPath = TemplatePath + "\\Logo.png";
+                LogoPath = TemplatePath + "\\Logo.png";
             if (System.IO.File.Exists(TemplatePath + "\\Logo.jpg"))
-                GifPath = TemplatePath + "\\Logo.jpg";
+                LogoPath = TemplatePath + "\\Logo.jpg";
             if (System.IO.File.Exists(TemplatePath + "\\Logo.bmp"))
-                GifPath = TemplatePath + "\\Logo.bmp";
-            if (GifPath != "")
+                LogoPath = TemplatePath + "\\Logo.bmp";
+            if (LogoPath != "")
             {
-                Image I = Image.FromFile(GifPath);
+                Image I = Image.FromFile(LogoPath);
                 // The logo fits a 110 by 110 box and keeps its aspect ratio. For example, a 200 by
                 // 100 image gives a ratio of 2, so it draws 110 wide and 55 high.
-                float Quo = (float)I.Width / (float)I.Height;
+                float Quo = (float)I.Width / I.Height;
                 float ImgWidth = 110 * SizeFactor;
                 float ImgHeight = 110 * SizeFactor;
                 if (Quo > 1.0)
@@ -370,7 +370,7 @@ namespace TTTurnier.Funktion.Spielplan
                 g.DrawImage(I, (int)(460 * SizeFactor), (int)(100 * SizeFactor), (int)ImgWidth, (int)ImgHeight);
                 I.Dispose();
             }
-            FontSmall.Dispose(); FontTextB.Dispose(); FontTextSmallB.Dispose(); F2.Dispose(); F3.Dispose(); F4.Dispose();
+            FontSmall.Dispose(); FontTextB.Dispose(); FontTextSmallB.Dispose(); SFMiddle.Dispose(); SFCenter.Dispose(); SFBottom.Dispose();
         }
     }
 }

@@ -24,8 +24,8 @@ namespace TTTurnier.Funktion.Spielplan
 
             DataRow SpielDR = SpieleDT.Rows[0];
 
-            StringFormat SFSpielnummerRight = new StringFormat();
-            SFSpielnummerRight.LineAlignment = StringAlignment.Far;
+            StringFormat SFBottom = new StringFormat();
+            SFBottom.LineAlignment = StringAlignment.Far;
 
             StringFormat SFCenter = new StringFormat();
             SFCenter.LineAlignment = StringAlignment.Center;
@@ -162,13 +162,12 @@ namespace TTTurnier.Funktion.Spielplan
                 Pos += (int)(LineHeight * Faktor);
             }
 
-            int AnzEinzelPlan = AnzEinzel;
             int AnzDoppel = int.Parse(MatrixDR["dmt_iDoppel"].ToString());
             for (int DOPno = 1; DOPno <= AnzDoppel; DOPno++)
             {
                 // Doubles line-up positions follow the singles positions. With 4 singles, doubles
                 // 1 is stored at tsta_refPos 5.
-                DataRow[] DoppelDR = AufstellungDT.Select("tsta_refPos=" + (DOPno + AnzEinzelPlan).ToString());
+                DataRow[] DoppelDR = AufstellungDT.Select("tsta_refPos=" + (DOPno + AnzEinzel).ToString());
 
                 R = new Rectangle(new Point(LeftBorder, Pos), new Size((int)(120 * SizeFactor), (int)(LineHeight * Faktor)));
                 R2 = R;
@@ -487,7 +486,7 @@ namespace TTTurnier.Funktion.Spielplan
             }
             else
             {
-                g.DrawString("    (A) _____ : _____ (B)      (z.B. 3:1)", FontText, Brushes.Black, R2, SFSpielnummerRight);
+                g.DrawString("    (A) _____ : _____ (B)      (z.B. 3:1)", FontText, Brushes.Black, R2, SFBottom);
             }
 
             Pos += (int)(LineHeight * Faktor);
@@ -508,11 +507,11 @@ namespace TTTurnier.Funktion.Spielplan
             }
             else
             {
-                g.DrawString("    (A) _____ : _____ (B)      (z.B. 10:6)", FontText, Brushes.Black, R2, SFSpielnummerRight);
+                g.DrawString("    (A) _____ : _____ (B)      (z.B. 10:6)", FontText, Brushes.Black, R2, SFBottom);
             }
 
             Pos += (int)(LineHeight * Faktor);
-            FontTextSmaller.Dispose(); FontTextLongName.Dispose(); SFSpielnummerRight.Dispose(); SFCenter.Dispose(); SFRight.Dispose();
+            FontTextSmaller.Dispose(); FontTextLongName.Dispose(); SFBottom.Dispose(); SFCenter.Dispose(); SFRight.Dispose();
         }
         /// <summary>
         /// Print settings are stored per computer name and per print type, so each workstation
@@ -520,9 +519,7 @@ namespace TTTurnier.Funktion.Spielplan
         /// </summary>
         private void LoadSettings(DruckTypen DT, ref PrintDocument pd)
         {
-            Database db = new Database();
-
-            string comp = SystemInformation.ComputerName.ToString();
+            string comp = SystemInformation.ComputerName;
             string type = DT.ToString();
             // These three print types share one group of settings under "Spiele", and queue
             // printing uses the "Zettel" group.
@@ -607,10 +604,10 @@ namespace TTTurnier.Funktion.Spielplan
             Pos += LineHeight;
             Rectangle R;
             Rectangle R2;
-            StringFormat SFRight = new StringFormat();
+            StringFormat SFBottom = new StringFormat();
             // Labels sit at the bottom of each box, leaving the space above them for the
             // signature.
-            SFRight.LineAlignment = StringAlignment.Far;
+            SFBottom.LineAlignment = StringAlignment.Far;
 
             // Roughly half the text size: 10pt text gives a 6pt label.
             Font smallFont = new Font("Arial", (int)(FontText.Size / 2) + 1);
@@ -634,22 +631,22 @@ namespace TTTurnier.Funktion.Spielplan
             R2 = R;
             R2.Inflate(-1, -1);
             g.DrawRectangle(Pens.Black, R);
-            g.DrawString("Unterschrift " + Typ + " A", smallFont, Brushes.Black, R2, SFRight);
+            g.DrawString("Unterschrift " + Typ + " A", smallFont, Brushes.Black, R2, SFBottom);
 
             R = new Rectangle(new Point(LeftBorder + (int)(MaxW * SizeFactor) / 3, Pos), new Size((int)(MaxW * SizeFactor) / 3, (int)(LineHeight * 1.5)));
             R2 = R;
             R2.Inflate(-1, -1);
             g.DrawRectangle(Pens.Black, R);
-            g.DrawString("Unterschrift " + Typ + " B", smallFont, Brushes.Black, R2, SFRight);
+            g.DrawString("Unterschrift " + Typ + " B", smallFont, Brushes.Black, R2, SFBottom);
 
             R = new Rectangle(new Point(LeftBorder + (int)(MaxW * SizeFactor) / 3 * 2, Pos), new Size((int)(MaxW * SizeFactor) / 3, (int)(LineHeight * 1.5)));
             R2 = R;
             R2.Inflate(-1, -1);
             g.DrawRectangle(Pens.Black, R);
-            g.DrawString("Unterschrift Schiedsrichter", smallFont, Brushes.Black, R2, SFRight);
+            g.DrawString("Unterschrift Schiedsrichter", smallFont, Brushes.Black, R2, SFBottom);
 
             Pos += (int)(LineHeight * 1.5);
-            smallFont.Dispose(); SFRight.Dispose();
+            smallFont.Dispose(); SFBottom.Dispose();
         }
         /// <summary>
         /// Renders the knockout bracket into a caller-supplied Graphics. Wid and Hei come back from

@@ -263,15 +263,15 @@ namespace TTTurnier.Funktion.Spielplan
 
                 // The result column starts after the table column, or directly after the player
                 // columns in matrix input, where the table column is not drawn.
-                int Width = 490;
+                int LeftPos = 490;
                 if (DT == DruckTypen.MatrixEingabe)
-                    Width = 360;
+                    LeftPos = 360;
                 if ((DT == DruckTypen.SpieleMatrix && BT == BereichTypen.Gruppe) || DT == DruckTypen.MatrixEingabe)
                 {
                     // Sätze 1-5
                     for (int i = 0; i < PSaetze; i++)
                     {
-                        r = new Rectangle(new Point(LeftBorder + (int)((Width + i * SatzW) * SizeFactor), Pos), new Size((int)(SatzW * SizeFactor) + 5, LineHeight));
+                        r = new Rectangle(new Point(LeftBorder + (int)((LeftPos + i * SatzW) * SizeFactor), Pos), new Size((int)(SatzW * SizeFactor) + 5, LineHeight));
                         r2 = r;
                         r2.Inflate(-1, -1);
                         g.FillRectangle(Brushes.White, r);
@@ -291,14 +291,14 @@ namespace TTTurnier.Funktion.Spielplan
                             g.DrawString(zeile, FontText, Brushes.Black, r2, sf);
                         }
                     }
-                    Width += PSaetze * SatzW;
+                    LeftPos += PSaetze * SatzW;
                 }
 
                 // Ergebniss
                 int CellWidth = 50;
                 if (DT == DruckTypen.MatrixEingabe)
                     CellWidth = 35;
-                r = new Rectangle(new Point(LeftBorder + (int)(Width * SizeFactor), Pos), new Size((int)(CellWidth * SizeFactor), LineHeight));
+                r = new Rectangle(new Point(LeftBorder + (int)(LeftPos * SizeFactor), Pos), new Size((int)(CellWidth * SizeFactor), LineHeight));
                 r2 = r;
                 r2.Inflate(-1, -1);
                 g.FillRectangle(Brushes.White, r);
@@ -496,10 +496,10 @@ namespace TTTurnier.Funktion.Spielplan
             }
 
             // Sätze 1-5
-            int Start = 0, Width = 0;
-            int Width2 = 490;
+            int Start = 0, SatzW = 0;
+            int LeftPos = 490;
             if (DT == DruckTypen.MatrixEingabe)
-                Width2 = 360;
+                LeftPos = 360;
             if ((DT == DruckTypen.SpieleMatrix && BT == BereichTypen.Gruppe) || DT == DruckTypen.MatrixEingabe)
             {
                 // The set count for the header columns follows the same phase-over-class rule as
@@ -512,9 +512,9 @@ namespace TTTurnier.Funktion.Spielplan
                     if (KlassenDR["tkl_iSaetze"].ToString() != "")
                         Start = Math.Abs(int.Parse(KlassenDR["tkl_iSaetze"].ToString()));
                 }
-                Width = 70 - (Start * 5);
+                SatzW = 70 - (Start * 5);
                 if (DT == DruckTypen.MatrixEingabe)
-                    Width = 55 - (Start * 5);
+                    SatzW = 55 - (Start * 5);
                 string text = "Sa";
                 if (KlassenDR["tkl_refKlassentyp"].ToString() != "3")
                 {
@@ -536,7 +536,7 @@ namespace TTTurnier.Funktion.Spielplan
                 }
                 for (int i = 0; i < Start; i++)
                 {
-                    r = new Rectangle(new Point(LeftBorder + (int)((Width2 + i * Width) * SizeFactor), Pos), new Size((int)(Width * SizeFactor) + 5, LineHeight));
+                    r = new Rectangle(new Point(LeftBorder + (int)((LeftPos + i * SatzW) * SizeFactor), Pos), new Size((int)(SatzW * SizeFactor) + 5, LineHeight));
                     r2 = r;
                     r2.Inflate(-1, -1);
                     g.FillRectangle(HeadBrush, r);
@@ -546,15 +546,15 @@ namespace TTTurnier.Funktion.Spielplan
                 }
                 // Start now holds the total unscaled width of the set columns, so the result
                 // header sits right after them. With 5 sets it is 45*5=225.
-                Start = Width * Start;
+                Start = SatzW * Start;
             }
 
             // Ergebnis
             int CellWidth = 50;
             if (DT == DruckTypen.MatrixEingabe)
                 CellWidth = 35;
-            // Without set columns Start stays 0, so the result header sits directly at Width2.
-            r = new Rectangle(new Point(LeftBorder + (int)((Width2 + Start) * SizeFactor), Pos), new Size((int)(CellWidth * SizeFactor), LineHeight));
+            // Without set columns Start stays 0, so the result header sits directly at LeftPos.
+            r = new Rectangle(new Point(LeftBorder + (int)((LeftPos + Start) * SizeFactor), Pos), new Size((int)(CellWidth * SizeFactor), LineHeight));
             r2 = r;
             r2.Inflate(-1, -1);
             g.FillRectangle(HeadBrush, r);

@@ -50,12 +50,12 @@ namespace TTTurnier.Funktion.Spielplan
             {
                 BrushToner = Brushes.Transparent;
             }
-            // SF1 right-aligns numbers and SF2 centres them; the Platz and Spieler columns use the
-            // default left alignment.
-            var SF1 = new StringFormat();
-            SF1.Alignment = StringAlignment.Far;
-            var SF2 = new StringFormat();
-            SF2.Alignment = StringAlignment.Center;
+            // SFRight right-aligns numbers and SFCenter centres them; the Platz and Spieler columns
+            // use the default left alignment.
+            var SFRight = new StringFormat();
+            SFRight.Alignment = StringAlignment.Far;
+            var SFCenter = new StringFormat();
+            SFCenter.Alignment = StringAlignment.Center;
 
             // Widths are in layout units and scaled by SizeFactor; LeftPos sums the unscaled
             // widths so rounding does not build up across columns. Example: normal widths
@@ -102,7 +102,7 @@ namespace TTTurnier.Funktion.Spielplan
             AktZ.Inflate(-1, -1);
             g.FillRectangle(BrushToner, Akt);
             g.DrawRectangle(Pens.Black, Akt);
-            g.DrawString("ST", FontText, Brushes.Black, AktZ, SF2);
+            g.DrawString("ST", FontText, Brushes.Black, AktZ, SFCenter);
 
             LeftPos = LeftPos + LWidth;
             LWidth = 50;
@@ -120,11 +120,11 @@ namespace TTTurnier.Funktion.Spielplan
             // only the captions change here.
             if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
             {
-                g.DrawString("Sätze", FontText, Brushes.Black, AktZ, SF1);
+                g.DrawString("Sätze", FontText, Brushes.Black, AktZ, SFRight);
             }
             else
             {
-                g.DrawString("Bälle", FontText, Brushes.Black, AktZ, SF1);
+                g.DrawString("Bälle", FontText, Brushes.Black, AktZ, SFRight);
             }
 
 
@@ -142,11 +142,11 @@ namespace TTTurnier.Funktion.Spielplan
 
             if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
             {
-                g.DrawString("Spiele", FontText, Brushes.Black, AktZ, SF2);
+                g.DrawString("Spiele", FontText, Brushes.Black, AktZ, SFCenter);
             }
             else
             {
-                g.DrawString("Sätze", FontText, Brushes.Black, AktZ, SF2);
+                g.DrawString("Sätze", FontText, Brushes.Black, AktZ, SFCenter);
             }
 
             LeftPos = LeftPos + LWidth;
@@ -160,7 +160,7 @@ namespace TTTurnier.Funktion.Spielplan
             AktZ.Inflate(-1, -1);
             g.FillRectangle(BrushToner, Akt);
             g.DrawRectangle(Pens.Black, Akt);
-            g.DrawString("+/-", FontText, Brushes.Black, AktZ, SF1);
+            g.DrawString("+/-", FontText, Brushes.Black, AktZ, SFRight);
 
 
             if (IsBuchholz == 1)
@@ -172,7 +172,7 @@ namespace TTTurnier.Funktion.Spielplan
                 AktZ.Inflate(-1, -1);
                 g.FillRectangle(BrushToner, Akt);
                 g.DrawRectangle(Pens.Black, Akt);
-                g.DrawString("fBH", FontText, Brushes.Black, AktZ, SF2);
+                g.DrawString("fBH", FontText, Brushes.Black, AktZ, SFCenter);
 
                 LeftPos = LeftPos + LWidth;
                 LWidth = 35;
@@ -183,7 +183,7 @@ namespace TTTurnier.Funktion.Spielplan
                 AktZ.Inflate(-1, -1);
                 g.FillRectangle(BrushToner, Akt);
                 g.DrawRectangle(Pens.Black, Akt);
-                g.DrawString("BHZ", FontText, Brushes.Black, AktZ, SF1);
+                g.DrawString("BHZ", FontText, Brushes.Black, AktZ, SFRight);
             }
 
             LeftPos = LeftPos + LWidth;
@@ -197,7 +197,7 @@ namespace TTTurnier.Funktion.Spielplan
             AktZ.Inflate(-1, -1);
             g.FillRectangle(BrushToner, Akt);
             g.DrawRectangle(Pens.Black, Akt);
-            g.DrawString("Punkte", FontText, Brushes.Black, AktZ, SF2);
+            g.DrawString("Punkte", FontText, Brushes.Black, AktZ, SFCenter);
 
             LeftPos = LeftPos + LWidth;
             LWidth = 40;
@@ -210,7 +210,7 @@ namespace TTTurnier.Funktion.Spielplan
             AktZ.Inflate(-1, -1);
             g.FillRectangle(BrushToner, Akt);
             g.DrawRectangle(Pens.Black, Akt);
-            g.DrawString("+/-", FontText, Brushes.Black, AktZ, SF1);
+            g.DrawString("+/-", FontText, Brushes.Black, AktZ, SFRight);
 
             Pos = Pos + LineHeight;
             // Every column width and condition in this loop must match the header above, or the
@@ -262,18 +262,18 @@ namespace TTTurnier.Funktion.Spielplan
                 AktZ.Inflate(-1, -1);
                 g.FillRectangle(Brushes.White, Akt);
                 g.DrawRectangle(Pens.Black, Akt);
-                string Spieler = "";
+                string Text = "";
                 // A player reference of "0" means the place is not filled yet, so the draw
                 // position from the previous round is shown.
                 if (TabelleDR["tta_refSpieler"].ToString() == "0")
                 {
                     if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
                     {
-                        Spieler = "Team " + TabelleDR["tta_iLosPos"].ToString() + " der vorherigen Runde";
+                        Text = "Team " + TabelleDR["tta_iLosPos"].ToString() + " der vorherigen Runde";
                     }
                     else
                     {
-                        Spieler = "Spieler " + TabelleDR["tta_iLosPos"].ToString() + " der vorherigen Runde";
+                        Text = "Spieler " + TabelleDR["tta_iLosPos"].ToString() + " der vorherigen Runde";
                     }
                 }
                 else if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
@@ -283,7 +283,7 @@ namespace TTTurnier.Funktion.Spielplan
                     DataRow[] DRCSpieler = SpielerDT.Select("tte_ID=" + TabelleDR["tta_refSpieler"].ToString());
                     if (DRCSpieler.Length > 0)
                     {
-                        Spieler = DRCSpieler[0]["tte_sTeamname"].ToString();
+                        Text = DRCSpieler[0]["tte_sTeamname"].ToString();
                     }
                 }
                 else if (KlassenDR["tkl_refKlassentyp"].ToString() == "0")
@@ -291,11 +291,11 @@ namespace TTTurnier.Funktion.Spielplan
                     DataRow[] DRCSpielerX = SpielerDT.Select("ts_ID=" + TabelleDR["tta_refSpieler"].ToString());
                     if (DRCSpielerX.Length > 0)
                     {
-                        Spieler = DRCSpielerX[0]["ts_sVorname"].ToString() + " " + DRCSpielerX[0]["ts_sNachname"].ToString();
+                        Text = DRCSpielerX[0]["ts_sVorname"].ToString() + " " + DRCSpielerX[0]["ts_sNachname"].ToString();
                         // The short suffix is added in brackets only when it is not empty.
                         if (DRCSpielerX[0]["ts_sKurzZusatz"].ToString() != "")
                         {
-                            Spieler = Spieler + " (" + DRCSpielerX[0]["ts_sKurzZusatz"].ToString() + ")";
+                            Text = Text + " (" + DRCSpielerX[0]["ts_sKurzZusatz"].ToString() + ")";
                         }
                     }
                 }
@@ -303,15 +303,15 @@ namespace TTTurnier.Funktion.Spielplan
                 {
                     // Other class types may have a second player; they are joined with " / " only
                     // if a second name exists.
-                    Spieler = SpielerName.GetSpielerName(KlassenDR, null, TabelleDR, SpielerDT, "tta_refSpieler", "", true);
+                    Text = SpielerName.GetSpielerName(KlassenDR, null, TabelleDR, SpielerDT, "tta_refSpieler", "", true);
                     string Spieler2 = SpielerName.GetSpielerName(KlassenDR, null, TabelleDR, SpielerDT, "tta_refSpieler2", "", true);
                     if (Spieler2 != "")
                     {
-                        Spieler = Spieler + " / " + Spieler2;
+                        Text = Text + " / " + Spieler2;
                     }
                 }
 
-                g.DrawString(Spieler, FontText, Brushes.Black, AktZ);
+                g.DrawString(Text, FontText, Brushes.Black, AktZ);
 
                 LeftPos = LeftPos + LWidth;
                 LWidth = 40;
@@ -330,7 +330,7 @@ namespace TTTurnier.Funktion.Spielplan
                 {
                     TabelleDR["tta_iST"] = "0";
                 }
-                g.DrawString(TabelleDR["tta_iST"].ToString(), FontText, Brushes.Black, AktZ, SF2);
+                g.DrawString(TabelleDR["tta_iST"].ToString(), FontText, Brushes.Black, AktZ, SFCenter);
 
                 LeftPos = LeftPos + LWidth;
                 LWidth = 50;
@@ -351,17 +351,17 @@ namespace TTTurnier.Funktion.Spielplan
                 // already carry their "-", and positives get a "+".
                 if (TabelleDR["tta_iBalleDif"].ToString() == "0")
                 {
-                    Spieler = "0";
+                    Text = "0";
                 }
                 else if (TabelleDR["tta_iBalleDif"].ToString().Contains("-"))
                 {
-                    Spieler = TabelleDR["tta_iBalleDif"].ToString();
+                    Text = TabelleDR["tta_iBalleDif"].ToString();
                 }
                 else
                 {
-                    Spieler = "+" + TabelleDR["tta_iBalleDif"].ToString();
+                    Text = "+" + TabelleDR["tta_iBalleDif"].ToString();
                 }
-                g.DrawString(Spieler, FontText, Brushes.Black, AktZ, SF1);
+                g.DrawString(Text, FontText, Brushes.Black, AktZ, SFRight);
 
                 LeftPos = LeftPos + LWidth;
                 LWidth = 65;
@@ -386,7 +386,7 @@ namespace TTTurnier.Funktion.Spielplan
                     TabelleDR["tta_iSaetzeMinus"] = "0";
                 }
 
-                g.DrawString(TabelleDR["tta_iSaetzePlus"].ToString() + ":" + TabelleDR["tta_iSaetzeMinus"].ToString(), FontText, Brushes.Black, AktZ, SF2);
+                g.DrawString(TabelleDR["tta_iSaetzePlus"].ToString() + ":" + TabelleDR["tta_iSaetzeMinus"].ToString(), FontText, Brushes.Black, AktZ, SFCenter);
 
                 LeftPos = LeftPos + LWidth;
                 LWidth = 40;
@@ -401,12 +401,12 @@ namespace TTTurnier.Funktion.Spielplan
                 g.DrawRectangle(Pens.Black, Akt);
                 // Example: 7 won and 3 lost sets print as "+4", 3:7 prints "-4", and 5:5 prints
                 // "0".
-                Spieler = (int.Parse(TabelleDR["tta_iSaetzePlus"].ToString()) - int.Parse(TabelleDR["tta_iSaetzeMinus"].ToString())).ToString();
-                if (Spieler != "0" && !(Spieler.Contains("-")))
+                Text = (int.Parse(TabelleDR["tta_iSaetzePlus"].ToString()) - int.Parse(TabelleDR["tta_iSaetzeMinus"].ToString())).ToString();
+                if (Text != "0" && !(Text.Contains("-")))
                 {
-                    Spieler = "+" + Spieler;
+                    Text = "+" + Text;
                 }
-                g.DrawString(Spieler, FontText, Brushes.Black, AktZ, SF1);
+                g.DrawString(Text, FontText, Brushes.Black, AktZ, SFRight);
 
                 if (IsBuchholz == 1)
                 {
@@ -420,7 +420,7 @@ namespace TTTurnier.Funktion.Spielplan
                     // The fBH column shows tta_iBuchholz2 and the BHZ column shows tta_iBuchholz1,
                     // in the header order; both are printed as they are, with no default for empty
                     // values.
-                    g.DrawString(TabelleDR["tta_iBuchholz2"].ToString(), FontText, Brushes.Black, AktZ, SF1);
+                    g.DrawString(TabelleDR["tta_iBuchholz2"].ToString(), FontText, Brushes.Black, AktZ, SFRight);
 
                     LeftPos = LeftPos + LWidth;
                     LWidth = 35;
@@ -429,7 +429,7 @@ namespace TTTurnier.Funktion.Spielplan
                     AktZ.Inflate(-1, -1);
                     g.FillRectangle(Brushes.White, Akt);
                     g.DrawRectangle(Pens.Black, Akt);
-                    g.DrawString(TabelleDR["tta_iBuchholz1"].ToString(), FontText, Brushes.Black, AktZ, SF1);
+                    g.DrawString(TabelleDR["tta_iBuchholz1"].ToString(), FontText, Brushes.Black, AktZ, SFRight);
                 }
 
                 LeftPos = LeftPos + LWidth;
@@ -455,7 +455,7 @@ namespace TTTurnier.Funktion.Spielplan
                     TabelleDR["tta_iSpieleMinus"] = "0";
                 }
 
-                g.DrawString(TabelleDR["tta_iSpielePlus"].ToString() + ":" + TabelleDR["tta_iSpieleMinus"].ToString(), FontText, Brushes.Black, AktZ, SF2);
+                g.DrawString(TabelleDR["tta_iSpielePlus"].ToString() + ":" + TabelleDR["tta_iSpieleMinus"].ToString(), FontText, Brushes.Black, AktZ, SFCenter);
 
                 LeftPos = LeftPos + LWidth;
                 LWidth = 40;
@@ -468,13 +468,13 @@ namespace TTTurnier.Funktion.Spielplan
                 AktZ.Inflate(-1, -1);
                 g.FillRectangle(Brushes.White, Akt);
                 g.DrawRectangle(Pens.Black, Akt);
-                Spieler = (int.Parse(TabelleDR["tta_iSpielePlus"].ToString()) - int.Parse(TabelleDR["tta_iSpieleMinus"].ToString())).ToString();
-                if (Spieler != "0" && !(Spieler.Contains("-")))
+                Text = (int.Parse(TabelleDR["tta_iSpielePlus"].ToString()) - int.Parse(TabelleDR["tta_iSpieleMinus"].ToString())).ToString();
+                if (Text != "0" && !(Text.Contains("-")))
                 {
-                    Spieler = "+" + Spieler;
+                    Text = "+" + Text;
                 }
 
-                g.DrawString(Spieler, FontText, Brushes.Black, AktZ, SF1);
+                g.DrawString(Text, FontText, Brushes.Black, AktZ, SFRight);
 
                 Pos = Pos + LineHeight;
                 // The row is deleted only after it is fully drawn, so a row cut off by the page
@@ -485,7 +485,7 @@ namespace TTTurnier.Funktion.Spielplan
 
             // Leaves one blank line after the table, also when the loop stopped for a page break.
             Pos = Pos + LineHeight;
-            SF1.Dispose(); SF2.Dispose();
+            SFRight.Dispose(); SFCenter.Dispose();
         }
     }
 }

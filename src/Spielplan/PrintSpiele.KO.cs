@@ -582,13 +582,13 @@ namespace TTTurnier.Funktion.Spielplan
                         // Number of pairings the current column offers to the next one, computed
                         // from the slots stored.
                         int PaarungsAnzahl = TmpY.Count / 2;
-                        DataRow[] Spieler;
+                        DataRow[] Zeilen;
                         for (int i = 2; i <= StartRunde; i++)
                         {
                             int SpielNr = 0;
                             AZ = 0;
-                            Spieler = SpieleDT.Select(Prefix + "_iRunde=-" + i.ToString());
-                            foreach (DataRow dr in Spieler)
+                            Zeilen = SpieleDT.Select(Prefix + "_iRunde=-" + i.ToString());
+                            foreach (DataRow dr in Zeilen)
                             {
                                 int posYA = 0;
                                 tmpPosY = 0;
@@ -601,7 +601,7 @@ namespace TTTurnier.Funktion.Spielplan
                                     // entry takes two fresh slots. Otherwise each game pairs only
                                     // its first entry, and the second entry is a straight line
                                     // drawn 15 * zoom + 10 units above the same pairing.
-                                    if (PaarungsAnzahl > Spieler.Length)
+                                    if (PaarungsAnzahl > Zeilen.Length)
                                     {
                                         AZ++;
                                         tmpV1 = int.Parse(TmpY.GetByIndex(TmpY.IndexOfKey(((AZ * 2) - 1).ToString())).ToString());
@@ -636,7 +636,7 @@ namespace TTTurnier.Funktion.Spielplan
                                     g.DrawString(strSpielerBeschriftung, FontFett, Brushes.Black, r);
 
                                     posX = tmpX + (int)((((i) * 150) - 150) * KO_Zoom) - KO_ActivePageX * PapierBreit;
-                                    if (PaarungsAnzahl > Spieler.Length || j == 0)
+                                    if (PaarungsAnzahl > Zeilen.Length || j == 0)
                                     {
                                         g.DrawLine(onePen
                                             , new Point(posX, tmpV1)
@@ -730,22 +730,22 @@ namespace TTTurnier.Funktion.Spielplan
                              , new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(140 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(30 * KO_Zoom))
                              , new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(300 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(30 * KO_Zoom)));
 
-                        Spieler = SpieleDT.Select(Prefix + "_iRunde=" + (MaxRunde + 1).ToString());
-                        if (Spieler.Length > 0)
+                        Zeilen = SpieleDT.Select(Prefix + "_iRunde=" + (MaxRunde + 1).ToString());
+                        if (Zeilen.Length > 0)
                         {
                             // Slot 2 of the second final holds the entry from the secondary
                             // bracket.
-                            string strChampInfo = LabelKOSpielerName(2, SpieleDT, SpielerDT, Spieler[0]);
+                            string strChampInfo = LabelKOSpielerName(2, SpieleDT, SpielerDT, Zeilen[0]);
                             r = new Rectangle(new Point(SiegerX - KO_ActivePageX * PapierBreit, SiegerY - KO_ActivePageY * PapierHoch + (int)(50 * KO_Zoom)), new Size((int)(140 * KO_Zoom), (int)(10 * KO_Zoom)));
                             g.DrawString(strChampInfo, FontFett, Brushes.Black, r);
 
                             r = new Rectangle(new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(120 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(25 * KO_Zoom)), new Size((int)(20 * KO_Zoom), (int)(10 * KO_Zoom)));
-                            g.DrawString(Spieler[0][Prefix + "_iSpielnummer"].ToString(), FontFett, Brushes.Black, r, sfRechts);
+                            g.DrawString(Zeilen[0][Prefix + "_iSpielnummer"].ToString(), FontFett, Brushes.Black, r, sfRechts);
 
                             r = new Rectangle(new Point(SiegerX - KO_ActivePageX * PapierBreit + (int)(125 * KO_Zoom) - (int)(140 * KO_Zoom), SiegerY - KO_ActivePageY * PapierHoch + (int)(25 * KO_Zoom)), new Size((int)(130 * KO_Zoom), (int)(10 * KO_Zoom)));
-                            g.DrawString(GetSpielResult(Spieler[0], false), FontErgebnis, Brushes.Black, r, sfRechts);
+                            g.DrawString(GetSpielResult(Zeilen[0], false), FontErgebnis, Brushes.Black, r, sfRechts);
 
-                            LastDR = Spieler[0];
+                            LastDR = Zeilen[0];
                             String SpalteA = Prefix + "_iSatzA";
                             String SpalteB = Prefix + "_iSatzB";
                             if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
@@ -777,35 +777,35 @@ namespace TTTurnier.Funktion.Spielplan
                                     DataRow[] TmpDRs2 = null;
                                     if (int.Parse(LastDR[SpalteA].ToString()) > int.Parse(LastDR[SpalteB].ToString()))
                                     {
-                                        Spieler = SpielerDT.Select("ts_ID=" + LastDR[Prefix + "_refSpielerA_1"].ToString());
+                                        Zeilen = SpielerDT.Select("ts_ID=" + LastDR[Prefix + "_refSpielerA_1"].ToString());
                                         TmpDRs2 = SpielerDT.Select("ts_ID=" + LastDR[Prefix + "_refSpielerA_2"].ToString());
                                     }
                                     else
                                     {
-                                        Spieler = SpielerDT.Select("ts_ID=" + LastDR[Prefix + "_refSpielerB_1"].ToString());
+                                        Zeilen = SpielerDT.Select("ts_ID=" + LastDR[Prefix + "_refSpielerB_1"].ToString());
                                         TmpDRs2 = SpielerDT.Select("ts_ID=" + LastDR[Prefix + "_refSpielerB_2"].ToString());
                                     }
 
-                                    if (Spieler.Length > 0)
+                                    if (Zeilen.Length > 0)
                                     {
                                         if (KlassenDR["tkl_refKlassentyp"].ToString() == "0")
                                         {
-                                            String Sname = Spieler[0]["ts_sVorname"].ToString()
+                                            String Sname = Zeilen[0]["ts_sVorname"].ToString()
                                                     + " "
-                                                    + Spieler[0]["ts_sNachname"].ToString();
-                                            if (Spieler[0]["ts_sKurzZusatz"].ToString() != "")
+                                                    + Zeilen[0]["ts_sNachname"].ToString();
+                                            if (Zeilen[0]["ts_sKurzZusatz"].ToString() != "")
                                             {
-                                                Sname += " (" + Spieler[0]["ts_sKurzZusatz"].ToString() + ")";
+                                                Sname += " (" + Zeilen[0]["ts_sKurzZusatz"].ToString() + ")";
                                             }
 
                                             Spielerstring = Sname;
                                         }
                                         else if (TmpDRs2.Length > 0)
                                         {
-                                            String Sname = Spieler[0]["ts_sNachname"].ToString();
-                                            if (Spieler[0]["ts_sKurzZusatz"].ToString() != "")
+                                            String Sname = Zeilen[0]["ts_sNachname"].ToString();
+                                            if (Zeilen[0]["ts_sKurzZusatz"].ToString() != "")
                                             {
-                                                Sname += " (" + Spieler[0]["ts_sKurzZusatz"].ToString() + ")";
+                                                Sname += " (" + Zeilen[0]["ts_sKurzZusatz"].ToString() + ")";
                                             }
                                             Sname += " / ";
                                             Sname += TmpDRs2[0]["ts_sNachname"].ToString();

@@ -288,14 +288,14 @@ namespace TTTurnier.Funktion.Spielplan
                 }
                 else if (KlassenDR["tkl_refKlassentyp"].ToString() == "0")
                 {
-                    DataRow[] DRCSpielerX = SpielerDT.Select("ts_ID=" + TabelleDR["tta_refSpieler"].ToString());
-                    if (DRCSpielerX.Length > 0)
+                    DataRow[] DRCSpieler = SpielerDT.Select("ts_ID=" + TabelleDR["tta_refSpieler"].ToString());
+                    if (DRCSpieler.Length > 0)
                     {
-                        Text = DRCSpielerX[0]["ts_sVorname"].ToString() + " " + DRCSpielerX[0]["ts_sNachname"].ToString();
+                        Text = DRCSpieler[0]["ts_sVorname"].ToString() + " " + DRCSpieler[0]["ts_sNachname"].ToString();
                         // The short suffix is added in brackets only when it is not empty.
-                        if (DRCSpielerX[0]["ts_sKurzZusatz"].ToString() != "")
+                        if (DRCSpieler[0]["ts_sKurzZusatz"].ToString() != "")
                         {
-                            Text = Text + " (" + DRCSpielerX[0]["ts_sKurzZusatz"].ToString() + ")";
+                            Text = Text + " (" + DRCSpieler[0]["ts_sKurzZusatz"].ToString() + ")";
                         }
                     }
                 }

@@ -49,14 +49,14 @@ namespace TTTurnier.Funktion.Spielplan
             if (Plan == 0) return "";
             // The source match of the same phase is named by its match number; a number that is no
             // such match is a place of the previous phase.
-            string P = posPlanColumn.Substring(0, 3);
+            string Prefix = posPlanColumn.Substring(0, 3);
             SQLParameters Para = new SQLParameters();
             Para.setParameter("@ID", Math.Abs(Plan));
-            Para.setParameter("@Klasse", Nummer(SpielDR[P + "_refKlasse"]));
-            Para.setParameter("@Phase", Nummer(SpielDR[P + "_iPhase"]));
-            string Spiel = new Database().getDataScalar("SELECT " + P + "_iSpielnummer FROM " + (P == "tst" ? "tbl_Spiele_Team" : "tbl_Spiele")
-                + " WHERE " + P + "_ID = @ID AND " + P + "_refKlasse = @Klasse AND " + P + "_iPhase = @Phase", Para.getParameters());
-            if (Spiel == "" && Plan > 0) return (P == "tst" ? "Team " : "Spieler ") + Plan + " der vorherigen Runde";
+            Para.setParameter("@Klasse", Nummer(SpielDR[Prefix + "_refKlasse"]));
+            Para.setParameter("@Phase", Nummer(SpielDR[Prefix + "_iPhase"]));
+            string Spiel = new Database().getDataScalar("SELECT " + Prefix + "_iSpielnummer FROM " + (Prefix == "tst" ? "tbl_Spiele_Team" : "tbl_Spiele")
+                + " WHERE " + Prefix + "_ID = @ID AND " + Prefix + "_refKlasse = @Klasse AND " + Prefix + "_iPhase = @Phase", Para.getParameters());
+            if (Spiel == "" && Plan > 0) return (Prefix == "tst" ? "Team " : "Spieler ") + Plan + " der vorherigen Runde";
             return (Plan > 0 ? "Sieger Spiel " : "Verlierer Spiel ") + (Spiel == "" ? Math.Abs(Plan).ToString() : Spiel);
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
+using TTTurnier.Global;
 
 
 namespace TTTurnier.Funktion.Spielplan
@@ -64,7 +65,7 @@ namespace TTTurnier.Funktion.Spielplan
             // so that round is left out of the main tree below and drawn at the winner position
             // instead.
             SpielFinale2 = false;
-            if (KlassenDR["tkl_iPhaseTyp" + ID.ToString()].ToString() != "1")
+            if (KlassenDR["tkl_iPhaseTyp" + ID.ToString()].ToString() != ((int)Phasentyp.KO).ToString())
             {
                 SpielFinale2 = true;
             }

@@ -45,11 +45,11 @@ namespace TTTurnier.Funktion.Spielplan
             SFBottom.LineAlignment = StringAlignment.Far;
             SFBottom.Alignment = StringAlignment.Near;
 
-            // Font sizes are cut to whole points by the int cast; for a 10 pt FontText this gives
-            // 7 pt small, 12 pt bold and 11 pt bold.
+            // The small font's size is cut to whole points by the int cast; for a 10 pt FontText this
+            // gives 7 pt small, 12 pt bold and 11 pt bold.
             Font FontSmall = new Font("Arial", (int)(FontText.Size / 1.3));
-            Font FontTextB = new Font("Arial", (int)(FontText.Size + 2), FontStyle.Bold);
-            Font FontTextSmallB = new Font("Arial", (int)(FontText.Size + 1), FontStyle.Bold);
+            Font FontTextB = new Font("Arial", FontText.Size + 2, FontStyle.Bold);
+            Font FontTextSmallB = new Font("Arial", FontText.Size + 1, FontStyle.Bold);
             R = new Rectangle(new Point(LeftBorder, Pos), new Size((int)(160 * SizeFactor), LineHeight));
             // The label text goes into a rectangle shrunk by one pixel on each side so it stays
             // clear of the cell border.

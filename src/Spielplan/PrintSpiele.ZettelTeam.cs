@@ -560,10 +560,9 @@ namespace TTTurnier.Funktion.Spielplan
                     SetDR = SettingsDT.Select("Parameter = 'Prt " + comp + " " + type + " Fa'");
                     if (SetDR.Length > 0)
                     {
-                        PrinterSettings.PaperSourceCollection psc = pd.PrinterSettings.PaperSources;
                         // Trays are matched by their exact name. If none matches, the printer's
                         // default tray stays in use.
-                        foreach (PaperSource ps in psc)
+                        foreach (PaperSource ps in pd.PrinterSettings.PaperSources)
                         {
                             if (ps.SourceName == SetDR[0]["Wert"].ToString())
                             {
@@ -575,10 +574,9 @@ namespace TTTurnier.Funktion.Spielplan
                     SetDR = SettingsDT.Select("Parameter = 'Prt " + comp + " " + type + " Fo'");
                     if (SetDR.Length > 0)
                     {
-                        PrinterSettings.PaperSizeCollection psc = pd.PrinterSettings.PaperSizes;
                         // Paper sizes are matched by their exact name. If none matches, the
                         // default size stays in use.
-                        foreach (PaperSize ps in psc)
+                        foreach (PaperSize ps in pd.PrinterSettings.PaperSizes)
                         {
                             if (ps.PaperName == SetDR[0]["Wert"].ToString())
                             {

@@ -261,7 +261,6 @@ namespace TTTurnier.Funktion.Spielplan
 
                 // Doubles path: first drop registrations without a partner, then build each short
                 // name as surname, first initial, optional short suffix and handicap.
-                int PaareKill = 0;
                 foreach (DataRow SpielerDR in SpielerDT.Select())
                 {
                     // Rows without a partner are removed at once, and AcceptChanges keeps the
@@ -270,7 +269,6 @@ namespace TTTurnier.Funktion.Spielplan
                     // enumeration.
                     if (SpielerDR["csa_refDoppelPartner"].ToString() == "")
                     {
-                        PaareKill++;
                         SpielerDT.Rows.Remove(SpielerDR);
                         SpielerDT.AcceptChanges();
                     }
@@ -338,7 +336,7 @@ namespace TTTurnier.Funktion.Spielplan
                 }
                 // The Display column is added only after pairing, and it reads as "partner /
                 // self", for example "Meier K. / Huber A.".
-                SpielerDT.Columns.Add("Display", System.Type.GetType("System.String"));
+                SpielerDT.Columns.Add("Display", typeof(string));
                 foreach (DataRow SpielerDR in SpielerDT.Rows)
                 {
                     SpielerDR["Display"] = SpielerDR["ts_sNachname"].ToString() + " / " + SpielerDR["ts_sVorname"].ToString();
@@ -399,13 +397,13 @@ namespace TTTurnier.Funktion.Spielplan
             }
             else
             {
-                String SpielName = "tsp_refSpielerA_1";
-                String SpielVal = SpielDT.Rows[0]["tsp_refSpielerA_1"].ToString();
+                String SpielerSpalte = "tsp_refSpielerA_1";
+                String SpielerID = SpielDT.Rows[0]["tsp_refSpielerA_1"].ToString();
                 // If player A_1 is not in the merged list (for doubles, this means A_1 is the
                 // partner whose row was folded away), the name is resolved through A_2 instead.
-                if (SpielVal != "" && SpielerDT.Select("ts_ID=" + SpielVal).Length == 0) { SpielName = "tsp_refSpielerA_2"; }
-                label_SplA.Text = SpielerName.GetSpielerName(KlassenDR, SpielDT, SpielDT.Rows[0], SpielerDT, SpielName, "tsp_iPosAPlan", false);
-                label_SplA.Tag = SpielVal;
+                if (SpielerID != "" && SpielerDT.Select("ts_ID=" + SpielerID).Length == 0) { SpielerSpalte = "tsp_refSpielerA_2"; }
+                label_SplA.Text = SpielerName.GetSpielerName(KlassenDR, SpielDT, SpielDT.Rows[0], SpielerDT, SpielerSpalte, "tsp_iPosAPlan", false);
+                label_SplA.Tag = SpielerID;
                 // For any class type other than "0", the Tag holds both IDs joined by "_", for
                 // example "12_15".
                 if (KlassenDR["tkl_refKlassentyp"].ToString() != "0")
@@ -416,44 +414,44 @@ namespace TTTurnier.Funktion.Spielplan
                 // The marker shows when the player, or in doubles the partner, is called or
                 // playing (status 1 or 2) in another match of this tournament. An empty slot, a
                 // bye and unknown values (-1 and 0) skip the check.
-                if (SpielVal != "" && int.Parse(SpielVal) > 0)
+                if (SpielerID != "" && int.Parse(SpielerID) > 0)
                 {
-                    if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + SpielVal + " or tsp_refSpielerA_2 = " + SpielVal + " or tsp_refSpielerB_1 = " + SpielVal + " or tsp_refSpielerB_2 = " + SpielVal + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
+                    if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + SpielerID + " or tsp_refSpielerA_2 = " + SpielerID + " or tsp_refSpielerB_1 = " + SpielerID + " or tsp_refSpielerB_2 = " + SpielerID + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
                     {
                         Spieler1_HasRun.Visible = true;
                     }
                     else if (KlassenDR["tkl_refKlassentyp"].ToString() != "0")
                     {
-                        // This overwrites SpielVal, so nothing after this point may rely on it
+                        // This overwrites SpielerID, so nothing after this point may rely on it
                         // holding A_1.
-                        SpielVal = SpielDT.Rows[0]["tsp_refSpielerA_2"].ToString();
-                        if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + SpielVal + " or tsp_refSpielerA_2 = " + SpielVal + " or tsp_refSpielerB_1 = " + SpielVal + " or tsp_refSpielerB_2 = " + SpielVal + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
+                        SpielerID = SpielDT.Rows[0]["tsp_refSpielerA_2"].ToString();
+                        if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + SpielerID + " or tsp_refSpielerA_2 = " + SpielerID + " or tsp_refSpielerB_1 = " + SpielerID + " or tsp_refSpielerB_2 = " + SpielerID + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
                         {
                             Spieler1_HasRun.Visible = true;
                         }
                     }
                 }
 
-                SpielName = "tsp_refSpielerB_1";
-                SpielVal = SpielDT.Rows[0]["tsp_refSpielerB_1"].ToString();
-                if (SpielVal != "" && SpielerDT.Select("ts_ID=" + SpielVal).Length == 0) { SpielName = "tsp_refSpielerB_2"; }
-                label_SplB.Text = SpielerName.GetSpielerName(KlassenDR, SpielDT, SpielDT.Rows[0], SpielerDT, SpielName, "tsp_iPosBPlan", false);
+                SpielerSpalte = "tsp_refSpielerB_1";
+                SpielerID = SpielDT.Rows[0]["tsp_refSpielerB_1"].ToString();
+                if (SpielerID != "" && SpielerDT.Select("ts_ID=" + SpielerID).Length == 0) { SpielerSpalte = "tsp_refSpielerB_2"; }
+                label_SplB.Text = SpielerName.GetSpielerName(KlassenDR, SpielDT, SpielDT.Rows[0], SpielerDT, SpielerSpalte, "tsp_iPosBPlan", false);
                 label_SplB.Tag = SpielDT.Rows[0]["tsp_refSpielerB_1"].ToString();
                 if (KlassenDR["tkl_refKlassentyp"].ToString() != "0")
                 {
                     label_SplB.Tag = label_SplB.Tag + "_" + SpielDT.Rows[0]["tsp_refSpielerB_2"].ToString();
                 }
                 Spieler2_HasRun.Visible = false;
-                if (SpielVal != "" && int.Parse(SpielVal) > 0)
+                if (SpielerID != "" && int.Parse(SpielerID) > 0)
                 {
-                    if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + SpielVal + " or tsp_refSpielerA_2 = " + SpielVal + " or tsp_refSpielerB_1 = " + SpielVal + " or tsp_refSpielerB_2 = " + SpielVal + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
+                    if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + SpielerID + " or tsp_refSpielerA_2 = " + SpielerID + " or tsp_refSpielerB_1 = " + SpielerID + " or tsp_refSpielerB_2 = " + SpielerID + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
                     {
                         Spieler2_HasRun.Visible = true;
                     }
                     else if (KlassenDR["tkl_refKlassentyp"].ToString() != "0")
                     {
-                        SpielVal = SpielDT.Rows[0]["tsp_refSpielerB_2"].ToString();
-                        if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + SpielVal + " or tsp_refSpielerA_2 = " + SpielVal + " or tsp_refSpielerB_1 = " + SpielVal + " or tsp_refSpielerB_2 = " + SpielVal + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
+                        SpielerID = SpielDT.Rows[0]["tsp_refSpielerB_2"].ToString();
+                        if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + SpielerID + " or tsp_refSpielerA_2 = " + SpielerID + " or tsp_refSpielerB_1 = " + SpielerID + " or tsp_refSpielerB_2 = " + SpielerID + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
                         {
                             Spieler2_HasRun.Visible = true;
                         }
@@ -700,7 +698,7 @@ namespace TTTurnier.Funktion.Spielplan
             Tisch = SpielDT.Rows[0][PreFix + "_refTisch"].ToString();
             // The suggestion prefers the planned table, or else the group's table, and only when
             // no table is assigned yet.
-            int TischVorschlagVale = 0;
+            int BevorzugterTisch = 0;
             if (Tisch == "")
             {
                 if (GeplanterTisch == "")
@@ -708,12 +706,12 @@ namespace TTTurnier.Funktion.Spielplan
                     String gruppentisch = db.getDataScalar("SELECT tbl_Gruppen.tgr_refTisch FROM tbl_Gruppen INNER JOIN tbl_Spiele ON tbl_Gruppen.tgr_ID = tbl_Spiele.tsp_refGruppe WHERE (tbl_Spiele.tsp_ID = " + SpielID + ")");
                     if (gruppentisch != "")
                     {
-                        TischVorschlagVale = int.Parse(gruppentisch);
+                        BevorzugterTisch = int.Parse(gruppentisch);
                     }
                 }
                 else
                 {
-                    TischVorschlagVale = int.Parse(GeplanterTisch);
+                    BevorzugterTisch = int.Parse(GeplanterTisch);
                 }
             }
             
@@ -732,12 +730,12 @@ namespace TTTurnier.Funktion.Spielplan
                 {
                     if (dr1["ctk_refTisch"].ToString() != "")
                     {
-                        bool UpperBox = false;
+                        bool TischBelegt = false;
                         string CurrentD = dr1["Display"].ToString();
                         if (TischDone.Select("tsp_refTisch=" + dr1["Valu"].ToString()).Length > 0)
                         {
                             CurrentD = "[X] " + CurrentD;
-                            UpperBox = true;
+                            TischBelegt = true;
                         }
 
                         a.Add(new Pair<int, string, string>(int.Parse(dr1["Valu"].ToString()), CurrentD, "1) Tische der Klasse"));
@@ -745,9 +743,9 @@ namespace TTTurnier.Funktion.Spielplan
                         // nothing has been suggested yet or if it is the preferred table. Because
                         // later matches overwrite earlier ones, the preferred table wins whenever
                         // it is free, and otherwise the last free class table wins.
-                        if (TischVorschlagVal == 0 || dr1["Valu"].ToString() == TischVorschlagVale.ToString())
+                        if (TischVorschlagVal == 0 || dr1["Valu"].ToString() == BevorzugterTisch.ToString())
                         {
-                            if (UpperBox == false)
+                            if (TischBelegt == false)
                             {
                                 TischVorschlagVal = int.Parse(dr1["Valu"].ToString());
                             }
@@ -819,18 +817,18 @@ namespace TTTurnier.Funktion.Spielplan
                     {
                         if (dr1["ctk_refTisch"].ToString() != "")
                         {
-                            bool UpperBox = false;
+                            bool TischBelegt = false;
                             string CurrentD = dr1["Display"].ToString();
                             if (TischDone.Select("tsp_refTisch=" + dr1["Valu"].ToString()).Length > 0)
                             {
                                 CurrentD = "[X] " + CurrentD;
-                                UpperBox = true;
+                                TischBelegt = true;
                             }
 
                             a.Add(new Pair<int, string, string>(int.Parse(dr1["Valu"].ToString()), CurrentD, "1) Tische der Klasse"));
-                            if (TischVorschlagVal == 0 || dr1["Valu"].ToString() == TischVorschlagVale.ToString())
+                            if (TischVorschlagVal == 0 || dr1["Valu"].ToString() == BevorzugterTisch.ToString())
                             {
-                                if (UpperBox == false)
+                                if (TischBelegt == false)
                                 {
                                     TischVorschlagVal = int.Parse(dr1["Valu"].ToString());
                                 }
@@ -879,12 +877,12 @@ namespace TTTurnier.Funktion.Spielplan
             DataTable SRDT = db.getDataTable("SELECT tbl_Schiedsrichter.* FROM tbl_Schiedsrichter WHERE ((tsr_refKlasse IS NULL) OR (tsr_refKlasse = " + KlassenID + ") AND (tsr_bDone = 0)) and (tsr_refTurnier = " + TurnierID + ")");
             a = new ArrayList(3);
             a.Add(new Pair<int, string, string>(0, "", string.Empty));
-            bool SrAenwesend = false;
+            bool SrInListe = false;
             foreach (DataRow dr1 in SRDT.Rows)
             {
                 if (dr1["tsr_sName"].ToString() == SpielDT.Rows[0][PreFix + "_sSchiedsrichter"].ToString())
                 {
-                    SrAenwesend = true;
+                    SrInListe = true;
                 }
                 if (dr1["tsr_refKlasse"].ToString() == "")
                 {
@@ -897,15 +895,15 @@ namespace TTTurnier.Funktion.Spielplan
             }
             foreach (DataRow SRDR in db.getDataTable("SELECT tbl_Spieler.ts_sVorname + ' ' + tbl_Spieler.ts_sNachname AS Display FROM tbl_Spieler INNER JOIN cor_Spieler_Anmeldung ON tbl_Spieler.ts_ID = cor_Spieler_Anmeldung.csa_refSpielerID WHERE(cor_Spieler_Anmeldung.csa_refKlassenID = " + KlassenID + ") ORDER BY tbl_Spieler.ts_sNachname, tbl_Spieler.ts_sVorname").Rows)
             {
-                a.Add(new Pair<int, string, string>(int.Parse("0"), SRDR["Display"].ToString(), "Andere Spieler"));
+                a.Add(new Pair<int, string, string>(0, SRDR["Display"].ToString(), "Andere Spieler"));
             }
             // A stored umpire name that is in no list is still added, so the Combo_SR.Text
             // assignment below can show it.
-            if (SrAenwesend == false)
+            if (SrInListe == false)
             {
                 if (SpielDT.Rows[0][PreFix + "_sSchiedsrichter"].ToString().Trim() != "")
                 {
-                    a.Add(new Pair<int, string, string>(int.Parse("0"), SpielDT.Rows[0][PreFix + "_sSchiedsrichter"].ToString(), string.Empty));
+                    a.Add(new Pair<int, string, string>(0, SpielDT.Rows[0][PreFix + "_sSchiedsrichter"].ToString(), string.Empty));
                 }
             }
             if (Combo_SR.Items.Count > 0)

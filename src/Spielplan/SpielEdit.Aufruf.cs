@@ -182,25 +182,25 @@ namespace TTTurnier.Funktion.Spielplan
 
             if (comboBox_Spl1.Enabled)
             {
-                string Akt1 = "tsp_refSpielerA_1";
-                string aKt2 = "tsp_refSpielerB_1";
+                string SpalteA = "tsp_refSpielerA_1";
+                string SpalteB = "tsp_refSpielerB_1";
                 if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Gruppensystem).ToString())
                 {
-                    Akt1 = "tst_refTeamA";
-                    aKt2 = "tst_refTeamB";
+                    SpalteA = "tst_refTeamA";
+                    SpalteB = "tst_refTeamB";
                 }
 
                 string strSql = "";
                 Global.Data.SQLParameters para = new Global.Data.SQLParameters();
                 // Only a side whose selection differs from the stored value is written. An
                 // unchanged side keeps its partner column as it is.
-                if (((ComboboxItem)comboBox_Spl1.SelectedItem).Value.ToString() != SpielDT.Rows[0][Akt1].ToString())
+                if (((ComboboxItem)comboBox_Spl1.SelectedItem).Value.ToString() != SpielDT.Rows[0][SpalteA].ToString())
                 {
                     para.setParameter("tsp_refSpielerA_1", ((ComboboxItem)comboBox_Spl1.SelectedItem).Value);
-                    strSql += Akt1 + "=@tsp_refSpielerA_1, ";
+                    strSql += SpalteA + "=@tsp_refSpielerA_1, ";
                     // The local row is updated along with the SQL so that the label and busy
                     // checks below read the new players without a reload.
-                    SpielDT.Rows[0][Akt1] = ((ComboboxItem)comboBox_Spl1.SelectedItem).Value;
+                    SpielDT.Rows[0][SpalteA] = ((ComboboxItem)comboBox_Spl1.SelectedItem).Value;
                     if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Jeder_gegen_Jeden).ToString() || KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.KO_System).ToString())
                     {
                         // In these class types the second slot of a side holds the doubles partner
@@ -212,11 +212,11 @@ namespace TTTurnier.Funktion.Spielplan
                         SpielDT.Rows[0]["tsp_refSpielerA_2"] = SpielerDT.Select("ts_ID=" + ((ComboboxItem)comboBox_Spl1.SelectedItem).Value.ToString())[0]["csa_refDoppelpartner"].ToString();
                     }
                 }
-                if (((ComboboxItem)comboBox_Spl2.SelectedItem).Value.ToString() != SpielDT.Rows[0][aKt2].ToString())
+                if (((ComboboxItem)comboBox_Spl2.SelectedItem).Value.ToString() != SpielDT.Rows[0][SpalteB].ToString())
                 {
                     para.setParameter("tsp_refSpielerB_1", ((ComboboxItem)comboBox_Spl2.SelectedItem).Value);
-                    strSql += aKt2 + "=@tsp_refSpielerB_1, ";
-                    SpielDT.Rows[0][aKt2] = ((ComboboxItem)comboBox_Spl2.SelectedItem).Value;
+                    strSql += SpalteB + "=@tsp_refSpielerB_1, ";
+                    SpielDT.Rows[0][SpalteB] = ((ComboboxItem)comboBox_Spl2.SelectedItem).Value;
                     if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Jeder_gegen_Jeden).ToString() || KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.KO_System).ToString())
                     {
                         para.setParameter("tsp_refSpielerB_2", SpielerDT.Select("ts_ID=" + ((ComboboxItem)comboBox_Spl2.SelectedItem).Value.ToString())[0]["csa_refDoppelpartner"].ToString());
@@ -345,7 +345,7 @@ namespace TTTurnier.Funktion.Spielplan
                 para.setParameter("tsp_dSpielStart", string.Format("{0:g}", dateTime_Start.Value));
             }
             para.setParameter("tsp_refTisch", (Combo_Tisch.SelectedValue ?? 0).ToString());
-            para.setParameter("tsp_sSchiedsrichter", Combo_SR.Text.ToString());
+            para.setParameter("tsp_sSchiedsrichter", Combo_SR.Text);
             string strsql = "Update tbl_Spiele set " + PreFix + "_dSpielStart=@tsp_dSpielStart, " + PreFix + "_refTisch=@tsp_refTisch, " + PreFix + "_sSchiedsrichter=@tsp_sSchiedsrichter ";
             if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Gruppensystem).ToString())
             {
@@ -368,7 +368,7 @@ namespace TTTurnier.Funktion.Spielplan
             button12.Image = Properties.Resources.warning;
         }
 
-        private void Test_ValueChanged(object sender, EventArgs e)
+        private void comboBox_Spl_SelectedValueChanged(object sender, EventArgs e)
         {
             button12.Image = Properties.Resources.warning;
         }
@@ -435,29 +435,29 @@ namespace TTTurnier.Funktion.Spielplan
 
                 // The reset returns the match to status 0 and clears times, table, umpire,
                 // results, the kampflos and adopted flags, and all call-up counts.
-                string stStrSQL =  "Update tbl_Spiele set " + PreFix + "_dSpielStart=null, " + PreFix + "_dSpielende=null, " + PreFix + "_refTisch=null, " + PreFix + "_sSchiedsrichter=null, ";
+                string strSQL =  "Update tbl_Spiele set " + PreFix + "_dSpielStart=null, " + PreFix + "_dSpielende=null, " + PreFix + "_refTisch=null, " + PreFix + "_sSchiedsrichter=null, ";
                 if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Gruppensystem).ToString())
                 {
-                    stStrSQL += "tst_refTischZusatz=null, tst_iSpieleA=null, tst_iSpieleB=null, tst_iSaetzeA=null, tst_iSaetzeB=null, tst_iBallDif=null, ";
+                    strSQL += "tst_refTischZusatz=null, tst_iSpieleA=null, tst_iSpieleB=null, tst_iSaetzeA=null, tst_iSaetzeB=null, tst_iBallDif=null, ";
                     // The local row is cleared as well, so the following steps see no result.
                     SpielDT.Rows[0]["tst_iSpieleA"] = DBNull.Value;
                     SpielDT.Rows[0]["tst_iSpieleB"] = DBNull.Value;
                 }
                 else
                 {
-                    stStrSQL += "tsp_iSatzA=null, tsp_iSatzB=null, tsp_iSatz1=null, tsp_iSatz2=null, tsp_iSatz3=null, tsp_iSatz4=null, tsp_iSatz5=null, tsp_iSatz6=null, tsp_iSatz7=null, ";
+                    strSQL += "tsp_iSatzA=null, tsp_iSatzB=null, tsp_iSatz1=null, tsp_iSatz2=null, tsp_iSatz3=null, tsp_iSatz4=null, tsp_iSatz5=null, tsp_iSatz6=null, tsp_iSatz7=null, ";
                     SpielDT.Rows[0]["tsp_iSatzA"] = DBNull.Value;
                     SpielDT.Rows[0]["tsp_iSatzB"] = DBNull.Value;
                 }
-                stStrSQL = stStrSQL + PreFix + "_iStatus=0, " + PreFix + "_bKampflos=null, " + PreFix + "_bUbernommen=null, " + PreFix + "_iAufrufe_Spieler1=null, " + PreFix + "_iAufrufe_Spieler2=null, " + PreFix + "_iAufrufe_Schiri=null where " + PreFix + "_ID=" + SpielID;
+                strSQL = strSQL + PreFix + "_iStatus=0, " + PreFix + "_bKampflos=null, " + PreFix + "_bUbernommen=null, " + PreFix + "_iAufrufe_Spieler1=null, " + PreFix + "_iAufrufe_Spieler2=null, " + PreFix + "_iAufrufe_Schiri=null where " + PreFix + "_ID=" + SpielID;
                 if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Gruppensystem).ToString())
                 {
                     // The table name is swapped only after the full statement is built. The column
                     // prefixes do not contain "tbl_Spiele", so they are unaffected.
-                    stStrSQL = stStrSQL.Replace("tbl_Spiele", "tbl_Spiele_Team");
+                    strSQL = strSQL.Replace("tbl_Spiele", "tbl_Spiele_Team");
                 }
                 
-                db.setSQLData(stStrSQL);
+                db.setSQLData(strSQL);
 
                 if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Gruppensystem).ToString())
                 {
@@ -541,7 +541,7 @@ namespace TTTurnier.Funktion.Spielplan
                 para.setParameter("tsp_dSpielStart", string.Format("{0:g}", dateTime_Start.Value));
             }
             para.setParameter("tsp_refTisch", (Combo_Tisch.SelectedValue ?? 0).ToString());
-            para.setParameter("tsp_sSchiedsrichter", Combo_SR.Text.ToString());
+            para.setParameter("tsp_sSchiedsrichter", Combo_SR.Text);
             // Status 1 means called. The start time, table and umpire in the form are stored with
             // it.
             string strsql = "Update tbl_Spiele set " + PreFix + "_iStatus=1, " + PreFix + "_dSpielStart=@tsp_dSpielStart, " + PreFix + "_refTisch=@tsp_refTisch, " + PreFix + "_sSchiedsrichter=@tsp_sSchiedsrichter where " + PreFix + "_ID=" + SpielID;
@@ -619,7 +619,7 @@ namespace TTTurnier.Funktion.Spielplan
                 para.setParameter("tsp_dSpielStart", string.Format("{0:g}", dateTime_Start.Value));
             }
             para.setParameter("tsp_refTisch", (Combo_Tisch.SelectedValue ?? 0).ToString());
-            para.setParameter("tsp_sSchiedsrichter", Combo_SR.Text.ToString());
+            para.setParameter("tsp_sSchiedsrichter", Combo_SR.Text);
             // Status 2 means started.
             string strsql = "Update tbl_Spiele set " + PreFix + "_iStatus=2, " + PreFix + "_dSpielStart=@tsp_dSpielStart, " + PreFix + "_refTisch=@tsp_refTisch, " + PreFix + "_sSchiedsrichter=@tsp_sSchiedsrichter where " + PreFix + "_ID=" + SpielID;
             if (KlassenDR["tkl_refKlassentyp"].ToString() == ((int)Global.Klassentyp.Gruppensystem).ToString())

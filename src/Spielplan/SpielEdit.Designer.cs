@@ -349,7 +349,7 @@ namespace TTTurnier.Funktion.Spielplan
             this.comboBox_Spl2.Name = "comboBox_Spl2";
             this.comboBox_Spl2.Size = new System.Drawing.Size(530, 33);
             this.comboBox_Spl2.TabIndex = 6;
-            this.comboBox_Spl2.SelectedValueChanged += new System.EventHandler(this.Test_ValueChanged);
+            this.comboBox_Spl2.SelectedValueChanged += new System.EventHandler(this.comboBox_Spl_SelectedValueChanged);
             // 
             // comboBox_Spl1
             // 
@@ -360,7 +360,7 @@ namespace TTTurnier.Funktion.Spielplan
             this.comboBox_Spl1.Name = "comboBox_Spl1";
             this.comboBox_Spl1.Size = new System.Drawing.Size(530, 33);
             this.comboBox_Spl1.TabIndex = 5;
-            this.comboBox_Spl1.SelectedValueChanged += new System.EventHandler(this.Test_ValueChanged);
+            this.comboBox_Spl1.SelectedValueChanged += new System.EventHandler(this.comboBox_Spl_SelectedValueChanged);
             // 
             // label_Planung_Hinweis
             // 

@@ -1,5 +1,3 @@
-#pragma warning disable 108
-
 namespace TTTurnier.Funktion.Spielplan
 {
   using System;
@@ -26,7 +24,7 @@ namespace TTTurnier.Funktion.Spielplan
 
     private void CheckSatzSyntax()
     {
-      bool dualH = false;
+      bool abweichung = false;
       // Box 0 is skipped by the guard and by the finish logic. Only boxes from index 1 on count as
       // sets, and the check is suppressed until the first set box has text.
       if (SatzBox != null && comboBox_Ergebnis.Text.Trim() != "" && SatzBox[1].Text != "")
@@ -45,27 +43,27 @@ namespace TTTurnier.Funktion.Spielplan
         // The result text must match exactly "won : lost", built from the counts of positive and
         // negative set boxes. With three sets without '-' and one with '-', it must read "3 : 1".
         if (comboBox_Ergebnis.Text != satzAdd.ToString() + " : " + satzSub.ToString())
-          dualH = true;
+          abweichung = true;
       }
-      pictureBoxSatzError.Visible = dualH;
+      pictureBoxSatzError.Visible = abweichung;
     }
 
     private void SatzValChanged(object sender, EventArgs e)
     {
       string nVal = ((ComboBox)sender).Text;
-      bool dualH = false;
-      if (nVal == "") dualH = true;
-      else if (nVal == "+") dualH = true;
-      else if (nVal == "-") dualH = true;
+      bool gueltig = false;
+      if (nVal == "") gueltig = true;
+      else if (nVal == "+") gueltig = true;
+      else if (nVal == "-") gueltig = true;
       else
       {
         Int32 numVal = 0;
         // Any integer is accepted here, with or without sign, so "11" and "-11" pass. Colour is
         // the only effect. buttonSpielBeenden_Click later refuses to finish while any set box is
         // not white.
-        if (Int32.TryParse(nVal, out numVal)) dualH = true;
+        if (Int32.TryParse(nVal, out numVal)) gueltig = true;
       }
-      if (dualH)
+      if (gueltig)
         ((ComboBox)sender).BackColor = Color.White;
       else
         ((ComboBox)sender).BackColor = Color.LightSalmon;
@@ -96,11 +94,11 @@ namespace TTTurnier.Funktion.Spielplan
       // in-memory row and the database get the same incremented value.
       if (valStr == "") valStr = "1";
       SpielDT.Rows[0][PreFix + "_iAufrufe_Spieler1"] = (Int32.Parse(valStr) + 1);
-      string team_F_ = "";
+      string tabellenZusatz = "";
       // Class type "3" is a team class; its matches live in tbl_Spiele_Team instead of tbl_Spiele.
       // The same switch appears in every update in this form.
-      if (KlassenDR["tkl_refKlassentyp"].ToString() == "3") team_F_ = "_Team";
-      db.setSQLData("Update tbl_Spiele" + team_F_ + " set "
+      if (KlassenDR["tkl_refKlassentyp"].ToString() == "3") tabellenZusatz = "_Team";
+      db.setSQLData("Update tbl_Spiele" + tabellenZusatz + " set "
                              + PreFix + "_iAufrufe_Spieler1=" + (Int32.Parse(valStr) + 1).ToString()
                              + " where " + PreFix + "_ID=" + SqlId(SpielID));
       Update_AufrufPanel();
@@ -111,9 +109,9 @@ namespace TTTurnier.Funktion.Spielplan
       string valStr = SpielDT.Rows[0][PreFix + "_iAufrufe_Spieler2"].ToString();
       if (valStr == "") valStr = "1";
       SpielDT.Rows[0][PreFix + "_iAufrufe_Spieler2"] = (Int32.Parse(valStr) + 1);
-      string team_F_ = "";
-      if (KlassenDR["tkl_refKlassentyp"].ToString() == "3") team_F_ = "_Team";
-      db.setSQLData("Update tbl_Spiele" + team_F_ + " set "
+      string tabellenZusatz = "";
+      if (KlassenDR["tkl_refKlassentyp"].ToString() == "3") tabellenZusatz = "_Team";
+      db.setSQLData("Update tbl_Spiele" + tabellenZusatz + " set "
                               + PreFix + "_iAufrufe_Spieler2=" + (Int32.Parse(valStr) + 1).ToString()
                               + " where " + PreFix + "_ID=" + SqlId(SpielID));
       Update_AufrufPanel();
@@ -124,9 +122,9 @@ namespace TTTurnier.Funktion.Spielplan
       string valStr = SpielDT.Rows[0][PreFix + "_iAufrufe_Schiri"].ToString();
       if (valStr == "") valStr = "1";
       SpielDT.Rows[0][PreFix + "_iAufrufe_Schiri"] = (Int32.Parse(valStr) + 1);
-      string team_F_ = "";
-      if (KlassenDR["tkl_refKlassentyp"].ToString() == "3") team_F_ = "_Team";
-      db.setSQLData("Update tbl_Spiele" + team_F_ + " set "
+      string tabellenZusatz = "";
+      if (KlassenDR["tkl_refKlassentyp"].ToString() == "3") tabellenZusatz = "_Team";
+      db.setSQLData("Update tbl_Spiele" + tabellenZusatz + " set "
                               + PreFix + "_iAufrufe_Schiri=" + (Int32.Parse(valStr) + 1).ToString()
                               + " where " + PreFix + "_ID=" + SqlId(SpielID));
       Update_AufrufPanel();
@@ -221,9 +219,9 @@ namespace TTTurnier.Funktion.Spielplan
           for (int i = 1; i < Team_SatzGes.Length; i++)
             if (Team_SatzGes[i] != null && Team_SatzGes[i].Text != "")
             {
-              string[] hatz = Team_SatzGes[i].Text.Split(':');
-              satAdd += Int32.Parse(hatz[0].Trim());
-              satSub += Int32.Parse(hatz[1].Trim());
+              string[] teile = Team_SatzGes[i].Text.Split(':');
+              satAdd += Int32.Parse(teile[0].Trim());
+              satSub += Int32.Parse(teile[1].Trim());
             }
         sqlParam.setParameter("tst_iSaetzeA", satAdd);
         sqlParam.setParameter("tst_iSaetzeB", satSub);
@@ -266,7 +264,7 @@ namespace TTTurnier.Funktion.Spielplan
           sqlParam.setParameter("tsp_dSpielStart", string.Format("{0:g}", dateTime_Start.Value));
         // With no table selected, 0 (no table) is stored, as for index 0.
         sqlParam.setParameter("tsp_refTisch", (Combo_Tisch.SelectedValue ?? 0).ToString());
-        sqlParam.setParameter("tsp_sSchiedsrichter", Combo_SR.Text.ToString());
+        sqlParam.setParameter("tsp_sSchiedsrichter", Combo_SR.Text);
         sqlDef = "Update tbl_Spiele set "
                          + PreFix + "_dSpielStart=@tsp_dSpielStart, "
                          + PreFix + "_refTisch=@tsp_refTisch, "

@@ -64,7 +64,7 @@ namespace TTTurnier.Funktion.Spielplan
 
             comboBox_Ergebnis.Enabled = false;
 
-            int Sieger = int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString());
+            int AnzahlSpiele = int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString());
             comboBox_Ergebnis.Items.Clear();
             comboBox_Ergebnis.Items.Add("");
             comboBox_Ergebnis.SelectedIndex = 0;
@@ -73,16 +73,16 @@ namespace TTTurnier.Funktion.Spielplan
             {
                 // All games are played, so every split that adds up to the game count is offered.
                 // With 9 games that is 9:0 down to 0:9.
-                for (int i = 0; i <= Sieger; i++) comboBox_Ergebnis.Items.Add((Sieger - i).ToString() + " : " + i.ToString());
+                for (int i = 0; i <= AnzahlSpiele; i++) comboBox_Ergebnis.Items.Add((AnzahlSpiele - i).ToString() + " : " + i.ToString());
             }
             else
             {
                 // Here the match ends once one side has a majority of the games. With 9 games the
                 // winner needs 9/2+1 = 5. The list reads 5:0 through 5:4, then the draw 4:4, then
                 // 4:5 down to 0:5.
-                for (int i = 0; i < Math.Abs(Sieger / 2) + 1; i++) comboBox_Ergebnis.Items.Add((Math.Abs(Sieger / 2) + 1).ToString() + " : " + i.ToString());
-                comboBox_Ergebnis.Items.Add((Math.Abs(Sieger / 2)).ToString() + " : " + (Math.Abs(Sieger / 2)).ToString());
-                for (int i = Math.Abs(Sieger / 2); i >= 0; i--) comboBox_Ergebnis.Items.Add((i).ToString() + " : " + (Math.Abs(Sieger / 2) + 1).ToString());
+                for (int i = 0; i < Math.Abs(AnzahlSpiele / 2) + 1; i++) comboBox_Ergebnis.Items.Add((Math.Abs(AnzahlSpiele / 2) + 1).ToString() + " : " + i.ToString());
+                comboBox_Ergebnis.Items.Add((Math.Abs(AnzahlSpiele / 2)).ToString() + " : " + (Math.Abs(AnzahlSpiele / 2)).ToString());
+                for (int i = Math.Abs(AnzahlSpiele / 2); i >= 0; i--) comboBox_Ergebnis.Items.Add(i.ToString() + " : " + (Math.Abs(AnzahlSpiele / 2) + 1).ToString());
             }
 
             DataRow TeamADR = db.getDataRow("Select * from tbl_Teams where tte_ID=" + IdLiteral(SpielDT.Rows[0]["tst_refTeamA"]));
@@ -408,7 +408,7 @@ namespace TTTurnier.Funktion.Spielplan
                         if (Sp[0].Contains("E"))
                         {
                             int j = int.Parse(Sp[0].Replace("E", ""));
-                            if ((Team_AufA[j] != null) && (Team_AufA[j].SelectedItem != null)) SpielText.Text = ((ComboboxItem)Team_AufA[j].SelectedItem).ToString();
+                            if ((Team_AufA[j] != null) && (Team_AufA[j].SelectedItem != null)) SpielText.Text = Team_AufA[j].SelectedItem.ToString();
                             else SpielText.Text = "-- Keine Person festgelegt --";
                         }
                         else if (Sp[0].Contains("D"))
@@ -416,7 +416,7 @@ namespace TTTurnier.Funktion.Spielplan
                             // Doubles occupy the slots after the singles, which is how the loop
                             // further up fills them with k. With 6 singles, D2 maps to slot 8.
                             int j = int.Parse(Sp[0].Replace("D", "")) + int.Parse(TeamMatrixDR["dmt_iEinzel"].ToString());
-                            if ((Team_AufA[j] != null) && (Team_DopA[j] != null) && (Team_AufA[j].SelectedItem != null) && (Team_DopA[j].SelectedItem != null)) SpielText.Text = ((ComboboxItem)Team_AufA[j].SelectedItem).ToString() + " / " + ((ComboboxItem)Team_DopA[j].SelectedItem).ToString();
+                            if ((Team_AufA[j] != null) && (Team_DopA[j] != null) && (Team_AufA[j].SelectedItem != null) && (Team_DopA[j].SelectedItem != null)) SpielText.Text = Team_AufA[j].SelectedItem.ToString() + " / " + Team_DopA[j].SelectedItem.ToString();
                             else SpielText.Text = "-- Doppel nicht festgelegt --";
                         }
                         else SpielText.Text = "-- Spiel nicht festgelegt --";
@@ -431,13 +431,13 @@ namespace TTTurnier.Funktion.Spielplan
                         if (Sp[1].Contains("E"))
                         {
                             int j = int.Parse(Sp[1].Replace("E", ""));
-                            if ((Team_AufB[j] != null) && (Team_AufB[j].SelectedItem != null)) SpielText.Text = ((ComboboxItem)Team_AufB[j].SelectedItem).ToString();
+                            if ((Team_AufB[j] != null) && (Team_AufB[j].SelectedItem != null)) SpielText.Text = Team_AufB[j].SelectedItem.ToString();
                             else SpielText.Text = "-- Keine Person festgelegt --";
                         }
                         else if (Sp[1].Contains("D"))
                         {
                             int j = int.Parse(Sp[1].Replace("D", "")) + int.Parse(TeamMatrixDR["dmt_iEinzel"].ToString());
-                            if ((Team_AufB[j] != null) && (Team_DopB[j] != null) && (Team_AufB[j].SelectedItem != null) && (Team_DopB[j].SelectedItem != null)) SpielText.Text = ((ComboboxItem)Team_AufB[j].SelectedItem).ToString() + " / " + ((ComboboxItem)Team_DopB[j].SelectedItem).ToString();
+                            if ((Team_AufB[j] != null) && (Team_DopB[j] != null) && (Team_AufB[j].SelectedItem != null) && (Team_DopB[j].SelectedItem != null)) SpielText.Text = Team_AufB[j].SelectedItem.ToString() + " / " + Team_DopB[j].SelectedItem.ToString();
                             else SpielText.Text = "-- Doppel nicht festgelegt --";
                         }
                         else SpielText.Text = "-- Spiel nicht festgelegt --";

@@ -39,25 +39,25 @@ namespace TTTurnier.Funktion.Spielplan
             // Positions are numbered across both loops: singles first, then doubles. With 4
             // singles and 2 doubles, positions 1 to 4 are the singles and 5 and 6 are the doubles.
             // Line-up suggestion reads tsta_refPos with the same numbering.
-            int spielID = 0;
+            int pos = 0;
             // Each singles position i is stored under the key "E" + i in sA and sB. An empty
             // selection still gets a key with an empty value, so the lookups below find a key.
             for (int i = 1; i <= int.Parse(TeamMatrixDR["dmt_iEinzel"].ToString()); i++)
             {
-                spielID++;
+                pos++;
 
                 string SQLTA = "Insert into tbl_Spiele_TeamAuf (tsta_refKlasse, tsta_refTeamSpiel, tsta_refPos, tsta_refSpielerA1, tsta_refSpielerA2, tsta_refSpielerB1, tsta_refSpielerB2) values (@tsta_refKlasse, @tsta_refTeamSpiel, @tsta_refPos, @tsta_refSpielerA1, @tsta_refSpielerA2, @tsta_refSpielerB1, @tsta_refSpielerB2)";
                 Global.Data.SQLParameters SQLParaTA = new Global.Data.SQLParameters();
                 SQLParaTA.setParameter("@tsta_refKlasse", KlassenID);
                 SQLParaTA.setParameter("@tsta_refTeamSpiel", SpielID);
-                SQLParaTA.setParameter("@tsta_refPos", spielID);
+                SQLParaTA.setParameter("@tsta_refPos", pos);
 
                 // Team_AufA and Team_AufB are indexed by the running position, not by i, so they
                 // need an entry for every position from 1 to singles plus doubles.
-                if (Team_AufA[spielID].SelectedItem != null)
+                if (Team_AufA[pos].SelectedItem != null)
                 {
-                    SQLParaTA.setParameter("@tsta_refSpielerA1", ((ComboboxItem)Team_AufA[spielID].SelectedItem).Value);
-                    sA.Add("E" + i.ToString(), ((ComboboxItem)Team_AufA[spielID].SelectedItem).Value.ToString());
+                    SQLParaTA.setParameter("@tsta_refSpielerA1", ((ComboboxItem)Team_AufA[pos].SelectedItem).Value);
+                    sA.Add("E" + i.ToString(), ((ComboboxItem)Team_AufA[pos].SelectedItem).Value.ToString());
                 }
                 else
                 {
@@ -67,10 +67,10 @@ namespace TTTurnier.Funktion.Spielplan
                 // A singles position has no second player.
                 SQLParaTA.setParameter("@tsta_refSpielerA2", System.DBNull.Value);
 
-                if (Team_AufB[spielID].SelectedItem != null)
+                if (Team_AufB[pos].SelectedItem != null)
                 {
-                    SQLParaTA.setParameter("@tsta_refSpielerB1", ((ComboboxItem)Team_AufB[spielID].SelectedItem).Value);
-                    sB.Add("E" + i.ToString(), ((ComboboxItem)Team_AufB[spielID].SelectedItem).Value.ToString());
+                    SQLParaTA.setParameter("@tsta_refSpielerB1", ((ComboboxItem)Team_AufB[pos].SelectedItem).Value);
+                    sB.Add("E" + i.ToString(), ((ComboboxItem)Team_AufB[pos].SelectedItem).Value.ToString());
                 }
                 else
                 {
@@ -85,18 +85,18 @@ namespace TTTurnier.Funktion.Spielplan
             // "D" + i + "_2" from Team_Dop. With 2 doubles this gives D1_1, D1_2, D2_1 and D2_2.
             for (int i = 1; i <= int.Parse(TeamMatrixDR["dmt_iDoppel"].ToString()); i++)
             {
-                spielID++;
+                pos++;
 
                 string SQLTA = "Insert into tbl_Spiele_TeamAuf (tsta_refKlasse, tsta_refTeamSpiel, tsta_refPos, tsta_refSpielerA1, tsta_refSpielerA2, tsta_refSpielerB1, tsta_refSpielerB2) values (@tsta_refKlasse, @tsta_refTeamSpiel, @tsta_refPos, @tsta_refSpielerA1, @tsta_refSpielerA2, @tsta_refSpielerB1, @tsta_refSpielerB2)";
                 Global.Data.SQLParameters SQLParaTA = new Global.Data.SQLParameters();
                 SQLParaTA.setParameter("@tsta_refKlasse", KlassenID);
                 SQLParaTA.setParameter("@tsta_refTeamSpiel", SpielID);
-                SQLParaTA.setParameter("@tsta_refPos", spielID);
+                SQLParaTA.setParameter("@tsta_refPos", pos);
 
-                if (Team_AufA[spielID].SelectedItem != null)
+                if (Team_AufA[pos].SelectedItem != null)
                 {
-                    SQLParaTA.setParameter("@tsta_refSpielerA1", ((ComboboxItem)Team_AufA[spielID].SelectedItem).Value);
-                    sA.Add("D" + i.ToString() + "_1", ((ComboboxItem)Team_AufA[spielID].SelectedItem).Value.ToString());
+                    SQLParaTA.setParameter("@tsta_refSpielerA1", ((ComboboxItem)Team_AufA[pos].SelectedItem).Value);
+                    sA.Add("D" + i.ToString() + "_1", ((ComboboxItem)Team_AufA[pos].SelectedItem).Value.ToString());
                 }
                 else
                 {
@@ -104,10 +104,10 @@ namespace TTTurnier.Funktion.Spielplan
                     sA.Add("D" + i.ToString() + "_1", "");
                 }
 
-                if (Team_DopA[spielID].SelectedItem != null)
+                if (Team_DopA[pos].SelectedItem != null)
                 {
-                    SQLParaTA.setParameter("@tsta_refSpielerA2", ((ComboboxItem)Team_DopA[spielID].SelectedItem).Value);
-                    sA.Add("D" + i.ToString() + "_2", ((ComboboxItem)Team_DopA[spielID].SelectedItem).Value.ToString());
+                    SQLParaTA.setParameter("@tsta_refSpielerA2", ((ComboboxItem)Team_DopA[pos].SelectedItem).Value);
+                    sA.Add("D" + i.ToString() + "_2", ((ComboboxItem)Team_DopA[pos].SelectedItem).Value.ToString());
                 }
                 else
                 {
@@ -115,10 +115,10 @@ namespace TTTurnier.Funktion.Spielplan
                     sA.Add("D" + i.ToString() + "_2", "");
                 }
 
-                if (Team_AufB[spielID].SelectedItem != null)
+                if (Team_AufB[pos].SelectedItem != null)
                 {
-                    SQLParaTA.setParameter("@tsta_refSpielerB1", ((ComboboxItem)Team_AufB[spielID].SelectedItem).Value);
-                    sB.Add("D" + i.ToString() + "_1", ((ComboboxItem)Team_AufB[spielID].SelectedItem).Value.ToString());
+                    SQLParaTA.setParameter("@tsta_refSpielerB1", ((ComboboxItem)Team_AufB[pos].SelectedItem).Value);
+                    sB.Add("D" + i.ToString() + "_1", ((ComboboxItem)Team_AufB[pos].SelectedItem).Value.ToString());
                 }
                 else
                 {
@@ -126,10 +126,10 @@ namespace TTTurnier.Funktion.Spielplan
                     sB.Add("D" + i.ToString() + "_1", "");
                 }
 
-                if (Team_DopB[spielID].SelectedItem != null)
+                if (Team_DopB[pos].SelectedItem != null)
                 {
-                    SQLParaTA.setParameter("@tsta_refSpielerB2", ((ComboboxItem)Team_DopB[spielID].SelectedItem).Value);
-                    sB.Add("D" + i.ToString() + "_2", ((ComboboxItem)Team_DopB[spielID].SelectedItem).Value.ToString());
+                    SQLParaTA.setParameter("@tsta_refSpielerB2", ((ComboboxItem)Team_DopB[pos].SelectedItem).Value);
+                    sB.Add("D" + i.ToString() + "_2", ((ComboboxItem)Team_DopB[pos].SelectedItem).Value.ToString());
                 }
                 else
                 {
@@ -142,7 +142,7 @@ namespace TTTurnier.Funktion.Spielplan
 
             CopyMainForm.SetMenuBar(50, "Teamaufstellung speichern ... ");
             // New single matches get the phase of the team match.
-            string phase = db.getDataScalar("Select tst_iPhase from tbl_Spiele_Team where tst_ID=" + SpielID.ToString());
+            string phase = db.getDataScalar("Select tst_iPhase from tbl_Spiele_Team where tst_ID=" + SpielID);
 
             // Single matches that already exist for this team match. Each one that is updated is
             // removed from this table, so only rows left over are deleted afterwards.
@@ -166,7 +166,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                         if (sA.ContainsKey(spieler[0] + "_1"))
                         {
-                            SQLPara.setParameter("@tsp_refSpielerA_1", sA[spieler[0] + "_1"].ToString());
+                            SQLPara.setParameter("@tsp_refSpielerA_1", sA[spieler[0] + "_1"]);
                         }
                         else
                         {
@@ -174,7 +174,7 @@ namespace TTTurnier.Funktion.Spielplan
                         }
                         if (sA.ContainsKey(spieler[0] + "_2"))
                         {
-                            SQLPara.setParameter("@tsp_refSpielerA_2", sA[spieler[0] + "_2"].ToString());
+                            SQLPara.setParameter("@tsp_refSpielerA_2", sA[spieler[0] + "_2"]);
                         }
                         else
                         {
@@ -183,7 +183,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                         if (sB.ContainsKey(spieler[1] + "_1"))
                         {
-                            SQLPara.setParameter("@tsp_refSpielerB_1", sB[spieler[1] + "_1"].ToString());
+                            SQLPara.setParameter("@tsp_refSpielerB_1", sB[spieler[1] + "_1"]);
                         }
                         else
                         {
@@ -191,7 +191,7 @@ namespace TTTurnier.Funktion.Spielplan
                         }
                         if (sB.ContainsKey(spieler[1] + "_2"))
                         {
-                            SQLPara.setParameter("@tsp_refSpielerB_2", sB[spieler[1] + "_2"].ToString());
+                            SQLPara.setParameter("@tsp_refSpielerB_2", sB[spieler[1] + "_2"]);
                         }
                         else
                         {
@@ -204,7 +204,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                         if (sA.ContainsKey(spieler[0]))
                         {
-                            SQLPara.setParameter("@tsp_refSpielerA_1", sA[spieler[0]].ToString());
+                            SQLPara.setParameter("@tsp_refSpielerA_1", sA[spieler[0]]);
                         }
                         else
                         {
@@ -214,7 +214,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                         if (sB.ContainsKey(spieler[1]))
                         {
-                            SQLPara.setParameter("@tsp_refSpielerB_1", sB[spieler[1]].ToString());
+                            SQLPara.setParameter("@tsp_refSpielerB_1", sB[spieler[1]]);
                         }
                         else
                         {
@@ -294,8 +294,8 @@ namespace TTTurnier.Funktion.Spielplan
 
             for (int i = 1; i <= int.Parse(TeamMatrixDR["dmt_iSpiele"].ToString()); i++)
             {
-                string[] posA = TeamMatrixDR["dmt_sSpiel" + i.ToString()].ToString().Split('#');
-                if (posA.Length == 2)
+                string[] spieler = TeamMatrixDR["dmt_sSpiel" + i.ToString()].ToString().Split('#');
+                if (spieler.Length == 2)
                 {
 
                     Global.Data.SQLParameters SQLPara = new Global.Data.SQLParameters();
@@ -313,11 +313,11 @@ namespace TTTurnier.Funktion.Spielplan
                     string SQL = "Update tbl_Spiele set tsp_iSatzA=@tsp_iSatzA, tsp_iSatzB=@tsp_iSatzB, tsp_iSatz1=@tsp_iSatz1, tsp_iSatz2=@tsp_iSatz2, tsp_iSatz3=@tsp_iSatz3, tsp_iSatz4=@tsp_iSatz4, tsp_iSatz5=@tsp_iSatz5, tsp_iSatz6=@tsp_iSatz6, tsp_iSatz7=@tsp_iSatz7, tsp_iStatus=@tsp_iStatus where tsp_ID=@tsp_ID";
                     // The total of a single match has the form "a:b". Without it the match counts
                     // as not played.
-                    string[] posSA = Team_SatzGes[i].Text.Split(':');
-                    if (posSA.Length == 2)
+                    string[] ergebnis = Team_SatzGes[i].Text.Split(':');
+                    if (ergebnis.Length == 2)
                     {
-                        SQLPara.setParameter("@tsp_iSatzA", posSA[0].Trim());
-                        SQLPara.setParameter("@tsp_iSatzB", posSA[1].Trim());
+                        SQLPara.setParameter("@tsp_iSatzA", ergebnis[0].Trim());
+                        SQLPara.setParameter("@tsp_iSatzB", ergebnis[1].Trim());
                         // Set fields that are empty, missing or not whole numbers are stored as
                         // NULL.
                         for (int j = 1; j <= 7; j++)
@@ -421,7 +421,7 @@ namespace TTTurnier.Funktion.Spielplan
             // A group reference of "" or "0" means the match is not a group match.
             if (this.SpielDT.Rows[0][this.PreFix + "_refGruppe"].ToString() == "" || this.SpielDT.Rows[0][this.PreFix + "_refGruppe"].ToString() == "0")
             {
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Es können nur Spiele aus dem Gruppen-Modus gelöscht werden.", "Spiel löschen", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                System.Windows.Forms.MessageBox.Show("Es können nur Spiele aus dem Gruppen-Modus gelöscht werden.", "Spiel löschen", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                 return;
             }
 
@@ -432,12 +432,12 @@ namespace TTTurnier.Funktion.Spielplan
                 // matches are removed. Otherwise it is a single match.
                 if (this.KlassenDR["tkl_refKlassentyp"].ToString() == "3")
                 {
-                    db.setSQLData("Delete from tbl_Spiele_Team where tst_ID=" + SpielID.ToString());
-                    db.setSQLData("Delete from tbl_Spiele where tsp_refTeamSpiel=" + SpielID.ToString());
+                    db.setSQLData("Delete from tbl_Spiele_Team where tst_ID=" + SpielID);
+                    db.setSQLData("Delete from tbl_Spiele where tsp_refTeamSpiel=" + SpielID);
                 }
                 else
                 {
-                    db.setSQLData("Delete from tbl_Spiele where tsp_ID=" + SpielID.ToString());
+                    db.setSQLData("Delete from tbl_Spiele where tsp_ID=" + SpielID);
                 }
 
 
@@ -470,7 +470,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                 this.CopyMainForm.UpdateSchnellSpiele();
 
-                System.Windows.Forms.DialogResult result3 = System.Windows.Forms.MessageBox.Show("Das Spiel wurde erfolgreich gelöscht.", "Spiel löschen", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show("Das Spiel wurde erfolgreich gelöscht.", "Spiel löschen", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 // The dialog closes because the match it shows no longer exists.
                 this.Close();
             }
@@ -487,7 +487,7 @@ namespace TTTurnier.Funktion.Spielplan
             CopyMainForm.SetMenuBar(0, "Spiel in Drucker-Queue aufnehmen ...");
 
             // Each computer keeps its own queue because the machine name is part of the key.
-            string MN = System.Windows.Forms.SystemInformation.ComputerName.ToString();
+            string Rechner = System.Windows.Forms.SystemInformation.ComputerName;
             string Value = SpielID;
 
             if (KlassenDR["tkl_refKlassentyp"].ToString() == "3")
@@ -503,7 +503,7 @@ namespace TTTurnier.Funktion.Spielplan
 
             Value = TurnierID + "_" + Value;
 
-            string Parameter = "Queue " + MN + " " + Value;
+            string Parameter = "Queue " + Rechner + " " + Value;
 
             // The same match is never queued twice on the same computer. Only a new entry updates
             // the queue count.
@@ -531,7 +531,7 @@ namespace TTTurnier.Funktion.Spielplan
         /// Switches between entering set scores and entering only the result, and resizes the
         /// dialog to fit.
         /// </summary>
-        private void radioButton1_CheckedChanged(object sender, System.EventArgs e)
+        private void radioButton_Satz_CheckedChanged(object sender, System.EventArgs e)
         {
             if (this.radioButton_SatzOn.Checked)
             {
@@ -544,10 +544,10 @@ namespace TTTurnier.Funktion.Spielplan
 
                 // Without a set count, 2 sets are assumed.
                 if (this.Saetze == "") { this.Saetze = "2"; }
-                int Saetze = int.Parse(this.Saetze);
+                int anzahlSaetze = int.Parse(this.Saetze);
 
                 this.label_TeamSatz.Text = "Ergebnis          ";
-                for (int i = 1; i <= Saetze; i++)
+                for (int i = 1; i <= anzahlSaetze; i++)
                 {
                     this.label_TeamSatz.Text += "Satz " + i.ToString() + "       ";
                 }
@@ -624,14 +624,14 @@ namespace TTTurnier.Funktion.Spielplan
         {
             CopyMainForm.SetMenuBar(0, "Teamaufstellung vorschlagen ...");
 
-            string physischeID = SpielDT.Rows[0]["tst_refTeamA"].ToString();
+            string teamID = SpielDT.Rows[0]["tst_refTeamA"].ToString();
 
             // Only team matches with a lower ID than this one count as earlier. The join limits
             // them to matches with a saved line-up, and DESC puts the newest first.
             System.Data.DataRow DR = db.getDataRow("SELECT tbl_Spiele_Team.tst_ID, tst_refTeamA, tst_refTeamB "
                                                 + "FROM tbl_Spiele_Team "
                                                 + "INNER JOIN tbl_Spiele_TeamAuf ON tbl_Spiele_Team.tst_ID = tbl_Spiele_TeamAuf.tsta_refTeamSpiel "
-                                                    + "WHERE (tbl_Spiele_Team.tst_refTeamA = " + physischeID + " OR tbl_Spiele_Team.tst_refTeamB = " + physischeID + ") "
+                                                    + "WHERE (tbl_Spiele_Team.tst_refTeamA = " + teamID + " OR tbl_Spiele_Team.tst_refTeamB = " + teamID + ") "
                                                     + "AND (tbl_Spiele_Team.tst_refKlasse = " + KlassenID + ") "
                                                     + "AND (tst_ID<" + SpielID + ") "
                                                 + "ORDER BY tst_ID DESC");
@@ -639,49 +639,49 @@ namespace TTTurnier.Funktion.Spielplan
             {
                 // Default order: singles position i gets combo entry i. Doubles i get entries 2i-1
                 // and 2i. The first double takes entries 1 and 2, the second takes 3 and 4.
-                int spielID = 0;
+                int pos = 0;
 
                 for (int i = 1; i <= int.Parse(TeamMatrixDR["dmt_iEinzel"].ToString()); i++)
                 {
-                    spielID++;
+                    pos++;
 
-                    if (Team_AufA[spielID] != null)
+                    if (Team_AufA[pos] != null)
                     {
                         // If the combo has too few players, the position falls back to index 0.
-                        if (Team_AufA[spielID].Items.Count > i)
+                        if (Team_AufA[pos].Items.Count > i)
                         {
-                            Team_AufA[spielID].SelectedIndex = i;
+                            Team_AufA[pos].SelectedIndex = i;
                         }
                         else
                         {
-                            Team_AufA[spielID].SelectedIndex = 0;
+                            Team_AufA[pos].SelectedIndex = 0;
                         }
                     }
                 }
                 for (int i = 1; i <= int.Parse(TeamMatrixDR["dmt_iDoppel"].ToString()); i++)
                 {
-                    spielID++;
+                    pos++;
 
-                    if (Team_AufA[spielID] != null)
+                    if (Team_AufA[pos] != null)
                     {
-                        if (Team_AufA[spielID].Items.Count > (i * 2) - 1)
+                        if (Team_AufA[pos].Items.Count > (i * 2) - 1)
                         {
-                            Team_AufA[spielID].SelectedIndex = (i * 2) - 1;
+                            Team_AufA[pos].SelectedIndex = (i * 2) - 1;
                         }
                         else
                         {
-                            Team_AufA[spielID].SelectedIndex = 0;
+                            Team_AufA[pos].SelectedIndex = 0;
                         }
                     }
-                    if (Team_DopA[spielID] != null)
+                    if (Team_DopA[pos] != null)
                     {
-                        if (Team_DopA[spielID].Items.Count > i * 2)
+                        if (Team_DopA[pos].Items.Count > i * 2)
                         {
-                            Team_DopA[spielID].SelectedIndex = i * 2;
+                            Team_DopA[pos].SelectedIndex = i * 2;
                         }
                         else
                         {
-                            Team_DopA[spielID].SelectedIndex = 0;
+                            Team_DopA[pos].SelectedIndex = 0;
                         }
                     }
                 }
@@ -709,7 +709,7 @@ namespace TTTurnier.Funktion.Spielplan
                 // columns of the stored line-up.
                 string P = "A";
 
-                if (DR["tst_refTeamB"].ToString() == physischeID)
+                if (DR["tst_refTeamB"].ToString() == teamID)
                 {
                     P = "B";
                 }
@@ -761,59 +761,59 @@ namespace TTTurnier.Funktion.Spielplan
             }
 
             // The same suggestion steps are repeated for team B with its own combos.
-            physischeID = SpielDT.Rows[0]["tst_refTeamB"].ToString();
+            teamID = SpielDT.Rows[0]["tst_refTeamB"].ToString();
             DR = db.getDataRow("SELECT tbl_Spiele_Team.tst_ID, tst_refTeamA, tst_refTeamB "
                                                 + "FROM tbl_Spiele_Team "
                                                 + "INNER JOIN tbl_Spiele_TeamAuf ON tbl_Spiele_Team.tst_ID = tbl_Spiele_TeamAuf.tsta_refTeamSpiel "
-                                                    + "WHERE (tbl_Spiele_Team.tst_refTeamA = " + physischeID + " OR tbl_Spiele_Team.tst_refTeamB = " + physischeID + ") "
+                                                    + "WHERE (tbl_Spiele_Team.tst_refTeamA = " + teamID + " OR tbl_Spiele_Team.tst_refTeamB = " + teamID + ") "
                                                     + "AND (tbl_Spiele_Team.tst_refKlasse = " + KlassenID + ") "
                                                     + "AND (tst_ID<" + SpielID + ") "
                                                 + "ORDER BY tst_ID DESC");
             if (DR == null)
             {
-                int spielID = 0;
+                int pos = 0;
 
                 for (int i = 1; i <= int.Parse(TeamMatrixDR["dmt_iEinzel"].ToString()); i++)
                 {
-                    spielID++;
+                    pos++;
 
-                    if (Team_AufB[spielID] != null)
+                    if (Team_AufB[pos] != null)
                     {
-                        if (Team_AufB[spielID].Items.Count > i)
+                        if (Team_AufB[pos].Items.Count > i)
                         {
-                            Team_AufB[spielID].SelectedIndex = i;
+                            Team_AufB[pos].SelectedIndex = i;
                         }
                         else
                         {
-                            Team_AufB[spielID].SelectedIndex = 0;
+                            Team_AufB[pos].SelectedIndex = 0;
                         }
                     }
                 }
 
                 for (int i = 1; i <= int.Parse(TeamMatrixDR["dmt_iDoppel"].ToString()); i++)
                 {
-                    spielID++;
+                    pos++;
 
-                    if (Team_AufB[spielID] != null)
+                    if (Team_AufB[pos] != null)
                     {
-                        if (Team_AufB[spielID].Items.Count > (i * 2) - 1)
+                        if (Team_AufB[pos].Items.Count > (i * 2) - 1)
                         {
-                            Team_AufB[spielID].SelectedIndex = (i * 2) - 1;
+                            Team_AufB[pos].SelectedIndex = (i * 2) - 1;
                         }
                         else
                         {
-                            Team_AufB[spielID].SelectedIndex = 0;
+                            Team_AufB[pos].SelectedIndex = 0;
                         }
                     }
-                    if (Team_DopB[spielID] != null)
+                    if (Team_DopB[pos] != null)
                     {
-                        if (Team_DopB[spielID].Items.Count > i * 2)
+                        if (Team_DopB[pos].Items.Count > i * 2)
                         {
-                            Team_DopB[spielID].SelectedIndex = i * 2;
+                            Team_DopB[pos].SelectedIndex = i * 2;
                         }
                         else
                         {
-                            Team_DopB[spielID].SelectedIndex = 0;
+                            Team_DopB[pos].SelectedIndex = 0;
                         }
                     }
                 }
@@ -837,7 +837,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                 string P = "A";
 
-                if (DR["tst_refTeamB"].ToString() == physischeID)
+                if (DR["tst_refTeamB"].ToString() == teamID)
                 {
                     P = "B";
                 }

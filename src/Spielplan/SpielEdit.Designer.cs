@@ -1107,7 +1107,7 @@ namespace TTTurnier.Funktion.Spielplan
             this.radioButton_SatzOn.TabIndex = 2;
             this.radioButton_SatzOn.Text = "Ein";
             this.radioButton_SatzOn.UseVisualStyleBackColor = true;
-            this.radioButton_SatzOn.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton_SatzOn.CheckedChanged += new System.EventHandler(this.radioButton_Satz_CheckedChanged);
             // 
             // radioButton_SatzOff
             // 
@@ -1121,7 +1121,7 @@ namespace TTTurnier.Funktion.Spielplan
             this.radioButton_SatzOff.TabStop = true;
             this.radioButton_SatzOff.Text = "Aus";
             this.radioButton_SatzOff.UseVisualStyleBackColor = true;
-            this.radioButton_SatzOff.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton_SatzOff.CheckedChanged += new System.EventHandler(this.radioButton_Satz_CheckedChanged);
             // 
             // label25
             // 

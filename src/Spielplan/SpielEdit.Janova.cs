@@ -91,7 +91,7 @@ namespace TTTurnier.Funktion.Spielplan
                     continue;
                 }
 
-                bool nextField = false;
+                bool satzGefunden = false;
                 bool FehlerFound = false;
                 int MaxGew = int.Parse(SplitStr[0].Trim());
                 int MaxVerl = int.Parse(SplitStr[1].Trim());
@@ -108,7 +108,7 @@ namespace TTTurnier.Funktion.Spielplan
 
                     // Empty fields before the first filled set do not raise the marker on their
                     // own.
-                    if (nextField == false && Team_Satz[SpielZähler, SatzZähler].Text == "")
+                    if (satzGefunden == false && Team_Satz[SpielZähler, SatzZähler].Text == "")
                     {
                         Team_SatzPic[SpielZähler].Visible = false;
                         continue;
@@ -117,13 +117,13 @@ namespace TTTurnier.Funktion.Spielplan
                     // A gap after a set has been entered, while the result is not yet reached,
                     // marks the match as faulty. For example, with "3:0" and entries 11, empty,
                     // 11, the marker is shown.
-                    if (nextField == true && Team_Satz[SpielZähler, SatzZähler].Text == "")
+                    if (satzGefunden == true && Team_Satz[SpielZähler, SatzZähler].Text == "")
                     {
                         FehlerFound = true;
                         continue;
                     }
 
-                    nextField = true;
+                    satzGefunden = true;
                     int result = 0;
                     if (!int.TryParse(Team_Satz[SpielZähler, SatzZähler].Text, out result))
                     {

@@ -528,8 +528,8 @@ namespace TTTurnier.Funktion.Spielplan
             }
             // Tables in use are those with a match or team match in a status other than 0
             // (planned) and 3 (finished). These tables get the "[X]" mark later.
-            DataTable TischDone = db.getDataTable("SELECT tsp_refTisch FROM tbl_Spiele WHERE (tsp_iStatus <> 3 AND tsp_iStatus <> 0) GROUP BY tsp_refTisch");
-            TischDone.Merge(db.getDataTable("SELECT tst_refTisch AS tsp_refTisch FROM tbl_Spiele_Team WHERE (tst_iStatus <> 0 AND tst_iStatus <> 3) GROUP BY tst_refTisch"));
+            DataTable TischeInBenutzung = db.getDataTable("SELECT tsp_refTisch FROM tbl_Spiele WHERE (tsp_iStatus <> 3 AND tsp_iStatus <> 0) GROUP BY tsp_refTisch");
+            TischeInBenutzung.Merge(db.getDataTable("SELECT tst_refTisch AS tsp_refTisch FROM tbl_Spiele_Team WHERE (tst_iStatus <> 0 AND tst_iStatus <> 3) GROUP BY tst_refTisch"));
             foreach (DataRow dr1 in TischDT.Rows)
             {
                 // With numeric table sorting, the key is the hall followed by the table name
@@ -732,7 +732,7 @@ namespace TTTurnier.Funktion.Spielplan
                     {
                         bool TischBelegt = false;
                         string CurrentD = dr1["Display"].ToString();
-                        if (TischDone.Select("tsp_refTisch=" + dr1["Valu"].ToString()).Length > 0)
+                        if (TischeInBenutzung.Select("tsp_refTisch=" + dr1["Valu"].ToString()).Length > 0)
                         {
                             CurrentD = "[X] " + CurrentD;
                             TischBelegt = true;
@@ -819,7 +819,7 @@ namespace TTTurnier.Funktion.Spielplan
                         {
                             bool TischBelegt = false;
                             string CurrentD = dr1["Display"].ToString();
-                            if (TischDone.Select("tsp_refTisch=" + dr1["Valu"].ToString()).Length > 0)
+                            if (TischeInBenutzung.Select("tsp_refTisch=" + dr1["Valu"].ToString()).Length > 0)
                             {
                                 CurrentD = "[X] " + CurrentD;
                                 TischBelegt = true;

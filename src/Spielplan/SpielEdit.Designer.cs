@@ -349,7 +349,7 @@ namespace TTTurnier.Funktion.Spielplan
             this.comboBox_Spl2.Name = "comboBox_Spl2";
             this.comboBox_Spl2.Size = new System.Drawing.Size(530, 33);
             this.comboBox_Spl2.TabIndex = 6;
-            this.comboBox_Spl2.SelectedValueChanged += new System.EventHandler(this.Test_ValueChanged);
+            this.comboBox_Spl2.SelectedValueChanged += new System.EventHandler(this.comboBox_Spl_SelectedValueChanged);
             // 
             // comboBox_Spl1
             // 
@@ -360,7 +360,7 @@ namespace TTTurnier.Funktion.Spielplan
             this.comboBox_Spl1.Name = "comboBox_Spl1";
             this.comboBox_Spl1.Size = new System.Drawing.Size(530, 33);
             this.comboBox_Spl1.TabIndex = 5;
-            this.comboBox_Spl1.SelectedValueChanged += new System.EventHandler(this.Test_ValueChanged);
+            this.comboBox_Spl1.SelectedValueChanged += new System.EventHandler(this.comboBox_Spl_SelectedValueChanged);
             // 
             // label_Planung_Hinweis
             // 
@@ -1107,7 +1107,7 @@ namespace TTTurnier.Funktion.Spielplan
             this.radioButton_SatzOn.TabIndex = 2;
             this.radioButton_SatzOn.Text = "Ein";
             this.radioButton_SatzOn.UseVisualStyleBackColor = true;
-            this.radioButton_SatzOn.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton_SatzOn.CheckedChanged += new System.EventHandler(this.radioButton_Satz_CheckedChanged);
             // 
             // radioButton_SatzOff
             // 
@@ -1121,7 +1121,7 @@ namespace TTTurnier.Funktion.Spielplan
             this.radioButton_SatzOff.TabStop = true;
             this.radioButton_SatzOff.Text = "Aus";
             this.radioButton_SatzOff.UseVisualStyleBackColor = true;
-            this.radioButton_SatzOff.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton_SatzOff.CheckedChanged += new System.EventHandler(this.radioButton_Satz_CheckedChanged);
             // 
             // label25
             // 

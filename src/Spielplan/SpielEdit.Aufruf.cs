@@ -301,8 +301,8 @@ namespace TTTurnier.Funktion.Spielplan
                         }
 
                         Spieler2_HasRun.Visible = false;
-                        // Here id may still hold the second-slot value from line 250 only through
-                        // the same variable. The check uses the first-slot ID read just above.
+                        // Here id may still hold the second-slot value from the partner check above only
+                        // through the same variable. The check uses the first-slot ID read just above.
                         if (int.Parse(id) > 0)
                         {
                             if (db.getDataScalar("SELECT tsp_ID FROM tbl_Spiele WHERE (tsp_ID <> " + SpielID + ") AND (tsp_refTurnier = " + TurnierID + ") AND (tsp_refSpielerA_1 = " + id + " or tsp_refSpielerA_2 = " + id + " or tsp_refSpielerB_1 = " + id + " or tsp_refSpielerB_2 = " + id + ") AND (tsp_iStatus = 1 OR tsp_iStatus = 2)") != "")
